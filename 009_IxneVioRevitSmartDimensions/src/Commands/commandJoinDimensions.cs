@@ -1,0 +1,42 @@
+using Ac.AppApi.Controllers.Interfaces;
+using Ac.Mui;
+using IxneVio.Revit.SmartDimensions.Common;
+using IxneVio.Revit.SmartDimensions.Core;
+using Autodesk.Revit.Attributes;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using IxneVio.Revit.SmartDimensions.Properties;
+
+
+namespace IxneVio.Revit.SmartDimensions.Commands
+{
+  /// <summary>
+  /// Starts the Core action that joins dimensions. Core picks its behaviour from the action name.
+  /// </summary>
+  [Transaction(TransactionMode.Manual)]
+  [Regeneration(RegenerationOption.Manual)]
+
+  class CommandJoinDimensions : IExternalCommand, ISmartRevitAppWithResult
+  {
+    #region IExternalCommand Members
+
+    public Result Execute(ExternalCommandData commandData, ref string message,
+        ElementSet elements)
+    {
+      return Start(commandData.Application);
+    }
+    #endregion
+
+    #region ISmartRevitAppWithResult
+
+    public Result Start(UIApplication UiApp)
+    {
+
+      // Core's own result is passed back to Revit unchanged.
+      Core.Core core = new Core.Core() { uiApp = UiApp, action = "JoinDimensions", actionParam = "" };
+      core.Start();
+      return core.Result;
+    }
+    #endregion
+  }
+}

@@ -1,0 +1,13 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace IxneVio.CommonControls.Filtering.Implementations.RecursiveFilter.View
+{
+    public partial class FilterSetUserControl : UserControl
+    {
+        /// <summary>
+        /// Code touching XAML content must run after InitializeComponent.
+        /// </summary>
+        public FilterSetUserControl()=> InitializeComponent();
+    }
+}
