@@ -1,0 +1,14 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+
+namespace IxneVio.Revit.SmartDimensions.ExternalCommands
+{
+    // PLACEHOLDER: written by issue 7; replace this body.
+    class InsertWallDimensioning
+    {
+        public static Result InsertWallDimesnion(UIApplication uiApp, ref string message, ElementSet elements)
+        {
+            throw new System.NotImplementedException();
+        }
+    }
+}

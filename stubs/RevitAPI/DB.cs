@@ -1,0 +1,518 @@
+// Stand-in for the Revit host (Autodesk.Revit.DB): a plain in-memory model with only the members
+// the add-in calls. It is not Revit; it lets the add-in's code run in the example and the tests.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Autodesk.Revit.DB
+{
+    public partial class ElementId : IEquatable<ElementId>, IComparable<ElementId>
+    {
+        public static readonly ElementId InvalidElementId = new ElementId(-1);
+        public ElementId(int id) { IntegerValue = id; }
+        public ElementId(BuiltInCategory category) { IntegerValue = (int)category; }
+        public int IntegerValue { get; }
+        public bool Equals(ElementId other) => other is object && other.IntegerValue == IntegerValue;
+        public override bool Equals(object obj) => Equals(obj as ElementId);
+        public override int GetHashCode() => IntegerValue;
+        public int CompareTo(ElementId other) => IntegerValue.CompareTo(other.IntegerValue);
+        public static bool operator ==(ElementId a, ElementId b) => a is null ? b is null : a.Equals(b);
+        public static bool operator !=(ElementId a, ElementId b) => !(a == b);
+        public override string ToString() => IntegerValue.ToString();
+    }
+
+    public partial class Category
+    {
+        public Category(BuiltInCategory builtIn, string name) { Id = new ElementId(builtIn); Name = name; }
+        public ElementId Id { get; }
+        public string Name { get; set; }
+        public static Category GetCategory(Document document, BuiltInCategory builtIn) => new Category(builtIn, builtIn.ToString().Replace("OST_", ""));
+    }
+
+    public partial class Element
+    {
+        public ElementId Id { get; internal set; } = ElementId.InvalidElementId;
+        public Document Document { get; internal set; }
+        public virtual string Name { get; set; } = "";
+        public Category Category { get; set; }
+        public virtual Location Location { get; set; }
+        public ElementId TypeId { get; set; } = ElementId.InvalidElementId;
+        public ElementId GetTypeId() => TypeId;
+        public bool IsValidObject => Document != null && Document.GetElement(Id) == this;
+        public List<Parameter> Parameters { get; } = new List<Parameter>();
+        public Parameter LookupParameter(string name) => Parameters.FirstOrDefault(p => p.Definition.Name == name);
+        public Parameter get_Parameter(BuiltInParameter parameter) => Parameters.FirstOrDefault(p => p.BuiltIn == parameter);
+        public Parameter SetParameter(BuiltInParameter builtIn, object value)
+        {
+            var p = get_Parameter(builtIn);
+            if (p == null) Parameters.Add(p = new Parameter(builtIn.ToString(), builtIn));
+            p.Value = value;
+            return p;
+        }
+    }
+
+    public partial class ElementType : Element { }
+
+    public partial class Document
+    {
+        readonly List<Element> elements = new List<Element>();
+        int nextId = 1000;
+        public Document(string title = "Project1") { Title = title; Create = new Creation.Document(this); }
+        public string Title { get; set; }
+        public Creation.Document Create { get; }
+        public View ActiveView { get; set; }
+        public bool IsModifiable => OpenTransactions > 0;
+        internal int OpenTransactions;
+        public IEnumerable<Element> Elements => elements;
+        /// <summary>Stand-in only: puts an element into the model and gives it an id.</summary>
+        public T Add<T>(T element) where T : Element
+        {
+            element.Id = new ElementId(nextId++);
+            element.Document = this;
+            elements.Add(element);
+            return element;
+        }
+        public Element GetElement(ElementId id) => id == null ? null : elements.FirstOrDefault(e => e.Id == id);
+        public Element GetElement(Reference reference) => reference == null ? null : GetElement(reference.ElementId);
+        public ICollection<ElementId> Delete(ElementId id)
+        {
+            var e = GetElement(id);
+            if (e == null) throw new ArgumentException("The element does not exist in the document.");
+            elements.Remove(e);
+            return new List<ElementId> { id };
+        }
+        public ICollection<ElementId> Delete(ICollection<ElementId> ids) => ids.ToList().SelectMany(Delete).ToList();
+    }
+
+    public enum TransactionStatus { Uninitialized, Started, RolledBack, Committed }
+
+    public partial class Transaction : IDisposable
+    {
+        readonly Document document;
+        TransactionStatus status;
+        public Transaction(Document document) : this(document, "") { }
+        public Transaction(Document document, string name) { this.document = document; Name = name; }
+        public string Name { get; }
+        public TransactionStatus Start() { document.OpenTransactions++; return status = TransactionStatus.Started; }
+        public TransactionStatus Start(string name) => Start();
+        public TransactionStatus Commit() { End(); return status = TransactionStatus.Committed; }
+        public TransactionStatus RollBack() { End(); return status = TransactionStatus.RolledBack; }
+        public TransactionStatus GetStatus() => status;
+        public bool HasStarted() => status == TransactionStatus.Started;
+        void End() { if (status == TransactionStatus.Started) document.OpenTransactions--; }
+        public void Dispose() { if (status == TransactionStatus.Started) RollBack(); }
+    }
+
+    public partial class XYZ
+    {
+        public static readonly XYZ Zero = new XYZ(0, 0, 0);
+        public static readonly XYZ BasisX = new XYZ(1, 0, 0);
+        public static readonly XYZ BasisY = new XYZ(0, 1, 0);
+        public static readonly XYZ BasisZ = new XYZ(0, 0, 1);
+        public XYZ() : this(0, 0, 0) { }
+        public XYZ(double x, double y, double z) { X = x; Y = y; Z = z; }
+        public double X { get; }
+        public double Y { get; }
+        public double Z { get; }
+        public double this[int i] => i == 0 ? X : i == 1 ? Y : Z;
+        public static XYZ operator +(XYZ a, XYZ b) => new XYZ(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
+        public static XYZ operator -(XYZ a, XYZ b) => new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
+        public static XYZ operator -(XYZ a) => a.Negate();
+        public static XYZ operator *(XYZ a, double d) => a.Multiply(d);
+        public static XYZ operator *(double d, XYZ a) => a.Multiply(d);
+        public static XYZ operator /(XYZ a, double d) => a.Divide(d);
+        public XYZ Add(XYZ o) => this + o;
+        public XYZ Subtract(XYZ o) => this - o;
+        public XYZ Multiply(double d) => new XYZ(X * d, Y * d, Z * d);
+        public XYZ Divide(double d) => new XYZ(X / d, Y / d, Z / d);
+        public XYZ Negate() => new XYZ(-X, -Y, -Z);
+        public double GetLength() => Math.Sqrt(X * X + Y * Y + Z * Z);
+        public double DotProduct(XYZ o) => X * o.X + Y * o.Y + Z * o.Z;
+        public XYZ CrossProduct(XYZ o) => new XYZ(Y * o.Z - Z * o.Y, Z * o.X - X * o.Z, X * o.Y - Y * o.X);
+        public XYZ Normalize() { var l = GetLength(); return l < 1e-12 ? Zero : Divide(l); }
+        public bool IsZeroLength() => GetLength() < 1e-9;
+        public bool IsUnitLength() => Math.Abs(GetLength() - 1) < 1e-9;
+        public double DistanceTo(XYZ o) => (this - o).GetLength();
+        public double AngleTo(XYZ o)
+        {
+            var c = DotProduct(o) / (GetLength() * o.GetLength());
+            return Math.Acos(Math.Max(-1, Math.Min(1, c)));
+        }
+        public bool IsAlmostEqualTo(XYZ o) => IsAlmostEqualTo(o, 1e-9);
+        public bool IsAlmostEqualTo(XYZ o, double tolerance) => DistanceTo(o) <= tolerance;
+        public override string ToString() => $"({X:0.######}, {Y:0.######}, {Z:0.######})";
+    }
+
+    public partial class UV
+    {
+        public UV(double u, double v) { U = u; V = v; }
+        public double U { get; }
+        public double V { get; }
+    }
+
+    public partial class BoundingBoxXYZ
+    {
+        public XYZ Min { get; set; } = XYZ.Zero;
+        public XYZ Max { get; set; } = XYZ.Zero;
+        public Transform Transform { get; set; } = Transform.Identity;
+        public bool Enabled { get; set; } = true;
+    }
+
+    public partial class Outline
+    {
+        public Outline(XYZ min, XYZ max) { MinimumPoint = min; MaximumPoint = max; }
+        public XYZ MinimumPoint { get; set; }
+        public XYZ MaximumPoint { get; set; }
+        public bool IsEmpty => MinimumPoint.X > MaximumPoint.X || MinimumPoint.Y > MaximumPoint.Y || MinimumPoint.Z > MaximumPoint.Z;
+        public bool Contains(XYZ p, double tolerance) =>
+            p.X >= MinimumPoint.X - tolerance && p.X <= MaximumPoint.X + tolerance &&
+            p.Y >= MinimumPoint.Y - tolerance && p.Y <= MaximumPoint.Y + tolerance &&
+            p.Z >= MinimumPoint.Z - tolerance && p.Z <= MaximumPoint.Z + tolerance;
+    }
+
+    public partial class Transform
+    {
+        public static Transform Identity => new Transform();
+        public XYZ Origin { get; set; } = XYZ.Zero;
+        public XYZ BasisX { get; set; } = XYZ.BasisX;
+        public XYZ BasisY { get; set; } = XYZ.BasisY;
+        public XYZ BasisZ { get; set; } = XYZ.BasisZ;
+        public static Transform CreateTranslation(XYZ v) => new Transform { Origin = v };
+        public XYZ OfPoint(XYZ p) => Origin + OfVector(p);
+        public XYZ OfVector(XYZ v) => BasisX * v.X + BasisY * v.Y + BasisZ * v.Z;
+    }
+
+    public partial class Plane
+    {
+        public XYZ Normal { get; private set; }
+        public XYZ Origin { get; private set; }
+        public XYZ XVec { get; private set; }
+        public XYZ YVec { get; private set; }
+        public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin)
+        {
+            var n = normal.Normalize();
+            var x = Math.Abs(n.Z) > 0.9 ? XYZ.BasisX : XYZ.BasisZ.CrossProduct(n).Normalize();
+            return new Plane { Normal = n, Origin = origin, XVec = x, YVec = n.CrossProduct(x) };
+        }
+        public void Project(XYZ point, out UV uv, out double distance)
+        {
+            var d = point - Origin;
+            uv = new UV(d.DotProduct(XVec), d.DotProduct(YVec));
+            distance = Math.Abs(d.DotProduct(Normal));
+        }
+    }
+
+    public abstract partial class GeometryObject { }
+
+    public abstract partial class Curve : GeometryObject
+    {
+        public abstract XYZ GetEndPoint(int index);
+        public virtual bool IsBound { get; protected set; } = true;
+        public virtual bool IsCyclic => false;
+        public abstract double Length { get; }
+        public abstract XYZ Evaluate(double parameter, bool normalized);
+        public abstract Curve CreateTransformed(Transform transform);
+        public Reference Reference { get; set; }
+    }
+
+    public partial class Line : Curve
+    {
+        XYZ origin, direction; double length;
+        public static Line CreateBound(XYZ start, XYZ end)
+        {
+            if (start.DistanceTo(end) < 1e-6) throw new Exceptions.ArgumentsInconsistentException("Curve length is too small for Revit's tolerance.");
+            return new Line { origin = start, direction = (end - start).Normalize(), length = start.DistanceTo(end) };
+        }
+        public static Line CreateUnbound(XYZ origin, XYZ direction) =>
+            new Line { origin = origin, direction = direction.Normalize(), length = double.PositiveInfinity, IsBound = false };
+        public XYZ Origin => origin;
+        public XYZ Direction => direction;
+        public override double Length => length;
+        public override XYZ GetEndPoint(int index)
+        {
+            if (!IsBound) throw new Exceptions.InvalidOperationException("The curve is unbound.");
+            return index == 0 ? origin : origin + direction * length;
+        }
+        public override XYZ Evaluate(double parameter, bool normalized) => origin + direction * (normalized ? parameter * length : parameter);
+        public override Curve CreateTransformed(Transform t) => IsBound
+            ? CreateBound(t.OfPoint(GetEndPoint(0)), t.OfPoint(GetEndPoint(1)))
+            : CreateUnbound(t.OfPoint(origin), t.OfVector(direction));
+        /// <summary>The point of the (unbound when IsBound is false) line nearest to the given point.</summary>
+        public XYZ ProjectPoint(XYZ point)
+        {
+            var t = (point - origin).DotProduct(direction);
+            if (IsBound) t = Math.Max(0, Math.Min(length, t));
+            return origin + direction * t;
+        }
+        public IntersectionResult Project(XYZ point)
+        {
+            var p = ProjectPoint(point);
+            return new IntersectionResult { XYZPoint = p, Distance = p.DistanceTo(point), Parameter = (p - origin).DotProduct(direction) };
+        }
+        public double Distance(XYZ point) => ProjectPoint(point).DistanceTo(point);
+    }
+
+    public partial class IntersectionResult
+    {
+        public XYZ XYZPoint { get; set; }
+        public double Distance { get; set; }
+        public double Parameter { get; set; }
+    }
+
+    public abstract partial class Location { }
+
+    public partial class LocationCurve : Location
+    {
+        public LocationCurve(Curve curve) { Curve = curve; }
+        public Curve Curve { get; set; }
+    }
+
+    public partial class LocationPoint : Location
+    {
+        public LocationPoint(XYZ point) { Point = point; }
+        public XYZ Point { get; set; }
+        public double Rotation { get; set; }
+    }
+
+    public enum ElementReferenceType { REFERENCE_TYPE_NONE, REFERENCE_TYPE_LINEAR, REFERENCE_TYPE_SURFACE, REFERENCE_TYPE_FOREIGN, REFERENCE_TYPE_INSTANCE, REFERENCE_TYPE_CUT_EDGE, REFERENCE_TYPE_MESH, REFERENCE_TYPE_SUBELEMENT }
+
+    public partial class Reference
+    {
+        public Reference(Element element) { ElementId = element.Id; Element = element; }
+        public ElementId ElementId { get; }
+        /// <summary>Stand-in only: the element the reference was made from.</summary>
+        public Element Element { get; }
+        /// <summary>Stand-in only: the geometry (face, curve or point) the reference stands for.</summary>
+        public GeometryObject Geometry { get; set; }
+        public XYZ GlobalPoint { get; set; }
+        public ElementReferenceType ElementReferenceType { get; set; } = ElementReferenceType.REFERENCE_TYPE_NONE;
+        public ElementId LinkedElementId => ElementId.InvalidElementId;
+    }
+
+    public partial class ReferenceArray : IEnumerable
+    {
+        readonly List<Reference> items = new List<Reference>();
+        public int Size => items.Count;
+        public bool IsEmpty => items.Count == 0;
+        public void Append(Reference r) => items.Add(r);
+        public void Clear() => items.Clear();
+        public Reference this[int index] => items[index];
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+        public ReferenceArrayIterator ForwardIterator() => new ReferenceArrayIterator(items);
+    }
+
+    public partial class ReferenceArrayIterator
+    {
+        readonly List<Reference> items; int index = -1;
+        internal ReferenceArrayIterator(List<Reference> items) { this.items = items; }
+        public bool MoveNext() => ++index < items.Count;
+        public object Current => items[index];
+        public void Reset() => index = -1;
+    }
+
+    public enum StorageType { None, Integer, Double, String, ElementId }
+
+    public partial class Definition
+    {
+        public Definition(string name) { Name = name; }
+        public string Name { get; }
+    }
+
+    public partial class Parameter
+    {
+        public Parameter(string name, BuiltInParameter builtIn = BuiltInParameter.INVALID) { Definition = new Definition(name); BuiltIn = builtIn; }
+        public Definition Definition { get; }
+        public BuiltInParameter BuiltIn { get; }
+        public object Value { get; set; }
+        public bool IsReadOnly { get; set; }
+        public bool HasValue => Value != null;
+        public StorageType StorageType => Value is double ? StorageType.Double : Value is int ? StorageType.Integer
+            : Value is ElementId ? StorageType.ElementId : Value is string ? StorageType.String : StorageType.None;
+        public double AsDouble() => Value is double d ? d : Value is int i ? i : 0;
+        public int AsInteger() => Value is int i ? i : 0;
+        public string AsString() => Value as string;
+        public ElementId AsElementId() => Value as ElementId ?? ElementId.InvalidElementId;
+        public string AsValueString() => Value?.ToString();
+        public bool Set(double v) { Value = v; return true; }
+        public bool Set(int v) { Value = v; return true; }
+        public bool Set(string v) { Value = v; return true; }
+        public bool Set(ElementId v) { Value = v; return true; }
+    }
+
+    public partial class ElementSet : IEnumerable
+    {
+        readonly List<Element> items = new List<Element>();
+        public int Size => items.Count;
+        public bool IsEmpty => items.Count == 0;
+        public bool Insert(Element e) { if (items.Contains(e)) return false; items.Add(e); return true; }
+        public bool Contains(Element e) => items.Contains(e);
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    public partial class Level : Element
+    {
+        public double Elevation { get; set; }
+        public double ProjectElevation => Elevation;
+    }
+
+    public partial class Wall : Element
+    {
+        public double Width { get; set; }
+        public XYZ Orientation
+        {
+            get { var c = (Location as LocationCurve)?.Curve; return c == null ? XYZ.BasisY : XYZ.BasisZ.CrossProduct((c.GetEndPoint(1) - c.GetEndPoint(0)).Normalize()).Negate(); }
+        }
+        public bool Flipped { get; set; }
+        public ElementId LevelId { get; set; } = ElementId.InvalidElementId;
+    }
+
+    public partial class Grid : Element
+    {
+        public Curve Curve { get; set; }
+    }
+
+    public partial class FamilyInstance : Element
+    {
+        public Element Host { get; set; }
+        public FamilySymbol Symbol { get; set; }
+        public XYZ FacingOrientation { get; set; } = XYZ.BasisY;
+        public XYZ HandOrientation { get; set; } = XYZ.BasisX;
+    }
+
+    public partial class FamilySymbol : ElementType { }
+
+    public partial class DimensionType : ElementType { }
+
+    public partial class Dimension : Element
+    {
+        public Curve Curve { get; set; }
+        public ReferenceArray References { get; set; } = new ReferenceArray();
+        public DimensionType DimensionType { get; set; }
+        public View View { get; set; }
+    }
+
+    public enum ViewType { Undefined, FloorPlan, CeilingPlan, Elevation, ThreeD, Schedule, DrawingSheet, Report, DraftingView, Legend, EngineeringPlan, AreaPlan, Section, Detail, Walkthrough, Rendering, Internal, SystemBrowser, ProjectBrowser, CostReport, LoadsReport, PresureLossReport, PanelSchedule, ColumnSchedule }
+
+    public partial class View : Element
+    {
+        public ViewType ViewType { get; set; } = ViewType.FloorPlan;
+        public XYZ Origin { get; set; } = XYZ.Zero;
+        public XYZ ViewDirection { get; set; } = XYZ.BasisZ;
+        public XYZ RightDirection { get; set; } = XYZ.BasisX;
+        public XYZ UpDirection { get; set; } = XYZ.BasisY;
+        public SketchPlane SketchPlane { get; set; }
+        public Level GenLevel { get; set; }
+        public int Scale { get; set; } = 100;
+    }
+
+    public partial class ViewPlan : View { }
+
+    public partial class SketchPlane : Element
+    {
+        public Plane Plane { get; set; }
+        public Plane GetPlane() => Plane;
+        public static SketchPlane Create(Document document, Plane plane) => document.Add(new SketchPlane { Plane = plane });
+    }
+
+    public partial class FilteredElementCollector : IEnumerable<Element>
+    {
+        IEnumerable<Element> items;
+        public FilteredElementCollector(Document document) { items = document.Elements.ToList(); }
+        public FilteredElementCollector(Document document, ElementId viewId) { items = document.Elements.ToList(); }
+        public FilteredElementCollector(Document document, ICollection<ElementId> ids) { items = document.Elements.Where(e => ids.Contains(e.Id)).ToList(); }
+        public FilteredElementCollector OfClass(Type type) { items = items.Where(type.IsInstanceOfType).ToList(); return this; }
+        public FilteredElementCollector OfCategory(BuiltInCategory category) { items = items.Where(e => e.Category != null && e.Category.Id.IntegerValue == (int)category).ToList(); return this; }
+        public FilteredElementCollector OfCategoryId(ElementId id) { items = items.Where(e => e.Category != null && e.Category.Id == id).ToList(); return this; }
+        public FilteredElementCollector WhereElementIsNotElementType() { items = items.Where(e => !(e is ElementType)).ToList(); return this; }
+        public FilteredElementCollector WhereElementIsElementType() { items = items.Where(e => e is ElementType).ToList(); return this; }
+        public FilteredElementCollector WherePasses(ElementFilter filter) { items = items.Where(filter.PassesElement).ToList(); return this; }
+        public IList<Element> ToElements() => items.ToList();
+        public ICollection<ElementId> ToElementIds() => items.Select(e => e.Id).ToList();
+        public Element FirstElement() => items.FirstOrDefault();
+        public int GetElementCount() => items.Count();
+        public IEnumerator<Element> GetEnumerator() => items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public abstract partial class ElementFilter
+    {
+        public abstract bool PassesElement(Element element);
+    }
+
+    public partial class ElementCategoryFilter : ElementFilter
+    {
+        readonly ElementId category; readonly bool inverted;
+        public ElementCategoryFilter(BuiltInCategory category) : this(category, false) { }
+        public ElementCategoryFilter(BuiltInCategory category, bool inverted) { this.category = new ElementId(category); this.inverted = inverted; }
+        public override bool PassesElement(Element e) => (e.Category != null && e.Category.Id == category) != inverted;
+    }
+
+    public partial class ElementClassFilter : ElementFilter
+    {
+        readonly Type type;
+        public ElementClassFilter(Type type) { this.type = type; }
+        public override bool PassesElement(Element e) => type.IsInstanceOfType(e);
+    }
+
+    public partial class LogicalOrFilter : ElementFilter
+    {
+        readonly IList<ElementFilter> filters;
+        public LogicalOrFilter(ElementFilter a, ElementFilter b) : this(new List<ElementFilter> { a, b }) { }
+        public LogicalOrFilter(IList<ElementFilter> filters) { this.filters = filters; }
+        public override bool PassesElement(Element e) => filters.Any(f => f.PassesElement(e));
+    }
+
+    public partial class LogicalAndFilter : ElementFilter
+    {
+        readonly IList<ElementFilter> filters;
+        public LogicalAndFilter(ElementFilter a, ElementFilter b) : this(new List<ElementFilter> { a, b }) { }
+        public LogicalAndFilter(IList<ElementFilter> filters) { this.filters = filters; }
+        public override bool PassesElement(Element e) => filters.All(f => f.PassesElement(e));
+    }
+}
+
+namespace Autodesk.Revit.Creation
+{
+    using Autodesk.Revit.DB;
+
+    public partial class Document
+    {
+        readonly DB.Document document;
+        public Document(DB.Document document) { this.document = document; }
+        /// <summary>Records a dimension along the line through the given references.</summary>
+        public Dimension NewDimension(View view, Line line, ReferenceArray references) => NewDimension(view, line, references, null);
+        public Dimension NewDimension(View view, Line line, ReferenceArray references, DimensionType type)
+        {
+            if (references.Size < 2) throw new Exceptions.ArgumentException("At least two references are needed.");
+            var copy = new ReferenceArray();
+            foreach (Reference r in references) copy.Append(r);
+            return document.Add(new Dimension { Curve = line, References = copy, DimensionType = type, View = view, Category = new Category(BuiltInCategory.OST_Dimensions, "Dimensions") });
+        }
+    }
+
+    public partial class Application
+    {
+        public Plane NewPlane(XYZ normal, XYZ origin) => Plane.CreateByNormalAndOrigin(normal, origin);
+    }
+}
+
+namespace Autodesk.Revit.ApplicationServices
+{
+    public partial class Application
+    {
+        public Creation.Application Create { get; } = new Creation.Application();
+        public string VersionNumber { get; set; } = "2024";
+        public string VersionName => "Autodesk Revit " + VersionNumber;
+        public string Language { get; set; } = "English_USA";
+    }
+}
+
+namespace Autodesk.Revit.Exceptions
+{
+    public class ApplicationException : System.ApplicationException { public ApplicationException(string m) : base(m) { } }
+    public class OperationCanceledException : ApplicationException { public OperationCanceledException(string m = "The user aborted the pick operation.") : base(m) { } }
+    public class InvalidOperationException : ApplicationException { public InvalidOperationException(string m) : base(m) { } }
+    public class ArgumentException : System.ArgumentException { public ArgumentException(string m) : base(m) { } }
+    public class ArgumentsInconsistentException : ArgumentException { public ArgumentsInconsistentException(string m) : base(m) { } }
+}
