@@ -1,6 +1,4 @@
 using IxneVio.Revit.FramingExtensions4D.Forms.RP;
-using IxneVio.Revit.FramingExtensions4D.Classes.Family.VerticalFraming;
-using IxneVio.Revit.FramingExtensions4D.Classes.Family.HorizontalFraming;
 using IxneVio.Common;
 
 namespace IxneVio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel
