@@ -17,7 +17,8 @@ namespace IxneVio.Geometry.Comparers
 
         public int GetHashCode(XYZ bx)
         {
-            return bx.GetHashCode();
+            // Points equal within tolerance must share a hash, so all share one.
+            return 0;
         }
     }
 }

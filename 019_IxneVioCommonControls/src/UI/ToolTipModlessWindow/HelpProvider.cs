@@ -94,7 +94,7 @@ namespace IxneVio.CommonControls.UI.ToolTipModlessWindow
                     "<head>\n" +
                     "<style>\n" +
                     "body {\n" +
-                    "font-family:\"Segoe UI\"/, Arial, sans-serif;\n" +
+                    "font-family:\"Segoe UI\", Arial, sans-serif;\n" +
                     "}\n" +
                     "</style>\n" +
                     "</ head>\n" +
