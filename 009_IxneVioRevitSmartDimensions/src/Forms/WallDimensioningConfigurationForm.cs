@@ -181,7 +181,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 			if(dataSSI.filteringCategoriesAndName.Any(x => x.name == pressetName))
 			{
 				dataSSI.filteringCategoriesAndName.RemoveAll(x => x.name == pressetName);
-				dataSSI.filteringCategoriesAndName.Add(GetSelectingFiltersAndName());
+				dataSSI.filteringCategoriesAndName.Add(GetSelectingFiltersAndName(pressetName));
 			}
 
 			if(dataSSI.selectingWidth.Any(x => x.name == pressetName))
@@ -449,7 +449,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 				// was written.
 				buttonRename.Enabled = false;
 				buttonDelete.Enabled = false;
-				buttonRename.Enabled = false;
+				buttonDefault.Enabled = false;
 
 				InitializeDefaultConfiguration(uiApp);
 			}
@@ -1031,7 +1031,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 			// Appends exactly one entry to every list. The table must already have been appended
 			// to Ds, so the index-aligned lists grow at the same position.
 			dataSSI.filteringCategories.Add(GetSelectingFilters());
-			dataSSI.filteringCategoriesAndName.Add(GetSelectingFiltersAndName());
+			dataSSI.filteringCategoriesAndName.Add(GetSelectingFiltersAndName(pressetName));
 			dataSSI.selectingWidth.Add(new SelectWidthAndName( GetSelectingWidthAsString(), pressetName));
 			dataSSI.dimensionOffsets.Add(new SelectWidthAndName(GetDimensionOffsetAsString(), pressetName));
 			dataSSI.unitTypes.Add(GetCurrentUnitType());
@@ -1262,15 +1262,13 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 			return selectingOffsets;
 		}
 
-		private FilteringCategoriesAndName GetSelectingFiltersAndName()
+		private FilteringCategoriesAndName GetSelectingFiltersAndName(string pressetName)
 		{
 			
-			// The name stored with these filters is the combo box's current selection at call
-			// time.
 			return new FilteringCategoriesAndName( checkBoxFilterByOrentation.Checked,
 												   checkBoxFilterByFunction.Checked,
 												   checkBoxFilterByType.Checked,
-												   (string) dimensionPresetComboBox.SelectedItem);
+												   pressetName);
 		}
 
 		private ForgeTypeId GetCurrentUnitType()
@@ -1435,7 +1433,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 						names;
 					buttonRename.Enabled = false;
 					buttonDelete.Enabled = false;
-					buttonRename.Enabled = false;
+					buttonDefault.Enabled = false;
 				}
 				
 
