@@ -4,6 +4,8 @@ using Autodesk.Revit.DB.Mechanical;
 using IxneVio.MepUtils;
 using IxneVio.Revit.FramingExtensions4D.Classes.Framing.Update;
 using IxneVio.Revit.SmartDetails.Extensions;
+using IxneVio.SmartBrowser.Mui;
+using IxneVio.SplitExtentions.HelperClasses;
 using Xunit;
 
 namespace SmartDimensions.Tests
@@ -38,6 +40,18 @@ namespace SmartDimensions.Tests
         {
             Assert.True(new LeftRightManager(0, 1).IsTopOrBottomSegmentSingleOne());
             Assert.False(new LeftRightManager(1, 1).IsTopOrBottomSegmentSingleOne());
+        }
+
+        [Fact]
+        public void LocalizedAttributeFramesTheText()
+        {
+            Assert.Equal("(Graphics.)", new LocalizedAttributeSplitExtensions("labelGraphics", "G", "(", ")").Description);
+        }
+
+        [Fact]
+        public void SmartBrowserMuiReadsTheAddInTable()
+        {
+            Assert.Equal("Other.", SmartBrowserMui.GetString("labelOther"));
         }
     }
 }
