@@ -1,0 +1,6 @@
+namespace Ac.Revit.Menu
+{
+    public class Separator : MenuItem
+    {
+    }
+}

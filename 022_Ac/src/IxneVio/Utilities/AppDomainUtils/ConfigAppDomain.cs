@@ -1,0 +1,45 @@
+// AppDomainUtils is a namespace (CreateMenu, About, EHelpWeb import it; TypeDataSetAttribute lies under
+// it); the callers that write AppDomainUtils.X with "using IxneVio.Utilities" reach it through this alias.
+global using AppDomainUtils = IxneVio.Utilities.AppDomainUtils;
+using Ac.Products;
+
+namespace IxneVio.Utilities.AppDomainUtils
+{
+    /// <summary>
+    /// The add-in's settings for the running app domain: language, product and sub-product (which
+    /// name the data folder), help address and component name.
+    /// </summary>
+    public static class ConfigAppDomain
+    {
+        static string language, helpAdress;
+
+        public static string Product { get; private set; }
+        public static string SubProduct { get; private set; }
+        public static string ComponentName { get; private set; }
+
+        /// <summary>The language the app domain was set up with, else the given one.</summary>
+        public static string GetDesiredLanguage(string defaultLanguage)
+        {
+            return string.IsNullOrWhiteSpace(language) ? defaultLanguage : language;
+        }
+
+        public static void InitAppDomain(string lang, string product, string subProduct, string helpUrl)
+        {
+            language = lang;
+            Product = product;
+            SubProduct = subProduct;
+            helpAdress = helpUrl;
+        }
+
+        public static void SetComponentName(string componentName)
+        {
+            ComponentName = componentName;
+        }
+
+        /// <summary>The help address the app domain was set up with (null before InitAppDomain).</summary>
+        public static string GetHelpAdress(Component component)
+        {
+            return helpAdress;
+        }
+    }
+}
