@@ -1,6 +1,6 @@
 using Ac.WpfControls;
 using IxneVio.DataAnalytics;
-using IxneVio.HelpWindow.ToolTipModlessWindow;
+using IxneVio.CommonControls.UI.ToolTipModlessWindow;
 using IxneVio.TreeListViewControl.TreeListViewCustom;
 using IxneVio.Wpf.Common;
 using IxneVio.Wpf.Extensions;

@@ -1,4 +1,3 @@
-using Ac.WpfControls.Common;
 using System.Windows;
 using System.Windows.Controls;
 using System.ComponentModel;

@@ -1,0 +1,8 @@
+using IxneVio.Common.UI;
+
+namespace IxneVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels
+{
+    public class ConfigurationSettingsMainViewModel : ViewModelBaseWithUIValidation
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxneVio.Revit.FramingExtensions4D.FramingJoins
+{
+    public enum FrameEndType
+    {
+        _0Y2X
+    }
+}

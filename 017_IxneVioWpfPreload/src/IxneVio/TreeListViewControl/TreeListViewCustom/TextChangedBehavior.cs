@@ -1,0 +1,6 @@
+namespace IxneVio.TreeListViewControl.TreeListViewCustom
+{
+    public class TextChangedBehavior
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxneVio.Wpf.Common
+{
+    public class Preload
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxneVio.Wpf.Controls
+{
+    public class Preload
+    {
+    }
+}

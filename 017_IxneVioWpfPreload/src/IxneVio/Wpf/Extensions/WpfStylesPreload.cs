@@ -1,0 +1,6 @@
+namespace IxneVio.Wpf.Extensions
+{
+    public class WpfStylesPreload
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace IxneVio.Wpf.Styles
+{
+    public class WpfStylesPreload
+    {
+    }
+}
