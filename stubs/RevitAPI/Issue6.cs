@@ -66,8 +66,3 @@ namespace Autodesk.Revit.DB
         public void SetUnits(Units units) { this.units = units; }
     }
 }
-
-namespace Autodesk.Revit.DB.Events
-{
-    public partial class RevitAPIEventArgs : EventArgs { }
-}

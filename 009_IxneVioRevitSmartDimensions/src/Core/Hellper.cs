@@ -19,6 +19,15 @@ namespace IxneVio.Revit.SmartDimensions.Core
         /// </summary>
         public void DimensionPreselectedFromSettingsXML(UIApplication uiApp, ElementSet elements)
         {
+            DimensionSelectedWalls(uiApp, null);
+        }
+
+        /// <summary>
+        /// Dimensions the selected walls with the stored default preset, or with the dialog's
+        /// unsaved one; says so when no wall is selected.
+        /// </summary>
+        public static void DimensionSelectedWalls(UIApplication uiApp, DataSetSerializationInfo unsavedSettings)
+        {
             UIDocument uiDoc = uiApp.ActiveUIDocument;
             List<Wall> walls = uiDoc.Selection.GetElementIds().Select(id => uiDoc.Document.GetElement(id))
                 .OfType<Wall>().Where(IsWallValid).ToList();
@@ -28,7 +37,7 @@ namespace IxneVio.Revit.SmartDimensions.Core
                 TaskDialog.Show(Mui.Localization.GetString("messageBoxCaptionMessage"), Mui.Localization.GetString("messageSelectWalls"));
                 return;
             }
-            DimensionWalls(uiApp, walls, null);
+            DimensionWalls(uiApp, walls, unsavedSettings);
         }
 
         /// <summary>

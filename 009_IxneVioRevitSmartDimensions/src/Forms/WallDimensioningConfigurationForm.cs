@@ -15,9 +15,7 @@ using IxneVio.Revit.SmartDimensions.Core;
 using IxneVio.Revit.Extentions.Common.Controls;
 using Mui = Ac.Mui;
 
-using IxneVio.Revit.Extentions.Utilities;
 using IxneVio.Revit.UnitUtilities;
-using Autodesk.Revit.DB.Events;
 using IxneVio.Revit.Extentions.Common.Utils;
 using Ac.Gui.Controls;
 
