@@ -1,11 +1,8 @@
 using IxneVio.ElementUtils;
 using IxneVio.Geometry;
-using IxneVio.Revit.Extentions.Utilities;
 using IxneVio.Revit.SmartDimensions.Forms;
 using IxneVio.Utilities;
-using Ac.Mui.Utils;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Plumbing;
 using Autodesk.Revit.UI;
 using System.Windows.Forms;
 
