@@ -1,6 +1,8 @@
 // AppDomainUtils is a namespace (CreateMenu, About, EHelpWeb import it; TypeDataSetAttribute lies under
 // it); the callers that write AppDomainUtils.X with "using IxneVio.Utilities" reach it through this alias.
 global using AppDomainUtils = IxneVio.Utilities.AppDomainUtils;
+using System;
+using System.IO;
 using Ac.Products;
 
 namespace IxneVio.Utilities.AppDomainUtils
@@ -23,12 +25,15 @@ namespace IxneVio.Utilities.AppDomainUtils
             return string.IsNullOrWhiteSpace(language) ? defaultLanguage : language;
         }
 
+        /// <summary>Sets the app domain up; the data folder is made here, and a failure is kept as a global error.</summary>
         public static void InitAppDomain(string lang, string product, string subProduct, string helpUrl)
         {
             language = lang;
             Product = product;
             SubProduct = subProduct;
             helpAdress = helpUrl;
+            try { Directory.CreateDirectory(ApplicationData.Folder); }
+            catch (Exception ex) { GlobalErrorHandler.Errors.Add(ex); }
         }
 
         public static void SetComponentName(string componentName)
