@@ -20,7 +20,8 @@ namespace IxneVio.Revit.SmartDimensions
 
         static InstalledPackage Load()
         {
-            string path = Path.Combine(Path.GetDirectoryName(typeof(CurrentPackage).Assembly.Location), FileName);
+            // CodeBase: where the add-in was loaded from, also when the assembly is shadow-copied.
+            string path = Path.Combine(Path.GetDirectoryName(new System.Uri(typeof(CurrentPackage).Assembly.CodeBase).LocalPath), FileName);
             if (!File.Exists(path))
                 return null;
             using (var stream = File.OpenRead(path))

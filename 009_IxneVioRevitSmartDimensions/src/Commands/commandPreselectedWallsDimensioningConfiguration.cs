@@ -6,7 +6,6 @@ using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using IxneVio.Revit.SmartDimensions.Properties;
-using IxneVio.Revit.SmartDimensions.Core.Configurations;
 
 
 namespace IxneVio.Revit.SmartDimensions.Commands

@@ -2,7 +2,6 @@ using Ac.AppApi.Controllers.Interfaces;
 using Ac.Mui;
 using IxneVio.Revit.SmartDimensions.Common;
 using IxneVio.Revit.SmartDimensions.Core;
-using IxneVio.Revit.SmartDimensions.Core.Configurations;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;

@@ -6,10 +6,7 @@ using IxneVio.Revit.Extentions.Nlm;
 using IxneVio.Revit.Extentions.Utilities;
 using IxneVio.Revit.SmartDimensions.Common;
 using IxneVio.Revit.SmartDimensions.Common.Filters;
-using IxneVio.Revit.SmartDimensions.DataBase;
 using IxneVio.Revit.SmartDimensions.Forms;
-using IxneVio.Revit.SmartDimensions.ViewModel.Configuration;
-using IxneVio.Revit.SmartDimensions.ViewModel.Configuration.DataBaseViewModels;
 using IxneVio.Utilities;
 using IxneVio.Utilities.Gui;
 using Ac.Mui;
@@ -26,8 +23,6 @@ using System.Windows.Forms;
 
 using System.Data;
 using IxneVio.ElementUtils;
-using IxneVio.Revit.SmartDimensions.Widgets;
-using IxneVio.Revit.SmartDimensions.DataBase.Widgets;
 using System.Runtime.CompilerServices;
 
 namespace IxneVio.Revit.SmartDimensions.Core
