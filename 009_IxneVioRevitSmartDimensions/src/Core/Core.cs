@@ -213,7 +213,7 @@ namespace IxneVio.Revit.SmartDimensions.Core
         /// </summary>
         public void CreateAndAssignNewWorkplane(UIApplication uiApp)
         {
-            View activeView = uiApp.ActiveUIDocument.Document.ActiveView;
+            Autodesk.Revit.DB.View activeView = uiApp.ActiveUIDocument.Document.ActiveView;
             Autodesk.Revit.DB.XYZ origin = activeView.Origin;
             Autodesk.Revit.DB.XYZ normalVector = activeView.ViewDirection;
             Plane plane = PlaneUtils.NewPlane(uiApp.Application.Create, normalVector, origin);
