@@ -1,14 +1,71 @@
+using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using Autodesk.Revit.UI.Selection;
+
+using Ac.Mui;
+using IxneVio.ElementUtils;
+using IxneVio.Revit.SmartDimensions.Common;
+using IxneVio.Revit.SmartDimensions.Common.Filters;
 
 namespace IxneVio.Revit.SmartDimensions.ExternalCommands
 {
-    // PLACEHOLDER: written by issue 4; replace this body.
     class ChangeDimensionOffset
     {
+        /// <summary>
+        /// The user picks dimensions (the preselected ones count), then a point: each dimension line
+        /// moves across its direction so that it runs through the point.
+        /// </summary>
         public static Result ChangeDimensionOffsets(UIApplication uiApp, ref string message, ElementSet elements)
         {
-            throw new System.NotImplementedException();
+            List<Dimension> dimensions = PickParallelDimensions(uiApp, SelectionUtilsSmartDimension.GetUserSelectedDimensions(uiApp));
+            XYZ point = dimensions.Count == 0 ? null : SelectionUtils.PromptUserToPickPoint(uiApp.ActiveUIDocument, Localization.GetString("messagePickDimensionLinePoint"), ObjectSnapTypes.None);
+            if (point == null)
+                return Result.Cancelled;
+
+            MoveDimensionLines(uiApp.ActiveUIDocument.Document, dimensions, point, Localization.GetString("commandChangeDimensionOffset"));
+            return Result.Succeeded;
+        }
+
+        /// <summary>
+        /// Adds picked dimensions until the user presses Esc; once there is one, only dimensions
+        /// parallel to the first can be picked.
+        /// </summary>
+        internal static List<Dimension> PickParallelDimensions(UIApplication uiApp, List<Dimension> dimensions)
+        {
+            while (true)
+            {
+                try
+                {
+                    ISelectionFilter fl = dimensions.Count == 0 ? new DimensionLineSelectionFilter() : new DimensionLineSelectionFilter(Utils.GetDimensionDirectionVec(dimensions[0]));
+                    Reference refe = uiApp.ActiveUIDocument.Selection.PickObject(ObjectType.Element, fl, Localization.GetString("messagePickDimension"));
+                    Dimension d = uiApp.ActiveUIDocument.Document.GetElement(refe) as Dimension;
+                    if (!dimensions.Any(x => x.Id == d.Id))
+                        dimensions.Add(d);
+                }
+                catch (System.Exception)
+                {
+                    return dimensions;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Plan views only: the line moves in the view plane, across its own direction.
+        /// </summary>
+        internal static void MoveDimensionLines(Document doc, List<Dimension> dimensions, XYZ point, string transactionName)
+        {
+            using (Transaction t = new Transaction(doc, transactionName))
+            {
+                t.Start();
+                foreach (Dimension d in dimensions)
+                {
+                    XYZ across = Utils.GetDimensionDirectionVec(d).CrossProduct(XYZ.BasisZ).Normalize();
+                    ElementTransformUtils.MoveElement(doc, d.Id, across * (point - d.Curve.Evaluate(0, false)).DotProduct(across));
+                }
+                t.Commit();
+            }
         }
     }
 }
