@@ -96,7 +96,8 @@ namespace Autodesk.Revit.UI.Selection
 
     /// <summary>
     /// Picks come from <see cref="Picks"/>, which the example or a test fills with elements,
-    /// references or points; an empty queue throws OperationCanceledException, as Esc does.
+    /// references or points; an empty queue throws OperationCanceledException, as Esc does, and a
+    /// queued exception (Esc in the middle of a run) is thrown.
     /// </summary>
     public partial class Selection
     {
@@ -108,7 +109,9 @@ namespace Autodesk.Revit.UI.Selection
         object Next()
         {
             if (Picks.Count == 0) throw new Exceptions.OperationCanceledException();
-            return Picks.Dequeue();
+            var pick = Picks.Dequeue();
+            if (pick is Exception e) throw e;
+            return pick;
         }
 
         Reference NextReference(ISelectionFilter filter)

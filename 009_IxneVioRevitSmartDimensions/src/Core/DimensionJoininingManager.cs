@@ -10,12 +10,7 @@ using IxneVio.Geometry;
 using IxneVio.Revit.Extentions.Utilities;
 using IxneVio.Revit.SmartDimensions.Common;
 using IxneVio.Revit.SmartDimensions.Common.Filters;
-using IxneVio.Revit.SmartDimensions.DataBase;
-using IxneVio.Revit.SmartDimensions.DataBase.Widgets;
 using IxneVio.Revit.SmartDimensions.Forms;
-using IxneVio.Revit.SmartDimensions.ViewModel.Configuration;
-using IxneVio.Revit.SmartDimensions.ViewModel.Configuration.DataBaseViewModels;
-using IxneVio.Revit.SmartDimensions.Widgets;
 
 using System;
 using System.Collections.Generic;
