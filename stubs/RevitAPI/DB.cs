@@ -487,7 +487,7 @@ namespace Autodesk.Revit.Creation
             if (references.Size < 2) throw new Exceptions.ArgumentException("At least two references are needed.");
             var copy = new ReferenceArray();
             foreach (Reference r in references) copy.Append(r);
-            return document.Add(new Dimension { Curve = line, References = copy, DimensionType = type, View = view, Category = new Category(BuiltInCategory.OST_Dimensions, "Dimensions") });
+            return document.Add(new Dimension { Curve = line, References = copy, DimensionType = type ?? document.Elements.OfType<DimensionType>().FirstOrDefault(), View = view, Category = new Category(BuiltInCategory.OST_Dimensions, "Dimensions") });
         }
     }
 

@@ -1,9 +1,6 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
-using Ac.AppApi;
-using Ac.Gui;
-using Ac.Menu;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -13,19 +10,13 @@ using System.Text;
 using System.Windows.Forms;
 using Ac.Mui;
 using IxneVio.ElementUtils;
-using IxneVio.Revit.SmartDimensions.Commands;
-using IxneVio.Revit.SmartDimensions.ElementCollectors.Categories;
 using Autodesk.Revit.Exceptions;
 using IxneVio.Revit.SmartDimensions.ElementOpenings;
-using IxneVio.Revit.SmartDimensions.ElementFraming;
-using IxneVio.Revit.SmartDimensions.MakeWorldCoordinateSystemActive;
 using IxneVio.Geometry;
-using IxneVio.Utilities.AppDomainUtils.TypeDataSetAttribute;
 using IxneVio.Revit.SmartDimensions.Forms;
-using IxneVio.Revit.SmartDimensions.Events;
 using IxneVio.Utilities;
-using CurveX = IxneVio.Geometry.CurveX;
 using LineUtils = IxneVio.Geometry.LineUtils;
+using Form = System.Windows.Forms.Form;
 
 namespace IxneVio.Revit.SmartDimensions.Forms
 {
@@ -71,7 +62,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 
             }
 
-            List<DimensionLineSettings> savedDimensionLineSettingsList = GetDimensionLineSettingsListFromDefaultTableXML();
+            List<DimensionLineSettings> savedDimensionLineSettingsList = WallDimensioningConfigurationForm.GetDimensionLineSettingsListFromDefaultTableXML();
             // Unsaved settings from the open dialog take priority over the file. They replace the
             // file object only when they carry at least one table, but their per-line settings
             // list is always used.
@@ -85,7 +76,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 // DisplayExpression of the default table holds the line offset in millimetres as
                 // text. The parse throws if that text is not a number.
                 lineOffsetMM = double.Parse(unsavedSettings.Ds.Tables[unsavedSettings.DefaultTableName].DisplayExpression);
-                 _dimensionOffsetRvtUnits = GetByNameWidth(unsavedSettings.DefaultTableName, unsavedSettings.dimensionOffsets).selectingWidth;
+                 _dimensionOffsetRvtUnits = WallDimensioningConfigurationForm.GetByNameWidth(unsavedSettings.DefaultTableName, unsavedSettings.dimensionOffsets).selectingWidth;
 
                 useUserSelectedPoint = GetByNameUserSelectedPoint(unsavedSettings.DefaultTableName, unsavedSettings.userSelectedPoints);
 
@@ -104,7 +95,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 {
                     separateDimensionLines = false;
                 }
-                _dimensionOffsetRvtUnits = GetByNameWidth(dataSetSerializationFile.DefaultTableName, dataSetSerializationFile.dimensionOffsets).selectingWidth;
+                _dimensionOffsetRvtUnits = WallDimensioningConfigurationForm.GetByNameWidth(dataSetSerializationFile.DefaultTableName, dataSetSerializationFile.dimensionOffsets).selectingWidth;
 
                 lineOffsetMM = double.Parse(dataSetSerializationFile.Ds.Tables[dataSetSerializationFile.DefaultTableName].DisplayExpression);
                 useUserSelectedPoint = GetByNameUserSelectedPoint(dataSetSerializationFile.DefaultTableName, dataSetSerializationFile.userSelectedPoints);

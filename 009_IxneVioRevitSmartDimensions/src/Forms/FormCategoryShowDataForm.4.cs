@@ -8,9 +8,10 @@ using IxneVio.Geometry;
 using IxneVio.ElementUtils;
 using Autodesk.Revit.Creation;
 using System.Data.Common;
-using IxneVio.Revit.UnitUtilities;
 using IxneVio.Utilities;
 using Grid = Autodesk.Revit.DB.Grid;
+using Form = System.Windows.Forms.Form;
+using View = Autodesk.Revit.DB.View;
 
 namespace IxneVio.Revit.SmartDimensions.Forms
 {

@@ -4,19 +4,15 @@ using System.Collections.Generic;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
-using Autodesk.Revit.DB.Architecture;
 using Application = Autodesk.Revit.ApplicationServices.Application;
 
-using IxneVio.Revit.Extentions;
 using IxneVio.Utilities;
-using IxneVio.Geometry.DataClasses;
 using IxneVio.Geometry;
 using IxneVio.Revit.SmartDimensions.Core;
 using IxneVio.ElementUtils;
-using IxneVio.ElementExtentions;
-using IxneVio.Revit.UnitUtilities;
 using Autodesk.Revit.Exceptions;
 using System.Linq;
+using Form = System.Windows.Forms.Form;
 
 namespace IxneVio.Revit.SmartDimensions.Forms
 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Autodesk.Revit.DB;
+using Form = System.Windows.Forms.Form;
 
 namespace IxneVio.Revit.SmartDimensions.Forms;
 

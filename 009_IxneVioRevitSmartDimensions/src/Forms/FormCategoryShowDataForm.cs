@@ -1,21 +1,14 @@
-using Ac.Revit.Menu;
 using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Architecture;
 using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.DB.Plumbing;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using IxneVio.Geometry;
-using IxneVio.Geometry.DataClasses;
-using IxneVio.Geometry.Extentions;
-using IxneVio.ElementExtentions;
 using IxneVio.ElementUtils;
-using IxneVio.Revit.Extentions.ElementExtentions;
 using IxneVio.Revit.SmartDimensions.Core;
-using IxneVio.Revit.SmartDimensions.Extentions;
 using IxneVio.Utilities;
 using System;
 using System.Collections.Generic;
@@ -23,7 +16,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using IxneVio.ElementUtils.StorageClasses;
 
 namespace IxneVio.Revit.SmartDimensions.Forms {
 	public partial class FormCategoryShowDataForm : System.Windows.Forms.Form {
