@@ -3,11 +3,13 @@ using Autodesk.Revit.DB;
 namespace IxneVio.Geometry
 {
     /// <summary>
-    /// Element location helpers.
+    /// Reads elements' locations.
     /// </summary>
     public static partial class LocationUtils
     {
-        /// <summary>The element's location curve, or null when it is not located by a curve.</summary>
+        /// <summary>
+        /// The curve of an element located by a curve (a wall's location line), or null.
+        /// </summary>
         public static Curve GetLocationCurveCurve(this Element element)
         {
             return (element?.Location as LocationCurve)?.Curve;
