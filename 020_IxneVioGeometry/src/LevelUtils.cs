@@ -1,13 +1,19 @@
+using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 
 namespace IxneVio.Geometry
 {
-    /// <summary>
-    /// The level of an element.
-    /// </summary>
     public static partial class LevelUtils
     {
+        /// <summary>
+        /// Every level of the document.
+        /// </summary>
+        public static List<Level> GetAllLevels(Document doc)
+        {
+            return new FilteredElementCollector(doc).OfClass(typeof(Level)).Cast<Level>().ToList();
+        }
+
         /// <summary>The element's own level (wall base level, or the level parameter), or null.</summary>
         public static Level Level(Element element)
         {
@@ -28,7 +34,7 @@ namespace IxneVio.Geometry
                 return level;
             BoundingBoxXYZ box = element.get_BoundingBox(null);
             double z = box == null ? 0 : box.Min.Z;
-            var levels = new FilteredElementCollector(element.Document).OfClass(typeof(Level)).Cast<Level>().OrderBy(x => x.ProjectElevation).ToList();
+            List<Level> levels = GetAllLevels(element.Document).OrderBy(x => x.ProjectElevation).ToList();
             return levels.LastOrDefault(x => x.ProjectElevation <= z + 1e-6) ?? levels.FirstOrDefault();
         }
     }

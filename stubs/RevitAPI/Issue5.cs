@@ -1,7 +1,7 @@
 // Stand-in for the Revit host (issue 5 and 7 members): geometry options, element geometry as plain
 // boxes whose planar faces carry references (walls with their openings cut, hosted doors and
-// windows, floors), face and line intersection, bounding boxes and their filter, wall joins at
-// the ends, truss, rebar, pipe and conduit elements, and the values of a recorded dimension.
+// windows, floors), face and line intersection, geometry boxes and their filter, wall joins at
+// the ends, truss, rebar, pipe and conduit elements.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -115,14 +115,11 @@ namespace Autodesk.Revit.DB
         public virtual GeometryElement get_Geometry(Options options) => null;
         public GeometryObject GetGeometryObjectFromReference(Reference reference) => reference?.Geometry;
 
-        /// <summary>The box of the element's geometry, or of its location when it has none.</summary>
-        public virtual BoundingBoxXYZ get_BoundingBox(View view)
+        /// <summary>The box of the element's geometry; null when it has none.</summary>
+        internal BoundingBoxXYZ GeometryBoundingBox()
         {
             var points = new List<XYZ>();
-            var geometry = get_Geometry(new Options());
-            if (geometry != null) Collect(geometry, Transform.Identity, points);
-            if (points.Count == 0 && Location is LocationCurve lc && lc.Curve.IsBound) { points.Add(lc.Curve.GetEndPoint(0)); points.Add(lc.Curve.GetEndPoint(1)); }
-            if (points.Count == 0 && Location is LocationPoint lp) points.Add(lp.Point);
+            Collect(get_Geometry(new Options()), Transform.Identity, points);
             if (points.Count == 0) return null;
             return new BoundingBoxXYZ
             {
@@ -133,6 +130,7 @@ namespace Autodesk.Revit.DB
 
         static void Collect(GeometryElement geometry, Transform transform, List<XYZ> points)
         {
+            if (geometry == null) return;
             foreach (var o in geometry)
             {
                 if (o is Solid s) foreach (var f in s.Faces.OfType<PlanarFace>()) points.AddRange(f.Corners.Select(transform.OfPoint));
@@ -148,7 +146,7 @@ namespace Autodesk.Revit.DB
             void Add(XYZ o, XYZ a, XYZ b, double la, double lb)
             {
                 var face = new PlanarFace(o, a, b, la, lb);
-                face.Reference = new Reference(this) { Geometry = face, ElementReferenceType = ElementReferenceType.REFERENCE_TYPE_SURFACE };
+                face.Reference = new Reference(this) { Geometry = face, GlobalPoint = o, ElementReferenceType = ElementReferenceType.REFERENCE_TYPE_SURFACE };
                 solid.Faces.Add(face);
             }
             Add(origin, z, y, lz, ly);                        // normal -x
@@ -219,6 +217,7 @@ namespace Autodesk.Revit.DB
     public partial class Wall
     {
         public double Height { get; set; } = 10;
+        public override BoundingBoxXYZ get_BoundingBox(View view) => GeometryBoundingBox();
         public override Location Location
         {
             get => base.Location;
@@ -247,7 +246,7 @@ namespace Autodesk.Revit.DB
                 foreach (var u in new[] { u0, u1 })
                 {
                     var face = new PlanarFace(start - side * (Width / 2) + dir * u + up * v0, side, up, Width, v1 - v0);
-                    face.Reference = new Reference(this) { Geometry = face, ElementReferenceType = ElementReferenceType.REFERENCE_TYPE_SURFACE };
+                    face.Reference = new Reference(this) { Geometry = face, GlobalPoint = face.Origin, ElementReferenceType = ElementReferenceType.REFERENCE_TYPE_SURFACE };
                     solid.Faces.Add(face);
                 }
             }
@@ -263,7 +262,7 @@ namespace Autodesk.Revit.DB
     {
         public double Width { get; set; } = 3;
         public double Height { get; set; } = 7;
-        public Element SuperComponent { get; set; }
+        public override BoundingBoxXYZ get_BoundingBox(View view) => GeometryBoundingBox() ?? base.get_BoundingBox(view);
 
         public override GeometryElement get_Geometry(Options options)
         {
@@ -296,6 +295,7 @@ namespace Autodesk.Revit.DB
         public XYZ Max { get; set; } = XYZ.Zero;
         public double Thickness { get; set; } = 1;
         public double Top { get; set; }
+        public override BoundingBoxXYZ get_BoundingBox(View view) => GeometryBoundingBox();
 
         public override GeometryElement get_Geometry(Options options)
         {
@@ -338,35 +338,6 @@ namespace Autodesk.Revit.DB
             return box.Min.X <= o.MaximumPoint.X + t && box.Max.X >= o.MinimumPoint.X - t
                 && box.Min.Y <= o.MaximumPoint.Y + t && box.Max.Y >= o.MinimumPoint.Y - t
                 && box.Min.Z <= o.MaximumPoint.Z + t && box.Max.Z >= o.MinimumPoint.Z - t;
-        }
-    }
-
-    public partial class DimensionSegment
-    {
-        public double? Value { get; internal set; }
-    }
-
-    public partial class Dimension
-    {
-        /// <summary>The distances between neighbouring references, in their order along the dimension line.</summary>
-        public List<DimensionSegment> Segments
-        {
-            get
-            {
-                var dir = ((Line)Curve).Direction;
-                var at = References.Cast<Reference>().Select(r => Point(r).DotProduct(dir)).OrderBy(c => c).ToList();
-                return at.Skip(1).Select((c, i) => new DimensionSegment { Value = Math.Abs(c - at[i]) }).ToList();
-            }
-        }
-        public int NumberOfSegments => References.Size < 3 ? 0 : References.Size - 1;
-        public double? Value => References.Size == 2 ? Segments[0].Value : null;
-
-        static XYZ Point(Reference r)
-        {
-            var geometry = r.Geometry ?? (r.Element as Grid)?.Curve ?? (r.Element?.Location as LocationCurve)?.Curve;
-            if (geometry is PlanarFace f) return f.Origin;
-            if (geometry is Line l) return l.Origin;
-            return (r.Element?.Location as LocationPoint)?.Point ?? r.GlobalPoint ?? XYZ.Zero;
         }
     }
 }
