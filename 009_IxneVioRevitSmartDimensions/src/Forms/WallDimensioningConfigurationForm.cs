@@ -207,7 +207,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 			}
 		}
 
-		private DataView GetDefaultDimensionLineTableFromXML()
+		internal static DataView GetDefaultDimensionLineTableFromXML()
 		{
 			DataSetSerializationInfo dataSSI = (DataSetSerializationInfo) AppDomainUtils.ApplicationData.DeserializeXml(
 				typeof(DataSetSerializationInfo), PreselectedWallDimensioningXML.xmlFileName, true);
@@ -241,7 +241,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 			return null;
 		}
 
-		private List<DimensionLineSettings> GetDimensionLineSettingsListFromDefaultTableXML()
+		internal static List<DimensionLineSettings> GetDimensionLineSettingsListFromDefaultTableXML()
 		{
 			List<DimensionLineSettings> dimensionLineSettings = new List<DimensionLineSettings>();
 
@@ -1585,7 +1585,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 			}
 		}
 
-		private SelectWidthAndName GetByNameWidth(string p, List<SelectWidthAndName> fca)
+		internal static SelectWidthAndName GetByNameWidth(string p, List<SelectWidthAndName> fca)
 		{
 			foreach (var item in fca)
 			{

@@ -1,0 +1,110 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using IxneVio.Revit.SmartDimensions.ExternalCommands;
+using IxneVio.Revit.SmartDimensions.Forms;
+using IxneVio.Utilities.AppDomainUtils;
+using Xunit;
+
+namespace SmartDimensions.Tests
+{
+    public class SettingsFormTests
+    {
+        readonly StandInModel model = new StandInModel();
+        readonly Wall reference, near, far;
+
+        public SettingsFormTests()
+        {
+            ApplicationData.DeleteFile(FormCategoryShowDataSettings.xmlFileName);
+            reference = model.Wall(0, 0, 20, 0);
+            near = model.Wall(0, 5, 20, 5);
+            far = model.Wall(0, 12, 20, 12, 0.5);
+        }
+
+        Dimension[] Dimensions => model.Document.Elements.OfType<Dimension>().ToArray();
+
+        Result InsertFromDefaultSettings()
+        {
+            string message = null;
+            return InsertDimesnionsFromDefaultSettings.InsertDimesnionsUsingDefaultSettings(model.UiApp, ref message, new ElementSet());
+        }
+
+        /// <summary>Opens the settings dialog, lets the action change it and close it, and returns the command's result.</summary>
+        Result OpenSettings(Action<FormCategoryShowDataForm> onShown)
+        {
+            string message = null;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.OfType<FormCategoryShowDataForm>().FirstOrDefault();
+                    if (form == null) return;
+                    timer.Stop();
+                    onShown(form);
+                };
+                timer.Start();
+                return OpenSmartDimensionsSettings.OpenSmartDimensionsSettingsForm(model.UiApp, ref message, new ElementSet());
+            }
+        }
+
+        static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
+
+        static void Choose(FormCategoryShowDataForm form, DimensionCreationMode wallMode, bool oneLine)
+        {
+            Find<DataGridView>(form, "dgCategories").Rows[0].Cells[2].Value = wallMode.ToString();
+            Find<CheckBox>(form, "checkBoxOneDimensionLine").Checked = oneLine;
+            Find<Button>(form, "buttonOK").PerformClick();
+        }
+
+        [Fact]
+        public void PickedPointAndWallGiveOneDimensionOnTheFacesOfTheWallsTheLineCrosses()
+        {
+            model.Pick(new XYZ(10, 15, 0), reference);
+
+            Assert.Equal(Result.Succeeded, InsertFromDefaultSettings());
+
+            var dimension = Assert.Single(Dimensions);
+            var references = dimension.References.Cast<Reference>().ToList();
+            Assert.All(references, r => Assert.IsType<PlanarFace>(r.Geometry));
+            Assert.Equal(new[] { far.Id, far.Id, near.Id, near.Id, reference.Id, reference.Id }, references.Select(r => r.ElementId));
+            Assert.Equal(new double?[] { 0.5, 6.25, 1, 4, 1 }, dimension.Segments.Select(s => s.Value));
+        }
+
+        [Fact]
+        public void OneLineOptionGivesOneStringEvenForElementsDimensionedOnTheirOwn()
+        {
+            model.Pick(new XYZ(10, 15, 0), reference);
+
+            Assert.Equal(Result.Succeeded, OpenSettings(form => Choose(form, DimensionCreationMode.OnlyOnElements, true)));
+
+            Assert.Equal(6, Assert.Single(Dimensions).References.Size);
+        }
+
+        [Fact]
+        public void DefaultSettingsCommandRepeatsTheLastChoiceStoredByTheDialog()
+        {
+            model.Pick(new XYZ(10, 15, 0), reference, new XYZ(10, 15, 0), reference);
+
+            OpenSettings(form => Choose(form, DimensionCreationMode.OnlyOnElements, false));
+            Assert.Equal(3, Dimensions.Length);
+            Assert.Equal(Result.Succeeded, InsertFromDefaultSettings());
+
+            Assert.Equal(6, Dimensions.Length);
+            Assert.Equal(new double?[] { 1, 1, 0.5, 1, 1, 0.5 }, Dimensions.Select(d => d.Segments.Single().Value));
+        }
+
+        [Fact]
+        public void CancelOrEscCreatesNothing()
+        {
+            model.Pick(new XYZ(10, 15, 0), reference);
+
+            Assert.Equal(Result.Cancelled, OpenSettings(form => Find<Button>(form, "buttonCancel").PerformClick()));
+            model.UiApp.ActiveUIDocument.Selection.Picks.Clear();
+            Assert.Equal(Result.Cancelled, InsertFromDefaultSettings());
+
+            Assert.Empty(Dimensions);
+        }
+    }
+}
