@@ -1,0 +1,147 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using IxneVio.Revit.SmartDimensions.Forms;
+using IxneVio.Utilities.AppDomainUtils;
+using Xunit;
+
+namespace SmartDimensions.Tests
+{
+    /// <summary>
+    /// The wall dimensioning configuration dialog, shown under Xvfb and driven by clicks; its name
+    /// prompts and messages are answered by <see cref="Answering"/>.
+    /// </summary>
+    public class WallDimensioningConfigurationTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "walldim-" + Guid.NewGuid().ToString("N"));
+        readonly UIApplication uiApp = new UIApplication(new Autodesk.Revit.ApplicationServices.Application()) { ActiveUIDocument = new UIDocument(new Document()) };
+        readonly WallDimensioningConfigurationForm form;
+
+        public WallDimensioningConfigurationTests()
+        {
+            ApplicationData.Folder = folder;
+            form = new WallDimensioningConfigurationForm { uiApp = uiApp };
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+            ApplicationData.Folder = null;
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+        }
+
+        static DataSetSerializationInfo File() =>
+            (DataSetSerializationInfo)ApplicationData.DeserializeXml(typeof(DataSetSerializationInfo), PreselectedWallDimensioningXML.xmlFileName, true);
+
+        T Get<T>(string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+        string Preset => (string)Get<System.Windows.Forms.ComboBox>("dimensionPresetComboBox").SelectedItem;
+
+        /// <summary>Runs the action; each modal dialog it opens is handed to answer.</summary>
+        static void Answering(Action<Form> answer, Action action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) answer(dialog);
+            };
+            timer.Start();
+            try { action(); } finally { timer.Dispose(); }
+        }
+
+        static Action<Form> Name(string name) => dialog =>
+        {
+            if (dialog is IxneVio.Revit.Extentions.Common.Controls.FormGetValue)
+            {
+                dialog.Controls.Find("textBoxValue", true).Single().Text = name;
+                ((Button)dialog.AcceptButton).PerformClick();
+            }
+        };
+
+        [Fact]
+        public void LoadWithNoFileWritesTheDefaultPresets()
+        {
+            form.Show();
+
+            var file = File();
+            Assert.Equal(new[] { "External Walls (Outside Dimensioning)", "Grids&Walls", "Walls (Internal Dimensioning)" },
+                file.Ds.Tables.Cast<System.Data.DataTable>().Select(t => t.TableName).OrderBy(n => n));
+            Assert.Equal("Grids&Walls", file.DefaultTableName);
+            Assert.Equal("Grids&Walls", Preset);
+            Assert.Equal("1.5", Get<TextBox>("tbMeasuringHeight").Text);
+        }
+
+        [Fact]
+        public void SaveAsRenameAndDeleteChangeTheFileAsTheDialogShows()
+        {
+            form.Show();
+            Get<System.Windows.Forms.CheckBox>("checkBoxFilterByType").Checked = true;
+
+            Answering(Name("Mine"), () => Get<Button>("buttonSaveAs").PerformClick());
+            Assert.Equal("Mine", Preset);
+            Assert.True(File().Ds.Tables.Contains("Mine"));
+
+            Answering(Name("Ours"), () => Get<Button>("buttonRename").PerformClick());
+            var file = File();
+            Assert.Equal("Ours", Preset);
+            Assert.False(file.Ds.Tables.Contains("Mine"));
+            Assert.True(file.filteringCategoriesAndName.Single(f => f.name == "Ours").structural);
+            Assert.True(Get<System.Windows.Forms.CheckBox>("checkBoxFilterByType").Checked);
+
+            Get<Button>("buttonDelete").PerformClick();
+            Assert.Equal(3, File().Ds.Tables.Count);
+            Assert.False(File().Ds.Tables.Contains("Ours"));
+            Assert.Equal(File().DefaultTableName, Preset);
+        }
+
+        [Theory]
+        [InlineData("-1")]
+        [InlineData("abc")]
+        public void ANegativeOrNonNumericHeightIsRefused(string height)
+        {
+            form.Show();
+            TextBox box = Get<TextBox>("tbMeasuringHeight");
+            box.Text = height;
+            var e = new CancelEventArgs();
+
+            Answering(dialog => dialog.Close(), () =>
+                typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { e }));
+
+            Assert.True(e.Cancel);
+        }
+
+        [Fact]
+        public void InsertDimensionHandsBackTheEditedPresetWithoutWritingIt()
+        {
+            form.Show();
+            Get<TextBox>("textBoxDimensionOffsetFromWall").Text = "2";
+
+            Get<Button>("buttonInsertDimension").PerformClick();
+
+            Assert.Equal("autoSelect", form.ExitCode);
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal("Grids&Walls", form.dataSSIAuto.Ds.Tables.Cast<System.Data.DataTable>().Single().TableName);
+            Assert.Equal(2 / 0.3048, form.dataSSIAuto.dimensionOffsets.Single(d => d.name == "Grids&Walls").selectingWidth, 6);
+            Assert.Equal(1 / 0.3048, File().dimensionOffsets.Single(d => d.name == "Grids&Walls").selectingWidth, 6);
+        }
+
+        [Fact]
+        public void ClosingSavesThePresetAsTheDefault()
+        {
+            form.Show();
+            Get<System.Windows.Forms.ComboBox>("dimensionPresetComboBox").SelectedItem = "Walls (Internal Dimensioning)";
+            Get<TextBox>("tbMeasuringHeight").Text = "2";
+
+            Get<Button>("buttonClose").PerformClick();
+
+            var file = File();
+            Assert.Equal("Walls (Internal Dimensioning)", file.DefaultTableName);
+            Assert.Equal(2 / 0.3048, double.Parse(file.Ds.Tables["Walls (Internal Dimensioning)"].DisplayExpression), 6);
+        }
+    }
+}
