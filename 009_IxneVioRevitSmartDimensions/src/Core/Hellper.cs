@@ -2,8 +2,12 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using Autodesk.Revit.UI.Selection;
 using IxneVio.Geometry;
+using IxneVio.Revit.Extentions.Common.Utils;
+using IxneVio.Revit.SmartDimensions.Common.Filters;
 using IxneVio.Revit.SmartDimensions.Forms;
+using IxneVio.Utilities;
 using Mui = Ac.Mui;
 
 namespace IxneVio.Revit.SmartDimensions.Core
@@ -45,6 +49,81 @@ namespace IxneVio.Revit.SmartDimensions.Core
         /// </summary>
         public static void DimensionWalls(UIApplication uiApp, List<Wall> walls, DataSetSerializationInfo unsavedSettings)
         {
+            FormCategoryShowDataForm._uiAppStatic = uiApp;
+            FormCategoryShowDataForm._startPoint = null;
+            FormCategoryShowDataForm._endPoint = null;
+            using (FormCategoryShowDataForm form = new FormCategoryShowDataForm { _uiApp = uiApp, multipleWallList = walls })
+            {
+                form.MultipleWallsDimensionigFromXML(new Dictionary<ElementId, DimensionCreationMode>(), false, 0, false, false, false, unsavedSettings);
+            }
+        }
+
+        /// <summary>
+        /// The wall the user picks, or null when the user presses Esc.
+        /// </summary>
+        public static Wall PickWall(UIApplication uiApp)
+        {
+            DimensionSelectionFilter selFilter = new DimensionSelectionFilter();
+            selFilter.setFilterCategories(new List<int> { (int)BuiltInCategory.OST_Walls });
+            try
+            {
+                Reference rf = uiApp.ActiveUIDocument.Selection.PickObject(ObjectType.Element, selFilter, Mui.Localization.GetString("messagePickWall"));
+                return FormCategoryShowDataForm.GetElementFromReference(rf, uiApp) as Wall;
+            }
+            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The walls of the active view that run parallel to the picked one inside the default
+        /// preset's selecting area (the parallel area across the wall, the perpendicular area beyond
+        /// its ends) and pass its filters: same orientation, function or type.
+        /// </summary>
+        public static List<Wall> GetWallsBySettings(UIApplication uiApp, Wall picked)
+        {
+            DataSetSerializationInfo settings = ReadSettings(uiApp);
+            string name = settings.DefaultTableName;
+            FilteringCategoriesAndName filters = GetSelectBySettings(name, settings.filteringCategoriesAndName);
+            double parallelArea = double.Parse(settings.Ds.Tables[name].Namespace);
+            double perpendicularArea = WallDimensioningConfigurationForm.GetByNameWidth(name, settings.selectingWidth).selectingWidth;
+
+            Document doc = picked.Document;
+            Line line = (Line)LocationUtils.GetLocationCurveCurve(picked);
+            ElementLocationVectorEqualSelectionFilter parallel = new ElementLocationVectorEqualSelectionFilter(line.Direction);
+
+            return new FilteredElementCollector(doc, doc.ActiveView.Id).OfClass(typeof(Wall)).Cast<Wall>()
+                .Where(w => IsWallValid(w) && parallel.AllowElement(w))
+                .Where(w =>
+                {
+                    XYZ middle = LocationUtils.GetLocationCurveCurve(w).Evaluate(0.5, true);
+                    double along = (middle - line.Origin).DotProduct(line.Direction);
+                    double beyondEnds = System.Math.Max(0, System.Math.Max(-along, along - line.Length));
+                    return line.Origin.Add(line.Direction * along).DistanceTo(middle) <= parallelArea && beyondEnds <= perpendicularArea;
+                })
+                .Where(w => !filters.architectural || w.Orientation.IsAlmostEqualTo(picked.Orientation))
+                .Where(w => !filters.mechanical || Function(w) == Function(picked))
+                .Where(w => !filters.structural || w.GetTypeId() == picked.GetTypeId())
+                .ToList();
+        }
+
+        static int Function(Wall wall)
+        {
+            return wall.Document.GetElement(wall.GetTypeId())?.get_Parameter(BuiltInParameter.FUNCTION_PARAM)?.AsInteger() ?? -1;
+        }
+
+        /// <summary>
+        /// The presets file; the default presets are written first when there is none.
+        /// </summary>
+        static DataSetSerializationInfo ReadSettings(UIApplication uiApp)
+        {
+            DataSetSerializationInfo settings = (DataSetSerializationInfo)AppDomainUtils.ApplicationData.DeserializeXml(
+                typeof(DataSetSerializationInfo), PreselectedWallDimensioningXML.xmlFileName, true);
+            if (settings != null) return settings;
+            WallDimensioningConfigurationForm.InitializeDefaultConfiguration(uiApp);
+            return (DataSetSerializationInfo)AppDomainUtils.ApplicationData.DeserializeXml(
+                typeof(DataSetSerializationInfo), PreselectedWallDimensioningXML.xmlFileName, true);
         }
 
         /// <summary>
