@@ -3,7 +3,6 @@ using IxneVio.Common.UI;
 using IxneVio.Revit.WPFStyles.Base;
 using IxneVio.Revit.WPFStyles.Events;
 using IxneVio.Utilities;
-using AppDomainUtils = IxneVio.Utilities.AppDomainUtils;
 using System;
 using System.IO;
 using System.Windows;
