@@ -14,7 +14,7 @@ namespace SmartDimensions.Tests
 {
     /// <summary>
     /// The wall dimensioning configuration dialog, shown under Xvfb and driven by clicks; its name
-    /// prompts and messages are answered by <see cref="Answering"/>.
+    /// name prompts are answered by <see cref="Naming"/>.
     /// </summary>
     public class WallDimensioningConfigurationTests : IDisposable
     {
@@ -42,26 +42,23 @@ namespace SmartDimensions.Tests
 
         string Preset => (string)Get<System.Windows.Forms.ComboBox>("dimensionPresetComboBox").SelectedItem;
 
-        /// <summary>Runs the action; each modal dialog it opens is handed to answer.</summary>
-        static void Answering(Action<Form> answer, Action action)
+        /// <summary>Runs the action; the name prompt it opens is answered with the name and OK.</summary>
+        static void Naming(string name, Action action)
         {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            using (var timer = new Timer { Interval = 50 })
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) answer(dialog);
-            };
-            timer.Start();
-            try { action(); } finally { timer.Dispose(); }
-        }
-
-        static Action<Form> Name(string name) => dialog =>
-        {
-            if (dialog is IxneVio.Revit.Extentions.Common.Controls.FormGetValue)
-            {
-                dialog.Controls.Find("textBoxValue", true).Single().Text = name;
-                ((Button)dialog.AcceptButton).PerformClick();
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var prompt in Application.OpenForms.OfType<IxneVio.Revit.Extentions.Common.Controls.FormGetValue>().ToList())
+                    {
+                        prompt.Controls.Find("textBoxValue", true).Single().Text = name;
+                        ((Button)prompt.AcceptButton).PerformClick();
+                    }
+                };
+                timer.Start();
+                action();
             }
-        };
+        }
 
         [Fact]
         public void LoadWithNoFileWritesTheDefaultPresets()
@@ -82,11 +79,11 @@ namespace SmartDimensions.Tests
             form.Show();
             Get<System.Windows.Forms.CheckBox>("checkBoxFilterByType").Checked = true;
 
-            Answering(Name("Mine"), () => Get<Button>("buttonSaveAs").PerformClick());
+            Naming("Mine", () => Get<Button>("buttonSaveAs").PerformClick());
             Assert.Equal("Mine", Preset);
             Assert.True(File().Ds.Tables.Contains("Mine"));
 
-            Answering(Name("Ours"), () => Get<Button>("buttonRename").PerformClick());
+            Naming("Ours", () => Get<Button>("buttonRename").PerformClick());
             var file = File();
             Assert.Equal("Ours", Preset);
             Assert.False(file.Ds.Tables.Contains("Mine"));
@@ -109,7 +106,7 @@ namespace SmartDimensions.Tests
             box.Text = height;
             var e = new CancelEventArgs();
 
-            Answering(dialog => dialog.Close(), () =>
+            RevitModel.ClosingDialogs(() =>
                 typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { e }));
 
             Assert.True(e.Cancel);
