@@ -276,15 +276,18 @@ namespace Autodesk.Revit.DB
             return g;
         }
 
-        /// <summary>The centre reference planes, each standing for a line through the instance's point.</summary>
+        /// <summary>
+        /// The centre planes and the left and right side planes (at half its width along the hand
+        /// orientation), each standing for a line of the plane through the instance's point.
+        /// </summary>
         public IList<Reference> GetReferences(FamilyInstanceReferenceType type)
         {
             var p = (Location as LocationPoint)?.Point ?? (Location as LocationCurve)?.Curve.GetEndPoint(0);
-            if (p == null) return new List<Reference>();
             var along = Location is LocationCurve lc ? (lc.Curve.GetEndPoint(1) - lc.Curve.GetEndPoint(0)).Normalize()
-                : type == FamilyInstanceReferenceType.CenterLeftRight ? FacingOrientation : HandOrientation;
-            if (type != FamilyInstanceReferenceType.CenterLeftRight && type != FamilyInstanceReferenceType.CenterFrontBack) return new List<Reference>();
-            return new List<Reference> { new Reference(this) { Geometry = Line.CreateUnbound(p, along), ElementReferenceType = ElementReferenceType.REFERENCE_TYPE_NONE } };
+                : type == FamilyInstanceReferenceType.CenterFrontBack ? HandOrientation : FacingOrientation;
+            double shift = type == FamilyInstanceReferenceType.Left ? -Width / 2 : type == FamilyInstanceReferenceType.Right ? Width / 2 : 0;
+            if (p == null || (shift == 0 && type != FamilyInstanceReferenceType.CenterLeftRight && type != FamilyInstanceReferenceType.CenterFrontBack)) return new List<Reference>();
+            return new List<Reference> { new Reference(this) { Geometry = Line.CreateUnbound(p + HandOrientation.Normalize() * shift, along), ElementReferenceType = ElementReferenceType.REFERENCE_TYPE_NONE } };
         }
     }
 
