@@ -21,6 +21,23 @@ namespace SmartDimensions.Tests
             return new UIApplication(new Autodesk.Revit.ApplicationServices.Application()) { ActiveUIDocument = new UIDocument(doc) };
         }
 
+        /// <summary>A plan view of a level at 0.</summary>
+        public static UIApplication OpenPlan()
+        {
+            var uiApp = Open(new ViewPlan { Name = "Level 1" });
+            var doc = uiApp.ActiveUIDocument.Document;
+            doc.ActiveView.GenLevel = doc.Add(new Level { Name = "Level 1", Category = new Category(BuiltInCategory.OST_Levels, "Levels") });
+            return uiApp;
+        }
+
+        /// <summary>A wall on the active view's level along its location line.</summary>
+        public static Wall Wall(Document doc, double x0, double y0, double x1, double y1, double width = 1) =>
+            doc.Add(new Wall
+            {
+                Location = new LocationCurve(Line.CreateBound(new XYZ(x0, y0, 0), new XYZ(x1, y1, 0))),
+                Width = width, LevelId = doc.ActiveView.GenLevel.Id, Category = new Category(BuiltInCategory.OST_Walls, "Walls")
+            });
+
         /// <summary>Esc in the middle of the picks.</summary>
         public static readonly object Esc = new Autodesk.Revit.Exceptions.OperationCanceledException();
 

@@ -12,23 +12,24 @@ namespace SmartDimensions.Tests
 {
     public class SettingsFormTests
     {
-        readonly StandInModel model = new StandInModel();
+        readonly UIApplication uiApp = RevitModel.OpenPlan();
+        Document Document => uiApp.ActiveUIDocument.Document;
         readonly Wall reference, near, far;
 
         public SettingsFormTests()
         {
             ApplicationData.DeleteFile(FormCategoryShowDataSettings.xmlFileName);
-            reference = model.Wall(0, 0, 20, 0);
-            near = model.Wall(0, 5, 20, 5);
-            far = model.Wall(0, 12, 20, 12, 0.5);
+            reference = RevitModel.Wall(Document, 0, 0, 20, 0);
+            near = RevitModel.Wall(Document, 0, 5, 20, 5);
+            far = RevitModel.Wall(Document, 0, 12, 20, 12, 0.5);
         }
 
-        Dimension[] Dimensions => model.Document.Elements.OfType<Dimension>().ToArray();
+        Dimension[] Dimensions => Document.Elements.OfType<Dimension>().ToArray();
 
         Result InsertFromDefaultSettings()
         {
             string message = null;
-            return InsertDimesnionsFromDefaultSettings.InsertDimesnionsUsingDefaultSettings(model.UiApp, ref message, new ElementSet());
+            return InsertDimesnionsFromDefaultSettings.InsertDimesnionsUsingDefaultSettings(uiApp, ref message, new ElementSet());
         }
 
         /// <summary>Opens the settings dialog, lets the action change it and close it, and returns the command's result.</summary>
@@ -45,7 +46,7 @@ namespace SmartDimensions.Tests
                     onShown(form);
                 };
                 timer.Start();
-                return OpenSmartDimensionsSettings.OpenSmartDimensionsSettingsForm(model.UiApp, ref message, new ElementSet());
+                return OpenSmartDimensionsSettings.OpenSmartDimensionsSettingsForm(uiApp, ref message, new ElementSet());
             }
         }
 
@@ -61,7 +62,7 @@ namespace SmartDimensions.Tests
         [Fact]
         public void PickedPointAndWallGiveOneDimensionOnTheFacesOfTheWallsTheLineCrosses()
         {
-            model.Pick(new XYZ(10, 15, 0), reference);
+            uiApp.Pick(new XYZ(10, 15, 0), reference);
 
             Assert.Equal(Result.Succeeded, InsertFromDefaultSettings());
 
@@ -75,7 +76,7 @@ namespace SmartDimensions.Tests
         [Fact]
         public void OneLineOptionGivesOneStringEvenForElementsDimensionedOnTheirOwn()
         {
-            model.Pick(new XYZ(10, 15, 0), reference);
+            uiApp.Pick(new XYZ(10, 15, 0), reference);
 
             Assert.Equal(Result.Succeeded, OpenSettings(form => Choose(form, DimensionCreationMode.OnlyOnElements, true)));
 
@@ -85,7 +86,7 @@ namespace SmartDimensions.Tests
         [Fact]
         public void DefaultSettingsCommandRepeatsTheLastChoiceStoredByTheDialog()
         {
-            model.Pick(new XYZ(10, 15, 0), reference, new XYZ(10, 15, 0), reference);
+            uiApp.Pick(new XYZ(10, 15, 0), reference, new XYZ(10, 15, 0), reference);
 
             OpenSettings(form => Choose(form, DimensionCreationMode.OnlyOnElements, false));
             Assert.Equal(3, Dimensions.Length);
@@ -98,10 +99,10 @@ namespace SmartDimensions.Tests
         [Fact]
         public void CancelOrEscCreatesNothing()
         {
-            model.Pick(new XYZ(10, 15, 0), reference);
+            uiApp.Pick(new XYZ(10, 15, 0), reference);
 
             Assert.Equal(Result.Cancelled, OpenSettings(form => Find<Button>(form, "buttonCancel").PerformClick()));
-            model.UiApp.ActiveUIDocument.Selection.Picks.Clear();
+            uiApp.ActiveUIDocument.Selection.Picks.Clear();
             Assert.Equal(Result.Cancelled, InsertFromDefaultSettings());
 
             Assert.Empty(Dimensions);

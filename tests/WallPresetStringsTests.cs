@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
 using IxneVio.Revit.SmartDimensions.Forms;
 using IxneVio.Utilities.AppDomainUtils;
 using Xunit;
@@ -10,7 +11,8 @@ namespace SmartDimensions.Tests
     /// <summary>FormCategoryShowDataForm.MultipleWallsDimensionigFromXML on a run of two walls with a door, a crossing wall and a grid.</summary>
     public class WallPresetStringsTests
     {
-        readonly StandInModel model = new StandInModel();
+        readonly UIApplication uiApp = RevitModel.OpenPlan();
+        Document Document => uiApp.ActiveUIDocument.Document;
         readonly Wall first, second, crossing;
         readonly FamilyInstance door;
         readonly Grid grid;
@@ -18,26 +20,26 @@ namespace SmartDimensions.Tests
         public WallPresetStringsTests()
         {
             ApplicationData.DeleteFile(PreselectedWallDimensioningXML.xmlFileName);
-            first = model.Wall(0, 0, 10, 0);
-            second = model.Wall(10, 0, 20, 0);
-            crossing = model.Wall(15, -5, 15, 5);
-            door = model.Document.Add(new FamilyInstance { Host = first, Location = new LocationPoint(new XYZ(4, 0, 0)), Width = 3, Category = new Category(BuiltInCategory.OST_Doors, "Doors") });
-            grid = model.Document.Add(new Grid { Curve = Line.CreateBound(new XYZ(18, -10, 0), new XYZ(18, 10, 0)), Category = new Category(BuiltInCategory.OST_Grids, "Grids") });
+            first = RevitModel.Wall(Document, 0, 0, 10, 0);
+            second = RevitModel.Wall(Document, 10, 0, 20, 0);
+            crossing = RevitModel.Wall(Document, 15, -5, 15, 5);
+            door = Document.Add(new FamilyInstance { Host = first, Location = new LocationPoint(new XYZ(4, 0, 0)), Width = 3, Category = new Category(BuiltInCategory.OST_Doors, "Doors") });
+            grid = RevitModel.Grid(Document, new XYZ(18, 0, 0), XYZ.BasisY);
         }
 
         Dimension Dimension(string preset)
         {
             FormCategoryShowDataForm._startPoint = FormCategoryShowDataForm._endPoint = null;
-            var form = new FormCategoryShowDataForm(model.UiApp) { multipleWallList = new List<Wall> { first, second } };
+            var form = new FormCategoryShowDataForm(uiApp) { multipleWallList = new List<Wall> { first, second } };
             DataSetSerializationInfo settings = null;
             if (preset != null)
             {
-                WallDimensioningConfigurationForm.InitializeDefaultConfiguration(model.UiApp);
+                WallDimensioningConfigurationForm.InitializeDefaultConfiguration(uiApp);
                 settings = (DataSetSerializationInfo)ApplicationData.DeserializeXml(typeof(DataSetSerializationInfo), PreselectedWallDimensioningXML.xmlFileName, true);
                 settings.DefaultTableName = preset;
             }
             form.MultipleWallsDimensionigFromXML(new Dictionary<ElementId, DimensionCreationMode>(), false, 0, false, false, false, settings);
-            return Assert.Single(model.Document.Elements.OfType<Dimension>());
+            return Assert.Single(Document.Elements.OfType<Dimension>());
         }
 
         [Fact]
