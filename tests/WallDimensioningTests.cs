@@ -1,29 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using IxneVio.Revit.SmartDimensions.Core;
+using IxneVio.Revit.SmartDimensions.Forms;
+using IxneVio.Utilities.AppDomainUtils;
 using Xunit;
 
 namespace SmartDimensions.Tests
 {
     /// <summary>
-    /// Walls dimensioned by the presets: preselected walls, same-orientation walls and the
-    /// configuration dialog's Insert Dimension, behind the licence.
+    /// Walls dimensioned by the presets, behind the licence: preselected walls, same-orientation walls,
+    /// a picked wall and the configuration dialog's Insert Dimension, on a run of two walls with a door,
+    /// a crossing wall and a grid.
     /// </summary>
-    public class WallDimensioningTests
+    public class WallDimensioningTests : IDisposable
     {
+        const string Commands = "IxneVio.Revit.SmartDimensions.ExternalCommands.";
+        readonly string folder = Path.Combine(Path.GetTempPath(), "walldim-" + Guid.NewGuid().ToString("N"));
+        readonly UIApplication uiApp = RevitModel.OpenPlan();
+        Document Document => uiApp.ActiveUIDocument.Document;
+        readonly Wall first, second, crossing;
+        readonly FamilyInstance door;
+        readonly Grid grid;
+
+        public WallDimensioningTests()
+        {
+            ApplicationData.Folder = folder;
+            first = RevitModel.Wall(Document, 0, 0, 10, 0);
+            second = RevitModel.Wall(Document, 10, 0, 20, 0);
+            crossing = RevitModel.Wall(Document, 15, -5, 15, 5);
+            door = Document.Add(new FamilyInstance { Host = first, Location = new LocationPoint(new XYZ(4, 0, 0)), Width = 3, Category = new Category(BuiltInCategory.OST_Doors, "Doors") });
+            grid = RevitModel.Grid(Document, new XYZ(18, 0, 0), XYZ.BasisY);
+        }
+
+        public void Dispose()
+        {
+            ApplicationData.Folder = null;
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+        }
+
+        void Select(params Element[] elements) => uiApp.ActiveUIDocument.Selection.SetElementIds(elements.Select(e => e.Id).ToList());
+
+        IEnumerable<Dimension> Dimensions => Document.Elements.OfType<Dimension>();
+
+        static ElementId[] Ids(Dimension dimension) => dimension.References.Cast<Reference>().Select(r => r.ElementId).ToArray();
+
+        [Fact]
+        public void PreselectedWallsGiveOneStringPerEnabledColumnOfTheDefaultPreset()
+        {
+            WallDimensioningConfigurationForm.InitializeDefaultConfiguration(uiApp);
+            var settings = (DataSetSerializationInfo)ApplicationData.DeserializeXml(typeof(DataSetSerializationInfo), PreselectedWallDimensioningXML.xmlFileName);
+            settings.DefaultTableName = "External Walls (Outside Dimensioning)";
+            ApplicationData.SerializeXml(settings, PreselectedWallDimensioningXML.xmlFileName);
+            Select(first, second);
+            string message = "";
+
+            PreselectedWallsDimensioning.Execute(uiApp, ref message, null);
+
+            var strings = Dimensions.ToList();
+            Assert.Equal(3, strings.Count);
+            Assert.Equal(new[] { first.Id, door.Id, door.Id, first.Id, second.Id }, Ids(strings[0]));
+            Assert.Equal(new double?[] { 2.5, 3, 4.5, 10 }, strings[0].Segments.Select(s => s.Value));
+            Assert.Equal(new[] { first.Id, first.Id, grid.Id, second.Id }, Ids(strings[1]));
+            Assert.Equal(new double?[] { 10, 8, 2 }, strings[1].Segments.Select(s => s.Value));
+            Assert.Equal(new[] { first.Id, second.Id }, Ids(strings[2]));
+            Assert.Equal(20, strings[2].Value);
+        }
+
+        [Fact]
+        public void InsertDimensionWithOpeningsOffLeavesTheDoorOut()
+        {
+            Select(first, second);
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<WallDimensioningConfigurationForm>().SingleOrDefault();
+                    if (dialog == null) return;
+                    timer.Stop();
+                    ((System.Windows.Forms.ComboBox)dialog.Controls.Find("dimensionPresetComboBox", true).Single()).SelectedItem = "Walls (Internal Dimensioning)";
+                    dialog.dgData[1, 4].Value = false;
+                    ((Button)dialog.Controls.Find("buttonInsertDimension", true).Single()).PerformClick();
+                };
+                timer.Start();
+                Assert.Equal(Result.Succeeded, RevitModel.Call(Commands + "CommandPreselectedWallsDimensioningConfiguration", "PreselectedWallsDimensioningConfiguration", uiApp, "", null));
+            }
+
+            var dimension = Assert.Single(Dimensions);
+            Assert.Equal(new[] { first.Id, first.Id, crossing.Id, crossing.Id, second.Id }, Ids(dimension));
+            Assert.Equal(new double?[] { 10, 4.5, 1, 4.5 }, dimension.Segments.Select(s => s.Value));
+        }
+
+        [Fact]
+        public void SameOrientationTakesTheParallelWallsInsideTheSelectingArea()
+        {
+            var inLine = RevitModel.Wall(Document, 25, 0, 35, 0);
+            var farAway = RevitModel.Wall(Document, 0, 30, 20, 30);
+            uiApp.Pick(first);
+
+            Assert.Equal(Result.Succeeded, RevitModel.Call(Commands + "CommandSameOrientationDimensioning", "SameOrientationDimensioning", uiApp, "", null));
+
+            var dimension = Assert.Single(Dimensions);
+            Assert.Equal(new[] { first.Id, first.Id, grid.Id, second.Id, inLine.Id, inLine.Id }, Ids(dimension));
+            Assert.DoesNotContain(farAway.Id, Ids(dimension));
+        }
+
+        [Fact]
+        public void InsertWallDimensioningDimensionsThePickedWallAndEscCancels()
+        {
+            var single = RevitModel.Wall(Document, 30, 10, 40, 10);
+            uiApp.Pick(single);
+
+            Assert.Equal(Result.Succeeded, RevitModel.Call(Commands + "InsertWallDimensioning", "InsertWallDimesnion", uiApp, "", null));
+            Assert.Equal(Result.Cancelled, RevitModel.Call(Commands + "InsertWallDimensioning", "InsertWallDimesnion", uiApp, "", null));
+
+            var dimension = Assert.Single(Dimensions);
+            Assert.Equal(new[] { grid.Id, single.Id, single.Id }, Ids(dimension));
+            Assert.Equal(new double?[] { 12, 10 }, dimension.Segments.Select(s => s.Value));
+        }
+
         [Fact]
         public void NoSelectionCreatesNothingAndSaysSo()
         {
-            var model = new StandInModel();
-            model.Wall(0, 0, 20, 0);
-            int count = model.Document.Elements.Count();
+            int count = Document.Elements.Count();
             TaskDialog.Shown.Clear();
             string message = "";
 
-            PreselectedWallsDimensioning.Execute(model.UiApp, ref message, null);
+            PreselectedWallsDimensioning.Execute(uiApp, ref message, null);
 
-            Assert.Equal(count, model.Document.Elements.Count());
+            Assert.Equal(count, Document.Elements.Count());
             Assert.Contains(TaskDialog.Shown, s => s.EndsWith(Ac.Mui.Localization.GetString("messageSelectWalls")));
         }
     }

@@ -52,7 +52,7 @@ namespace IxneVio.Revit.SmartDimensions.Core
             FormCategoryShowDataForm._uiAppStatic = uiApp;
             FormCategoryShowDataForm._startPoint = null;
             FormCategoryShowDataForm._endPoint = null;
-            using (FormCategoryShowDataForm form = new FormCategoryShowDataForm { _uiApp = uiApp, multipleWallList = walls })
+            using (FormCategoryShowDataForm form = new FormCategoryShowDataForm(uiApp) { multipleWallList = walls })
             {
                 form.MultipleWallsDimensionigFromXML(new Dictionary<ElementId, DimensionCreationMode>(), false, 0, false, false, false, unsavedSettings);
             }
