@@ -97,6 +97,23 @@ namespace SmartDimensions.Tests
         }
 
         [Fact]
+        public void CenterLineModeDimensionsTheCentreOfAColumnAndTheWallCentreLine()
+        {
+            var column = Document.Add(new FamilyInstance { Location = new LocationPoint(new XYZ(7, 2, 0)), Width = 1, Category = new Category(BuiltInCategory.OST_Columns, "Columns") });
+            var settings = new FormCategoryShowDataSettings();
+            settings.categories.AddRange(new[] { (int)BuiltInCategory.OST_Walls, (int)BuiltInCategory.OST_Columns });
+            settings.modes.AddRange(new[] { DimensionCreationMode.CenterLine, DimensionCreationMode.CenterLine });
+            ApplicationData.SerializeXml(settings, FormCategoryShowDataSettings.xmlFileName);
+            uiApp.Pick(new XYZ(7, 15, 0), reference);
+
+            InsertFromDefaultSettings();
+
+            var dimension = Assert.Single(Dimensions);
+            Assert.Equal(new[] { far.Id, near.Id, column.Id, reference.Id }, dimension.References.Cast<Reference>().Select(r => r.ElementId));
+            Assert.Equal(new double?[] { 7, 3, 2 }, dimension.Segments.Select(s => s.Value));
+        }
+
+        [Fact]
         public void CancelOrEscCreatesNothing()
         {
             uiApp.Pick(new XYZ(10, 15, 0), reference);

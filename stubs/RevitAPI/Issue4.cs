@@ -60,6 +60,7 @@ namespace Autodesk.Revit.DB
         {
             var geometry = r.Geometry ?? (r.Element as Grid)?.Curve ?? (r.Element?.Location as LocationCurve)?.Curve;
             if (geometry is Line l) return l.Origin;
+            if (geometry is PlanarFace f) return f.Origin;
             return (r.Element?.Location as LocationPoint)?.Point ?? r.GlobalPoint ?? XYZ.Zero;
         }
 

@@ -326,6 +326,11 @@ namespace Autodesk.Revit.DB
     public partial class CurveElement : Element
     {
         public Curve GeometryCurve { get; set; }
+        public override BoundingBoxXYZ get_BoundingBox(View view)
+        {
+            XYZ a = GeometryCurve.GetEndPoint(0), b = GeometryCurve.GetEndPoint(1);
+            return new BoundingBoxXYZ { Min = new XYZ(Math.Min(a.X, b.X), Math.Min(a.Y, b.Y), Math.Min(a.Z, b.Z)), Max = new XYZ(Math.Max(a.X, b.X), Math.Max(a.Y, b.Y), Math.Max(a.Z, b.Z)) };
+        }
     }
 
     public partial class BoundingBoxIntersectsFilter : ElementFilter
