@@ -9,6 +9,7 @@ using Autodesk.Revit.UI;
 using IxneVio.Geometry;
 using Autodesk.Revit.UI.Selection;
 using IxneVio.ElementUtils;
+using IxneVio.ElementExtentions;
 
 using RevitTransaction = Autodesk.Revit.DB.Transaction;
 

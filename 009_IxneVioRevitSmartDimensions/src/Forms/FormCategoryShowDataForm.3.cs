@@ -1,6 +1,8 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
+using Ac.AppApi;
+using Ac.Gui;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -8,6 +8,7 @@ using IxneVio.Geometry;
 using IxneVio.ElementUtils;
 using Autodesk.Revit.Creation;
 using System.Data.Common;
+using IxneVio.Revit.UnitUtilities;
 using IxneVio.Utilities;
 using Grid = Autodesk.Revit.DB.Grid;
 using Form = System.Windows.Forms.Form;

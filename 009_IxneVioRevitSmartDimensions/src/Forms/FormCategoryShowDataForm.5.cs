@@ -6,10 +6,13 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using Application = Autodesk.Revit.ApplicationServices.Application;
 
+using IxneVio.Revit.Extentions;
 using IxneVio.Utilities;
 using IxneVio.Geometry;
 using IxneVio.Revit.SmartDimensions.Core;
 using IxneVio.ElementUtils;
+using IxneVio.ElementExtentions;
+using IxneVio.Revit.UnitUtilities;
 using Autodesk.Revit.Exceptions;
 using System.Linq;
 using Form = System.Windows.Forms.Form;

@@ -1,3 +1,4 @@
+using Ac.Revit.Menu;
 using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
@@ -7,6 +8,7 @@ using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using IxneVio.Geometry;
+using IxneVio.ElementExtentions;
 using IxneVio.ElementUtils;
 using IxneVio.Revit.SmartDimensions.Core;
 using IxneVio.Utilities;
