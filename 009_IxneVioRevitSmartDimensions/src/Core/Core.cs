@@ -1,14 +1,10 @@
 using IxneVio.Geometry;
-using IxneVio.Revit.Extentions.Common.SelectionFilter;
-using IxneVio.Revit.Extentions.Common.SelectionFilter.SelectionReferenceFilter;
 using IxneVio.Revit.Extentions.Licencing;
 using IxneVio.Revit.Extentions.Nlm;
-using IxneVio.Revit.Extentions.Utilities;
 using IxneVio.Revit.SmartDimensions.Common;
 using IxneVio.Revit.SmartDimensions.Common.Filters;
 using IxneVio.Revit.SmartDimensions.Forms;
 using IxneVio.Utilities;
-using IxneVio.Utilities.Gui;
 using Ac.Mui;
 using Ac.Mui.Utils;
 using Autodesk.Revit.DB;
