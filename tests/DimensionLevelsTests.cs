@@ -7,25 +7,25 @@ namespace SmartDimensions.Tests
 {
     public class DimensionLevelsTests
     {
-        static Level[] Elevation(out UIApplication uiApp, params double[] elevations)
+        readonly StandInModel m = new StandInModel();
+
+        Level[] Elevation(params double[] elevations)
         {
-            uiApp = RevitModel.Open(new View { ViewType = ViewType.Elevation, ViewDirection = -XYZ.BasisY, UpDirection = XYZ.BasisZ });
-            var doc = uiApp.ActiveUIDocument.Document;
-            return elevations.Select(z => doc.Add(new Level { Elevation = z, Extent = Line.CreateBound(new XYZ(-50, 0, 0), new XYZ(50, 0, 0)), Category = new Category(BuiltInCategory.OST_Levels, "Levels") })).ToArray();
+            m.Document.ActiveView = m.Document.Add(new View { ViewType = ViewType.Elevation, ViewDirection = -XYZ.BasisY, UpDirection = XYZ.BasisZ });
+            return elevations.Select(z => m.Document.Add(new Level { Elevation = z, Extent = Line.CreateBound(new XYZ(-50, 0, 0), new XYZ(50, 0, 0)), Category = new Category(BuiltInCategory.OST_Levels, "Levels") })).ToArray();
         }
 
-        static Result DimensionLevels(UIApplication uiApp) =>
-            (Result)RevitModel.Call("IxneVio.Revit.SmartDimensions.Core.Core", "DimensionLevels", uiApp);
+        Result DimensionLevels() => (Result)RevitModel.Call("IxneVio.Revit.SmartDimensions.Core.Core", "DimensionLevels", m.UiApp);
 
         [Fact]
         public void LevelsAtThreeElevationsGiveOneDimension()
         {
-            var levels = Elevation(out var uiApp, 22, 0, 10);
-            uiApp.Pick(new XYZ(5, 0, 3), levels[2]);
+            var levels = Elevation(22, 0, 10);
+            m.Pick(new XYZ(5, 0, 3), levels[2]);
 
-            Assert.Equal(Result.Succeeded, DimensionLevels(uiApp));
+            Assert.Equal(Result.Succeeded, DimensionLevels());
 
-            var d = Assert.Single(uiApp.ActiveUIDocument.Document.Elements.OfType<Dimension>());
+            var d = Assert.Single(m.Document.Elements.OfType<Dimension>());
             Assert.Equal(new[] { levels[1].Id, levels[2].Id, levels[0].Id }, d.References.Cast<Reference>().Select(r => r.ElementId));
             Assert.Equal(new double?[] { 10, 12 }, d.Segments.Select(s => s.Value));
         }
@@ -33,13 +33,13 @@ namespace SmartDimensions.Tests
         [Fact]
         public void ALevelNotDrawnAtThePickedPointIsLeftOut()
         {
-            var levels = Elevation(out var uiApp, 0, 10, 22);
+            var levels = Elevation(0, 10, 22);
             levels[2].Extent = Line.CreateBound(new XYZ(20, 0, 0), new XYZ(50, 0, 0));
-            uiApp.Pick(new XYZ(5, 0, 3), levels[1]);
+            m.Pick(new XYZ(5, 0, 3), levels[1]);
 
-            DimensionLevels(uiApp);
+            DimensionLevels();
 
-            Assert.Equal(10, Assert.Single(uiApp.ActiveUIDocument.Document.Elements.OfType<Dimension>()).Value);
+            Assert.Equal(10, Assert.Single(m.Document.Elements.OfType<Dimension>()).Value);
         }
     }
 }

@@ -2,32 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-
 using Autodesk.Revit.DB;
-using Autodesk.Revit.UI;
 
 namespace SmartDimensions.Tests
 {
     /// <summary>
-    /// A small stand-in model for the tests: a document with its active view, grids and dimensions,
-    /// the add-in's entry points that the tests cannot name, and dialogs answered as by OK.
+    /// Beside StandInModel: grids and dimensions, Esc among the picks, the add-in's entry points that
+    /// the tests cannot name, and dialogs answered as by OK.
     /// </summary>
     static class RevitModel
     {
-        public static UIApplication Open(View view)
-        {
-            var doc = new Document();
-            doc.ActiveView = doc.Add(view);
-            return new UIApplication(new Autodesk.Revit.ApplicationServices.Application()) { ActiveUIDocument = new UIDocument(doc) };
-        }
-
         /// <summary>Esc in the middle of the picks.</summary>
         public static readonly object Esc = new Autodesk.Revit.Exceptions.OperationCanceledException();
-
-        public static void Pick(this UIApplication uiApp, params object[] picks)
-        {
-            foreach (var p in picks) uiApp.ActiveUIDocument.Selection.Picks.Enqueue(p);
-        }
 
         /// <summary>A grid through the point along the direction.</summary>
         public static Grid Grid(Document doc, XYZ point, XYZ direction) =>

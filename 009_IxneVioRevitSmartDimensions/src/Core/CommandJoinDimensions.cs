@@ -8,16 +8,13 @@ using Autodesk.Revit.Attributes;
 using Ac.Mui;
 
 using IxneVio.Geometry;
-using IxneVio.Revit.Extentions.Utilities;
 using IxneVio.Revit.SmartDimensions;
 using IxneVio.ElementUtils;
 using IxneVio.Revit.SmartDimensions.Forms;
 
 using IxneVio.Revit.SmartDimensions.Common;
 using IxneVio.Revit.SmartDimensions.Common.Filters;
-using IxneVio.Revit.Extentions.Common.SelectionFilter;
 
-using IxneVio.Utilities.Gui;
 
 
 namespace IxneVio.Revit.SmartDimensions.Core

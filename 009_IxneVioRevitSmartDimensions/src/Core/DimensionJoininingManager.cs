@@ -7,7 +7,6 @@ using Ac.Mui;
 using Ac.Mui.Utils;
 using IxneVio.ElementUtils;
 using IxneVio.Geometry;
-using IxneVio.Revit.Extentions.Utilities;
 using IxneVio.Revit.SmartDimensions.Common;
 using IxneVio.Revit.SmartDimensions.Common.Filters;
 using IxneVio.Revit.SmartDimensions.Forms;
@@ -26,7 +25,6 @@ using Autodesk.Revit.Attributes;
 using IxneVio.Revit.SmartDimensions.Properties;
 
 using selection = Autodesk.Revit.UI.Selection;
-using Autodesk.Revit.DB.Architecture;
 
 namespace IxneVio.Revit.SmartDimensions.Core
 {
