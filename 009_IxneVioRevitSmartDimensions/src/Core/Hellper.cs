@@ -7,7 +7,6 @@ using IxneVio.Geometry;
 using IxneVio.Revit.Extentions.Common.Utils;
 using IxneVio.Revit.SmartDimensions.Common.Filters;
 using IxneVio.Revit.SmartDimensions.Forms;
-using IxneVio.Utilities;
 using Mui = Ac.Mui;
 
 namespace IxneVio.Revit.SmartDimensions.Core
