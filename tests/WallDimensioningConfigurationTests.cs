@@ -74,6 +74,22 @@ namespace SmartDimensions.Tests
         }
 
         [Fact]
+        public void LoadGivesAnOlderFileOneEntryPerPresetInTheListsItLacks()
+        {
+            WallDimensioningConfigurationForm.InitializeDefaultConfiguration(uiApp);
+            var older = File();
+            ApplicationData.SerializeXml(new DataSetSerializationInfo(older.Ds, older.DefaultTableName) { filteringCategoriesAndName = older.filteringCategoriesAndName },
+                PreselectedWallDimensioningXML.xmlFileName);
+
+            form.Show();
+
+            var file = File();
+            Assert.All(new[] { file.selectingWidth.Count, file.dimensionOffsets.Count, file.userSelectedPoints.Count, file.OpeningMeasureOptions.Count }, n => Assert.Equal(3, n));
+            Assert.Equal("100", Get<TextBox>("tbWallSelectingWidth").Text);
+            Assert.True(Get<System.Windows.Forms.CheckBox>("checkBoxMeasureSides").Checked);
+        }
+
+        [Fact]
         public void SaveAsRenameAndDeleteChangeTheFileAsTheDialogShows()
         {
             form.Show();
