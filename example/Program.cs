@@ -49,7 +49,8 @@ static class Program
                 Console.WriteLine("  " + button.ItemText + ": " + (button.Enabled ? "enabled" : "disabled"));
         }
 
-        var dock = (IDocableMenuCreator)Activator.CreateInstance(assembly.GetTypes().First(t => typeof(IDocableMenuCreator).IsAssignableFrom(t) && !t.IsInterface));
+        // The dock host is told the add-in's menu class, as Revit is told its application class.
+        var dock = (IDocableMenuCreator)Activator.CreateInstance(assembly.GetType("IxneVio.Revit.SmartDimensions.Menu.DocableAppLauncher"));
         Console.WriteLine("Dock menu:");
         foreach (var group in dock.CreateDocableAplicationMenus(uiApplication).MenuGroups)
         {
@@ -60,7 +61,7 @@ static class Program
 
         if (args.Length == 0)
             return 0;
-        Type commandType = assembly.GetTypes().FirstOrDefault(t => typeof(IExternalCommand).IsAssignableFrom(t) && (t.Name == args[0] || t.FullName == args[0]));
+        Type commandType = assembly.GetType(args[0]) ?? assembly.GetType("IxneVio.Revit.SmartDimensions.Commands." + args[0]);
         if (commandType == null)
         {
             Console.WriteLine("No command " + args[0]);
