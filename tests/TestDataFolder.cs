@@ -4,15 +4,16 @@ using System.Runtime.CompilerServices;
 
 namespace SmartDimensions.Tests
 {
-    /// <summary>Every test run keeps the add-in's data folder in a temp folder of its own, not in the user's.</summary>
+    /// <summary>Every test run starts with an empty data folder of the add-in beside the tests, not the user's.</summary>
     static class TestDataFolder
     {
         [ModuleInitializer]
         internal static void Isolate()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "SmartDimensionsTests-" + Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Path.GetDirectoryName(new Uri(typeof(TestDataFolder).Assembly.CodeBase).LocalPath), "AppData");
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
             Environment.SetEnvironmentVariable("IXNEVIO_APPDATA", folder);
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => { if (Directory.Exists(folder)) Directory.Delete(folder, true); };
         }
     }
 }
