@@ -112,15 +112,14 @@ namespace SmartDimensions.Tests
         [Fact]
         public void InsertWallDimensioningDimensionsThePickedWallAndEscCancels()
         {
-            var single = RevitModel.Wall(Document, 30, 10, 40, 10);
-            uiApp.Pick(single);
+            uiApp.Pick(first);
 
             Assert.Equal(Result.Succeeded, RevitModel.Call(Commands + "InsertWallDimensioning", "InsertWallDimesnion", uiApp, "", null));
             Assert.Equal(Result.Cancelled, RevitModel.Call(Commands + "InsertWallDimensioning", "InsertWallDimesnion", uiApp, "", null));
 
             var dimension = Assert.Single(Dimensions);
-            Assert.Equal(new[] { grid.Id, single.Id, single.Id }, Ids(dimension));
-            Assert.Equal(new double?[] { 12, 10 }, dimension.Segments.Select(s => s.Value));
+            Assert.Equal(new[] { first.Id, second.Id, grid.Id, second.Id }, Ids(dimension));
+            Assert.Equal(new double?[] { 10, 8, 2 }, dimension.Segments.Select(s => s.Value));
         }
 
         [Fact]

@@ -135,17 +135,18 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             return list.Where(IsGrid).ToList();
         }
 
-        /// <summary>The references of the entries, skipping one at the point of the one before when asked.</summary>
+        /// <summary>The references of the entries, skipping, when asked, one at the position along the sorting axis of one taken before.</summary>
         ReferenceArray CollectReferences(IEnumerable<DimensionedElement> list, bool skipSamePoint)
         {
             ReferenceArray references = new ReferenceArray();
-            XYZ last = null;
+            List<double> taken = new List<double>();
             foreach (PointAndReference pointAndReference in list.SelectMany(x => x.PointAndReference).Where(x => x.ReferenceAPI != null))
             {
-                if (skipSamePoint && last != null && pointAndReference.Point.IsAlmostEqualTo(last))
+                double position = sortByX ? pointAndReference.Point.X : pointAndReference.Point.Y;
+                if (skipSamePoint && taken.Any(x => Math.Abs(x - position) < pointTolerance))
                     continue;
                 references.Append(pointAndReference.ReferenceAPI);
-                last = pointAndReference.Point;
+                taken.Add(position);
             }
             return references;
         }
