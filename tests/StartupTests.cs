@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Ac.Mui;
 using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.DB;
@@ -31,6 +32,22 @@ namespace SmartDimensions.Tests
             return (PulldownButton)app.GetRibbonPanels("IxneVio").Single(p => p.Name == CurrentComponentId.Id).GetItems().Single();
         }
 
+        /// <summary>Runs the entry's command as Revit does (its class from its assembly); gives what it printed.</summary>
+        static string Run(PushButton entry)
+        {
+            var command = (IExternalCommand)Activator.CreateInstance(Assembly.LoadFrom(entry.AssemblyName).GetType(entry.ClassName));
+            var console = Console.Out;
+            var output = new StringWriter();
+            Console.SetOut(output);
+            try
+            {
+                string message = null;
+                Assert.Equal(Result.Succeeded, command.Execute(new ExternalCommandData { Application = new UIApplication(new Application()) }, ref message, new ElementSet()));
+            }
+            finally { Console.SetOut(console); }
+            return output.ToString();
+        }
+
         [Fact]
         public void StartupBuildsTheDropDownInOrder()
         {
@@ -52,6 +69,30 @@ namespace SmartDimensions.Tests
             Assert.Equal("commandUpdate", Short(button.Entries.Last()));
             Assert.Equal("Update Smart Dimensions", button.Entries.Last().ItemText);
             Assert.Equal("http://localhost/smart-dimensions/update", commandUpdate.UpdateUrl);
+        }
+
+        [Fact]
+        public void UpdateOpensTheAddressStartupStored()
+        {
+            var button = StartWithUpdateServer(new UIControlledApplication(new Application()), "2099.0.0 http://localhost/smart-dimensions/update");
+
+            Assert.Contains("Cannot open http://localhost/smart-dimensions/update:", Run(button.Entries.Last()));
+        }
+
+        [Fact]
+        public void EHelpOpensTheHelpAddress()
+        {
+            var button = StartWithUpdateServer(new UIControlledApplication(new Application()), null);
+
+            Assert.Contains("Cannot open http://www.vendor.example/products/smart-dimensions/e-help:", Run(button.Entries.Single(e => Short(e) == "EHelpWeb")));
+        }
+
+        [Fact]
+        public void AboutShowsTheAboutBox()
+        {
+            var button = StartWithUpdateServer(new UIControlledApplication(new Application()), null);
+
+            Assert.Equal(new[] { "About" }, RevitModel.ClosingDialogs(() => Run(button.Entries.Single(e => Short(e) == "About"))));
         }
 
         [Fact]
