@@ -23,7 +23,7 @@ static class Program
         Console.WriteLine("Add-in: " + (string)addIn.Element("Name") + " (" + (string)addIn.Element("FullClassName") + ")");
 
         var application = new Application();
-        var document = new Document("Example");
+        var document = new Document();
         Level level = document.Add(new Level { Name = "Level 1", Category = new Category(BuiltInCategory.OST_Levels, "Levels") });
         var plan = document.Add(new ViewPlan { Name = "Level 1", ViewType = ViewType.FloorPlan, GenLevel = level });
         var threeD = document.Add(new View { Name = "{3D}", ViewType = ViewType.ThreeD, ViewDirection = new XYZ(-1, 1, -1).Normalize() });
@@ -43,7 +43,7 @@ static class Program
 
         foreach (View view in new View[] { plan, threeD })
         {
-            controlled.RaiseViewActivated(document, document.ActiveView, view);
+            controlled.RaiseViewActivated(document, view);
             Console.WriteLine("View activated: " + view.Name + " (" + view.ViewType + ")");
             foreach (PushButton button in Buttons(controlled).Where(b => b.Name.Contains("ChangeDimensionOffset")))
                 Console.WriteLine("  " + button.ItemText + ": " + (button.Enabled ? "enabled" : "disabled"));

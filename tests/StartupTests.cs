@@ -129,9 +129,9 @@ namespace SmartDimensions.Tests
             var document = new Document();
             var offsets = button.GetItems().Where(b => b.Name.Contains("ChangeDimensionOffset")).ToList();
 
-            app.RaiseViewActivated(document, null, document.Add(new View { ViewType = ViewType.ThreeD }));
+            app.RaiseViewActivated(document, document.Add(new View { ViewType = ViewType.ThreeD }));
             Assert.Equal(new[] { false, false }, offsets.Select(b => b.Enabled));
-            app.RaiseViewActivated(document, null, document.Add(new ViewPlan { ViewType = ViewType.CeilingPlan }));
+            app.RaiseViewActivated(document, document.Add(new ViewPlan { ViewType = ViewType.CeilingPlan }));
             Assert.Equal(new[] { true, true }, offsets.Select(b => b.Enabled));
         }
 

@@ -1,5 +1,5 @@
 // Stand-in for Prism.Core's event aggregator (Prism.Events), which NuGet does not serve here: events
-// by type, each with its subscribers, published on the publisher's thread.
+// by type, each keeping its subscribers (nothing in the add-in publishes them).
 using System;
 using System.Collections.Generic;
 
@@ -29,11 +29,6 @@ namespace Prism.Events
     {
         protected readonly List<Delegate> Subscriptions = new List<Delegate>();
 
-        protected Delegate[] Subscribers()
-        {
-            lock (Subscriptions) return Subscriptions.ToArray();
-        }
-
         protected void Add(Delegate action)
         {
             lock (Subscriptions) Subscriptions.Add(action);
@@ -43,20 +38,10 @@ namespace Prism.Events
     public class PubSubEvent : EventBase
     {
         public void Subscribe(Action action) => Add(action);
-
-        public void Publish()
-        {
-            foreach (Action action in Subscribers()) action();
-        }
     }
 
     public class PubSubEvent<TPayload> : EventBase
     {
         public void Subscribe(Action<TPayload> action) => Add(action);
-
-        public void Publish(TPayload payload)
-        {
-            foreach (Action<TPayload> action in Subscribers()) action(payload);
-        }
     }
 }

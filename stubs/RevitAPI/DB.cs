@@ -26,7 +26,7 @@ namespace Autodesk.Revit.DB
     {
         public Category(BuiltInCategory builtIn, string name) { Id = new ElementId(builtIn); Name = name; }
         public ElementId Id { get; }
-        public string Name { get; set; }
+        public string Name { get; }
         public static Category GetCategory(Document document, BuiltInCategory builtIn) => new Category(builtIn, builtIn.ToString().Replace("OST_", ""));
     }
 
@@ -39,31 +39,18 @@ namespace Autodesk.Revit.DB
         public virtual Location Location { get; set; }
         public ElementId TypeId { get; set; } = ElementId.InvalidElementId;
         public ElementId GetTypeId() => TypeId;
-        public bool IsValidObject => Document != null && Document.GetElement(Id) == this;
+        /// <summary>Stand-in only: the element's parameters, which a test or the example fills.</summary>
         public List<Parameter> Parameters { get; } = new List<Parameter>();
-        public Parameter LookupParameter(string name) => Parameters.FirstOrDefault(p => p.Definition.Name == name);
         public Parameter get_Parameter(BuiltInParameter parameter) => Parameters.FirstOrDefault(p => p.BuiltIn == parameter);
-        public Parameter SetParameter(BuiltInParameter builtIn, object value)
-        {
-            var p = get_Parameter(builtIn);
-            if (p == null) Parameters.Add(p = new Parameter(builtIn.ToString(), builtIn));
-            p.Value = value;
-            return p;
-        }
     }
-
-    public partial class ElementType : Element { }
 
     public partial class Document
     {
         readonly List<Element> elements = new List<Element>();
         int nextId = 1000;
-        public Document(string title = "Project1") { Title = title; Create = new Creation.Document(this); }
-        public string Title { get; set; }
+        public Document() { Create = new Creation.Document(this); }
         public Creation.Document Create { get; }
         public View ActiveView { get; set; }
-        public bool IsModifiable => OpenTransactions > 0;
-        internal int OpenTransactions;
         public IEnumerable<Element> Elements => elements;
         /// <summary>Stand-in only: puts an element into the model and gives it an id.</summary>
         public T Add<T>(T element) where T : Element
@@ -89,18 +76,11 @@ namespace Autodesk.Revit.DB
 
     public partial class Transaction : IDisposable
     {
-        readonly Document document;
         TransactionStatus status;
-        public Transaction(Document document) : this(document, "") { }
-        public Transaction(Document document, string name) { this.document = document; Name = name; }
-        public string Name { get; }
-        public TransactionStatus Start() { document.OpenTransactions++; return status = TransactionStatus.Started; }
-        public TransactionStatus Start(string name) => Start();
-        public TransactionStatus Commit() { End(); return status = TransactionStatus.Committed; }
-        public TransactionStatus RollBack() { End(); return status = TransactionStatus.RolledBack; }
-        public TransactionStatus GetStatus() => status;
-        public bool HasStarted() => status == TransactionStatus.Started;
-        void End() { if (status == TransactionStatus.Started) document.OpenTransactions--; }
+        public Transaction(Document document, string name) { }
+        public TransactionStatus Start() => status = TransactionStatus.Started;
+        public TransactionStatus Commit() => status = TransactionStatus.Committed;
+        public TransactionStatus RollBack() => status = TransactionStatus.RolledBack;
         public void Dispose() { if (status == TransactionStatus.Started) RollBack(); }
     }
 
@@ -115,7 +95,6 @@ namespace Autodesk.Revit.DB
         public double X { get; }
         public double Y { get; }
         public double Z { get; }
-        public double this[int i] => i == 0 ? X : i == 1 ? Y : Z;
         public static XYZ operator +(XYZ a, XYZ b) => new XYZ(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
         public static XYZ operator -(XYZ a, XYZ b) => new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         public static XYZ operator -(XYZ a) => a.Negate();
@@ -132,39 +111,23 @@ namespace Autodesk.Revit.DB
         public XYZ CrossProduct(XYZ o) => new XYZ(Y * o.Z - Z * o.Y, Z * o.X - X * o.Z, X * o.Y - Y * o.X);
         public XYZ Normalize() { var l = GetLength(); return l < 1e-12 ? Zero : Divide(l); }
         public bool IsZeroLength() => GetLength() < 1e-9;
-        public bool IsUnitLength() => Math.Abs(GetLength() - 1) < 1e-9;
         public double DistanceTo(XYZ o) => (this - o).GetLength();
-        public double AngleTo(XYZ o)
-        {
-            var c = DotProduct(o) / (GetLength() * o.GetLength());
-            return Math.Acos(Math.Max(-1, Math.Min(1, c)));
-        }
         public bool IsAlmostEqualTo(XYZ o) => IsAlmostEqualTo(o, 1e-9);
         public bool IsAlmostEqualTo(XYZ o, double tolerance) => DistanceTo(o) <= tolerance;
         public override string ToString() => $"({X:0.######}, {Y:0.######}, {Z:0.######})";
-    }
-
-    public partial class UV
-    {
-        public UV(double u, double v) { U = u; V = v; }
-        public double U { get; }
-        public double V { get; }
     }
 
     public partial class BoundingBoxXYZ
     {
         public XYZ Min { get; set; } = XYZ.Zero;
         public XYZ Max { get; set; } = XYZ.Zero;
-        public Transform Transform { get; set; } = Transform.Identity;
-        public bool Enabled { get; set; } = true;
     }
 
     public partial class Outline
     {
         public Outline(XYZ min, XYZ max) { MinimumPoint = min; MaximumPoint = max; }
-        public XYZ MinimumPoint { get; set; }
-        public XYZ MaximumPoint { get; set; }
-        public bool IsEmpty => MinimumPoint.X > MaximumPoint.X || MinimumPoint.Y > MaximumPoint.Y || MinimumPoint.Z > MaximumPoint.Z;
+        public XYZ MinimumPoint { get; }
+        public XYZ MaximumPoint { get; }
         public bool Contains(XYZ p, double tolerance) =>
             p.X >= MinimumPoint.X - tolerance && p.X <= MaximumPoint.X + tolerance &&
             p.Y >= MinimumPoint.Y - tolerance && p.Y <= MaximumPoint.Y + tolerance &&
@@ -174,33 +137,17 @@ namespace Autodesk.Revit.DB
     public partial class Transform
     {
         public static Transform Identity => new Transform();
-        public XYZ Origin { get; set; } = XYZ.Zero;
-        public XYZ BasisX { get; set; } = XYZ.BasisX;
-        public XYZ BasisY { get; set; } = XYZ.BasisY;
-        public XYZ BasisZ { get; set; } = XYZ.BasisZ;
-        public static Transform CreateTranslation(XYZ v) => new Transform { Origin = v };
-        public XYZ OfPoint(XYZ p) => Origin + OfVector(p);
-        public XYZ OfVector(XYZ v) => BasisX * v.X + BasisY * v.Y + BasisZ * v.Z;
+        XYZ origin = XYZ.Zero;
+        public static Transform CreateTranslation(XYZ v) => new Transform { origin = v };
+        public XYZ OfPoint(XYZ p) => origin + p;
+        public XYZ OfVector(XYZ v) => v;
     }
 
     public partial class Plane
     {
         public XYZ Normal { get; private set; }
         public XYZ Origin { get; private set; }
-        public XYZ XVec { get; private set; }
-        public XYZ YVec { get; private set; }
-        public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin)
-        {
-            var n = normal.Normalize();
-            var x = Math.Abs(n.Z) > 0.9 ? XYZ.BasisX : XYZ.BasisZ.CrossProduct(n).Normalize();
-            return new Plane { Normal = n, Origin = origin, XVec = x, YVec = n.CrossProduct(x) };
-        }
-        public void Project(XYZ point, out UV uv, out double distance)
-        {
-            var d = point - Origin;
-            uv = new UV(d.DotProduct(XVec), d.DotProduct(YVec));
-            distance = Math.Abs(d.DotProduct(Normal));
-        }
+        public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin) => new Plane { Normal = normal.Normalize(), Origin = origin };
     }
 
     public abstract partial class GeometryObject { }
@@ -248,7 +195,7 @@ namespace Autodesk.Revit.DB
         public IntersectionResult Project(XYZ point)
         {
             var p = ProjectPoint(point);
-            return new IntersectionResult { XYZPoint = p, Distance = p.DistanceTo(point), Parameter = (p - origin).DotProduct(direction) };
+            return new IntersectionResult { XYZPoint = p };
         }
         public double Distance(XYZ point) => ProjectPoint(point).DistanceTo(point);
     }
@@ -256,8 +203,6 @@ namespace Autodesk.Revit.DB
     public partial class IntersectionResult
     {
         public XYZ XYZPoint { get; set; }
-        public double Distance { get; set; }
-        public double Parameter { get; set; }
     }
 
     public abstract partial class Location { }
@@ -272,10 +217,9 @@ namespace Autodesk.Revit.DB
     {
         public LocationPoint(XYZ point) { Point = point; }
         public XYZ Point { get; set; }
-        public double Rotation { get; set; }
     }
 
-    public enum ElementReferenceType { REFERENCE_TYPE_NONE, REFERENCE_TYPE_LINEAR, REFERENCE_TYPE_SURFACE, REFERENCE_TYPE_FOREIGN, REFERENCE_TYPE_INSTANCE, REFERENCE_TYPE_CUT_EDGE, REFERENCE_TYPE_MESH, REFERENCE_TYPE_SUBELEMENT }
+    public enum ElementReferenceType { REFERENCE_TYPE_NONE, REFERENCE_TYPE_LINEAR, REFERENCE_TYPE_SURFACE }
 
     public partial class Reference
     {
@@ -287,68 +231,32 @@ namespace Autodesk.Revit.DB
         public GeometryObject Geometry { get; set; }
         public XYZ GlobalPoint { get; set; }
         public ElementReferenceType ElementReferenceType { get; set; } = ElementReferenceType.REFERENCE_TYPE_NONE;
-        public ElementId LinkedElementId => ElementId.InvalidElementId;
     }
 
     public partial class ReferenceArray : IEnumerable
     {
         readonly List<Reference> items = new List<Reference>();
         public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public void Append(Reference r) => items.Add(r);
-        public void Clear() => items.Clear();
         public Reference this[int index] => items[index];
         public IEnumerator GetEnumerator() => items.GetEnumerator();
-        public ReferenceArrayIterator ForwardIterator() => new ReferenceArrayIterator(items);
-    }
-
-    public partial class ReferenceArrayIterator
-    {
-        readonly List<Reference> items; int index = -1;
-        internal ReferenceArrayIterator(List<Reference> items) { this.items = items; }
-        public bool MoveNext() => ++index < items.Count;
-        public object Current => items[index];
-        public void Reset() => index = -1;
-    }
-
-    public enum StorageType { None, Integer, Double, String, ElementId }
-
-    public partial class Definition
-    {
-        public Definition(string name) { Name = name; }
-        public string Name { get; }
     }
 
     public partial class Parameter
     {
-        public Parameter(string name, BuiltInParameter builtIn = BuiltInParameter.INVALID) { Definition = new Definition(name); BuiltIn = builtIn; }
-        public Definition Definition { get; }
+        public Parameter(BuiltInParameter builtIn) { BuiltIn = builtIn; }
         public BuiltInParameter BuiltIn { get; }
-        public object Value { get; set; }
-        public bool IsReadOnly { get; set; }
-        public bool HasValue => Value != null;
-        public StorageType StorageType => Value is double ? StorageType.Double : Value is int ? StorageType.Integer
-            : Value is ElementId ? StorageType.ElementId : Value is string ? StorageType.String : StorageType.None;
-        public double AsDouble() => Value is double d ? d : Value is int i ? i : 0;
-        public int AsInteger() => Value is int i ? i : 0;
-        public string AsString() => Value as string;
-        public ElementId AsElementId() => Value as ElementId ?? ElementId.InvalidElementId;
-        public string AsValueString() => Value?.ToString();
-        public bool Set(double v) { Value = v; return true; }
-        public bool Set(int v) { Value = v; return true; }
-        public bool Set(string v) { Value = v; return true; }
-        public bool Set(ElementId v) { Value = v; return true; }
+        object value;
+        public double AsDouble() => value is double d ? d : value is int i ? i : 0;
+        public int AsInteger() => value is int i ? i : 0;
+        public ElementId AsElementId() => value as ElementId ?? ElementId.InvalidElementId;
+        public bool Set(double v) { value = v; return true; }
+        public bool Set(int v) { value = v; return true; }
+        public bool Set(ElementId v) { value = v; return true; }
     }
 
-    public partial class ElementSet : IEnumerable
-    {
-        readonly List<Element> items = new List<Element>();
-        public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
-        public bool Insert(Element e) { if (items.Contains(e)) return false; items.Add(e); return true; }
-        public bool Contains(Element e) => items.Contains(e);
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
-    }
+    /// <summary>What Revit hands a command to select when it fails; the stand-in hands an empty one.</summary>
+    public partial class ElementSet { }
 
     public partial class Level : Element
     {
@@ -363,7 +271,6 @@ namespace Autodesk.Revit.DB
         {
             get { var c = (Location as LocationCurve)?.Curve; return c == null ? XYZ.BasisY : XYZ.BasisZ.CrossProduct((c.GetEndPoint(1) - c.GetEndPoint(0)).Normalize()).Negate(); }
         }
-        public bool Flipped { get; set; }
         public ElementId LevelId { get; set; } = ElementId.InvalidElementId;
     }
 
@@ -375,21 +282,19 @@ namespace Autodesk.Revit.DB
     public partial class FamilyInstance : Element
     {
         public Element Host { get; set; }
-        public FamilySymbol Symbol { get; set; }
-        public XYZ FacingOrientation { get; set; } = XYZ.BasisY;
-        public XYZ HandOrientation { get; set; } = XYZ.BasisX;
+        public XYZ FacingOrientation { get; } = XYZ.BasisY;
+        public XYZ HandOrientation { get; } = XYZ.BasisX;
     }
 
-    public partial class FamilySymbol : ElementType { }
+    public partial class FamilySymbol : Element { }
 
-    public partial class DimensionType : ElementType { }
+    public partial class DimensionType : Element { }
 
     public partial class Dimension : Element
     {
         public Curve Curve { get; set; }
         public ReferenceArray References { get; set; } = new ReferenceArray();
         public DimensionType DimensionType { get; set; }
-        public View View { get; set; }
     }
 
     public enum ViewType { Undefined, FloorPlan, CeilingPlan, Elevation, ThreeD, Schedule, DrawingSheet, Report, DraftingView, Legend, EngineeringPlan, AreaPlan, Section, Detail, Walkthrough, Rendering, Internal, SystemBrowser, ProjectBrowser, CostReport, LoadsReport, PresureLossReport, PanelSchedule, ColumnSchedule }
@@ -397,21 +302,19 @@ namespace Autodesk.Revit.DB
     public partial class View : Element
     {
         public ViewType ViewType { get; set; } = ViewType.FloorPlan;
-        public XYZ Origin { get; set; } = XYZ.Zero;
+        public XYZ Origin { get; } = XYZ.Zero;
         public XYZ ViewDirection { get; set; } = XYZ.BasisZ;
-        public XYZ RightDirection { get; set; } = XYZ.BasisX;
+        public XYZ RightDirection { get; } = XYZ.BasisX;
         public XYZ UpDirection { get; set; } = XYZ.BasisY;
         public SketchPlane SketchPlane { get; set; }
         public Level GenLevel { get; set; }
-        public int Scale { get; set; } = 100;
     }
 
     public partial class ViewPlan : View { }
 
     public partial class SketchPlane : Element
     {
-        public Plane Plane { get; set; }
-        public Plane GetPlane() => Plane;
+        public Plane Plane { get; private set; }
         public static SketchPlane Create(Document document, Plane plane) => document.Add(new SketchPlane { Plane = plane });
     }
 
@@ -423,14 +326,9 @@ namespace Autodesk.Revit.DB
         public FilteredElementCollector(Document document, ICollection<ElementId> ids) { items = document.Elements.Where(e => ids.Contains(e.Id)).ToList(); }
         public FilteredElementCollector OfClass(Type type) { items = items.Where(type.IsInstanceOfType).ToList(); return this; }
         public FilteredElementCollector OfCategory(BuiltInCategory category) { items = items.Where(e => e.Category != null && e.Category.Id.IntegerValue == (int)category).ToList(); return this; }
-        public FilteredElementCollector OfCategoryId(ElementId id) { items = items.Where(e => e.Category != null && e.Category.Id == id).ToList(); return this; }
-        public FilteredElementCollector WhereElementIsNotElementType() { items = items.Where(e => !(e is ElementType)).ToList(); return this; }
-        public FilteredElementCollector WhereElementIsElementType() { items = items.Where(e => e is ElementType).ToList(); return this; }
         public FilteredElementCollector WherePasses(ElementFilter filter) { items = items.Where(filter.PassesElement).ToList(); return this; }
         public IList<Element> ToElements() => items.ToList();
         public ICollection<ElementId> ToElementIds() => items.Select(e => e.Id).ToList();
-        public Element FirstElement() => items.FirstOrDefault();
-        public int GetElementCount() => items.Count();
         public IEnumerator<Element> GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -446,13 +344,6 @@ namespace Autodesk.Revit.DB
         public ElementCategoryFilter(BuiltInCategory category) : this(category, false) { }
         public ElementCategoryFilter(BuiltInCategory category, bool inverted) { this.category = new ElementId(category); this.inverted = inverted; }
         public override bool PassesElement(Element e) => (e.Category != null && e.Category.Id == category) != inverted;
-    }
-
-    public partial class ElementClassFilter : ElementFilter
-    {
-        readonly Type type;
-        public ElementClassFilter(Type type) { this.type = type; }
-        public override bool PassesElement(Element e) => type.IsInstanceOfType(e);
     }
 
     public partial class LogicalOrFilter : ElementFilter
@@ -487,7 +378,7 @@ namespace Autodesk.Revit.Creation
             if (references.Size < 2) throw new Exceptions.ArgumentException("At least two references are needed.");
             var copy = new ReferenceArray();
             foreach (Reference r in references) copy.Append(r);
-            return document.Add(new Dimension { Curve = line, References = copy, DimensionType = type ?? document.Elements.OfType<DimensionType>().FirstOrDefault(), View = view, Category = new Category(BuiltInCategory.OST_DimLines, "Dimensions") }.InOrderAlongLine());
+            return document.Add(new Dimension { Curve = line, References = copy, DimensionType = type ?? document.Elements.OfType<DimensionType>().FirstOrDefault(), OwnerViewId = view.Id, Category = new Category(BuiltInCategory.OST_DimLines, "Dimensions") }.InOrderAlongLine());
         }
     }
 
@@ -502,9 +393,6 @@ namespace Autodesk.Revit.ApplicationServices
     public partial class Application
     {
         public Creation.Application Create { get; } = new Creation.Application();
-        public string VersionNumber { get; set; } = "2024";
-        public string VersionName => "Autodesk Revit " + VersionNumber;
-        public string Language { get; set; } = "English_USA";
     }
 }
 

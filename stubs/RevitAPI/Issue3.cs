@@ -46,20 +46,19 @@ namespace Autodesk.Revit.UI
         }
 
         /// <summary>Stand-in only: what Revit does when the user activates a view.</summary>
-        public void RaiseViewActivated(Document document, View previous, View current)
+        public void RaiseViewActivated(Document document, View current)
         {
             document.ActiveView = current;
-            ViewActivated?.Invoke(this, new Events.ViewActivatedEventArgs(document, previous, current));
+            ViewActivated?.Invoke(this, new Events.ViewActivatedEventArgs(current));
         }
     }
 
-    public enum ContextualHelpType { Url, ChmFile, ContextId, Help }
+    public enum ContextualHelpType { Url }
 
     public partial class ContextualHelp
     {
-        public ContextualHelp(ContextualHelpType helpType, string helpPath) { HelpType = helpType; HelpPath = helpPath; }
-        public ContextualHelpType HelpType { get; }
-        public string HelpPath { get; set; }
+        public ContextualHelp(ContextualHelpType helpType, string helpPath) { HelpPath = helpPath; }
+        public string HelpPath { get; }
     }
 
     public abstract partial class RibbonItemData
@@ -94,19 +93,17 @@ namespace Autodesk.Revit.UI
         ContextualHelp help;
         internal RibbonItem(RibbonItemData data) { Name = data.Name; ItemText = data.Text; ToolTip = data.ToolTip; }
         public string Name { get; }
-        public string ItemText { get; set; }
-        public string ToolTip { get; set; }
+        public string ItemText { get; }
+        public string ToolTip { get; }
         public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
         public void SetContextualHelp(ContextualHelp contextualHelp) { help = contextualHelp; }
         public ContextualHelp GetContextualHelp() => help;
     }
 
     public partial class RibbonButton : RibbonItem
     {
-        internal RibbonButton(ButtonData data) : base(data) { Image = data.Image; LargeImage = data.LargeImage; }
-        public Image Image { get; set; }
-        public Image LargeImage { get; set; }
+        internal RibbonButton(ButtonData data) : base(data) { Image = data.Image; }
+        public Image Image { get; }
     }
 
     public partial class PushButton : RibbonButton
@@ -142,7 +139,6 @@ namespace Autodesk.Revit.UI
         internal RibbonPanel(string name) { Name = name; Title = name; }
         public string Name { get; }
         public string Title { get; set; }
-        public bool Enabled { get; set; } = true;
 
         public RibbonItem AddItem(RibbonItemData data)
         {
@@ -161,12 +157,7 @@ namespace Autodesk.Revit.UI.Events
 {
     public partial class ViewActivatedEventArgs : EventArgs
     {
-        public ViewActivatedEventArgs(Document document, View previousActiveView, View currentActiveView)
-        {
-            Document = document; PreviousActiveView = previousActiveView; CurrentActiveView = currentActiveView;
-        }
-        public Document Document { get; }
-        public View PreviousActiveView { get; }
+        public ViewActivatedEventArgs(View currentActiveView) { CurrentActiveView = currentActiveView; }
         public View CurrentActiveView { get; }
     }
 }

@@ -14,24 +14,23 @@ namespace Autodesk.Revit.DB
             var points = new List<XYZ>();
             if (Location is LocationCurve lc && lc.Curve.IsBound) { points.Add(lc.Curve.GetEndPoint(0)); points.Add(lc.Curve.GetEndPoint(1)); }
             if (Location is LocationPoint lp) points.Add(lp.Point);
-            if (points.Count == 0) return null;
-            return new BoundingBoxXYZ
-            {
-                Min = new XYZ(points.Min(p => p.X), points.Min(p => p.Y), points.Min(p => p.Z)),
-                Max = new XYZ(points.Max(p => p.X), points.Max(p => p.Y), points.Max(p => p.Z)),
-            };
+            return BoxOf(points);
         }
+
+        /// <summary>The box around the points; null when there are none.</summary>
+        internal static BoundingBoxXYZ BoxOf(IList<XYZ> points) => points.Count == 0 ? null : new BoundingBoxXYZ
+        {
+            Min = new XYZ(points.Min(p => p.X), points.Min(p => p.Y), points.Min(p => p.Z)),
+            Max = new XYZ(points.Max(p => p.X), points.Max(p => p.Y), points.Max(p => p.Z)),
+        };
     }
 
     public partial class Level
     {
         /// <summary>Stand-in only: the level's datum line in the views (its X and Y; null = not shown).</summary>
         public Line Extent { get; set; }
-        public override BoundingBoxXYZ get_BoundingBox(View view) => Extent == null ? null : new BoundingBoxXYZ
-        {
-            Min = new XYZ(Math.Min(Extent.GetEndPoint(0).X, Extent.GetEndPoint(1).X), Math.Min(Extent.GetEndPoint(0).Y, Extent.GetEndPoint(1).Y), Elevation),
-            Max = new XYZ(Math.Max(Extent.GetEndPoint(0).X, Extent.GetEndPoint(1).X), Math.Max(Extent.GetEndPoint(0).Y, Extent.GetEndPoint(1).Y), Elevation),
-        };
+        public override BoundingBoxXYZ get_BoundingBox(View view) => Extent == null ? null
+            : BoxOf(new[] { Extent.GetEndPoint(0), Extent.GetEndPoint(1) }.Select(p => new XYZ(p.X, p.Y, Elevation)).ToList());
         /// <summary>The level's plane (GlobalPoint: a point of it).</summary>
         public Reference GetPlaneReference() => new Reference(this) { GlobalPoint = new XYZ(0, 0, ProjectElevation), ElementReferenceType = ElementReferenceType.REFERENCE_TYPE_SURFACE };
     }
@@ -53,7 +52,6 @@ namespace Autodesk.Revit.DB
                 return at.Skip(1).Select((c, i) => new DimensionSegment { Value = Math.Abs(c - at[i]) }).ToList();
             }
         }
-        public int NumberOfSegments => References.Size < 3 ? 0 : References.Size - 1;
         public double? Value => References.Size == 2 ? Segments[0].Value : null;
 
         static XYZ Point(Reference r)

@@ -1,7 +1,7 @@
 // Stand-in for the Revit host (issue 5 and 7 members): geometry options, element geometry as plain
 // boxes whose planar faces carry references (walls with their openings cut, hosted doors and
-// windows, floors), face and line intersection, geometry boxes and their filter, wall joins at
-// the ends, truss, rebar, pipe and conduit elements.
+// windows), face and line intersection, geometry boxes and their filter, wall joins at the ends,
+// truss, rebar, floor, pipe and conduit elements.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,9 +9,9 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public enum ViewDetailLevel { Undefined, Coarse, Medium, Fine }
-    public enum SetComparisonResult { Disjoint = 4, Overlap = 8, Subset = 16, Superset = 32, Equal = 64 }
-    public enum FamilyInstanceReferenceType { CenterLeftRight, CenterFrontBack, CenterElevation, Left, Right, Front, Back, Top, Bottom }
+    public enum ViewDetailLevel { Undefined, Fine }
+    public enum SetComparisonResult { Disjoint, Overlap }
+    public enum FamilyInstanceReferenceType { CenterLeftRight, CenterFrontBack, Left, Right }
 
     public partial class Options
     {
@@ -30,14 +30,14 @@ namespace Autodesk.Revit.DB
 
     public partial class GeometryInstance : GeometryObject
     {
-        public GeometryElement SymbolGeometry { get; set; } = new GeometryElement();
-        public Transform Transform { get; set; } = Transform.Identity;
-        public GeometryElement GetSymbolGeometry() => SymbolGeometry;
+        readonly GeometryElement symbolGeometry = new GeometryElement();
+        public Transform Transform { get; } = Transform.Identity;
+        public GeometryElement GetSymbolGeometry() => symbolGeometry;
         /// <summary>The symbol's faces and lines moved by the instance's transform (references kept).</summary>
         public GeometryElement GetInstanceGeometry()
         {
             var g = new GeometryElement();
-            foreach (var o in SymbolGeometry)
+            foreach (var o in symbolGeometry)
                 if (o is Curve c) g.Items.Add(c.CreateTransformed(Transform));
                 else if (o is Solid s)
                 {
@@ -58,8 +58,6 @@ namespace Autodesk.Revit.DB
     public partial class IntersectionResultArray : IEnumerable
     {
         internal readonly List<IntersectionResult> Items = new List<IntersectionResult>();
-        public int Size => Items.Count;
-        public IntersectionResult get_Item(int index) => Items[index];
         public IEnumerator GetEnumerator() => Items.GetEnumerator();
     }
 
@@ -99,7 +97,7 @@ namespace Autodesk.Revit.DB
             if (u < -tol || u > Width + tol || v < -tol || v > Height + tol) return SetComparisonResult.Disjoint;
             if (Holes.Any(h => u > h[0] + tol && u < h[2] - tol && v > h[1] + tol && v < h[3] - tol)) return SetComparisonResult.Disjoint;
             results = new IntersectionResultArray();
-            results.Items.Add(new IntersectionResult { XYZPoint = p, Parameter = t });
+            results.Items.Add(new IntersectionResult { XYZPoint = p });
             return SetComparisonResult.Overlap;
         }
     }
@@ -111,7 +109,7 @@ namespace Autodesk.Revit.DB
 
     public partial class Element
     {
-        public ElementId OwnerViewId { get; set; } = ElementId.InvalidElementId;
+        public ElementId OwnerViewId { get; internal set; } = ElementId.InvalidElementId;
         public virtual GeometryElement get_Geometry(Options options) => null;
         public GeometryObject GetGeometryObjectFromReference(Reference reference) => reference?.Geometry;
 
@@ -120,12 +118,7 @@ namespace Autodesk.Revit.DB
         {
             var points = new List<XYZ>();
             Collect(get_Geometry(new Options()), Transform.Identity, points);
-            if (points.Count == 0) return null;
-            return new BoundingBoxXYZ
-            {
-                Min = new XYZ(points.Min(p => p.X), points.Min(p => p.Y), points.Min(p => p.Z)),
-                Max = new XYZ(points.Max(p => p.X), points.Max(p => p.Y), points.Max(p => p.Z)),
-            };
+            return BoxOf(points);
         }
 
         static void Collect(GeometryElement geometry, Transform transform, List<XYZ> points)
@@ -156,13 +149,6 @@ namespace Autodesk.Revit.DB
             Add(origin, y, x, ly, lx);                        // normal -z (bottom)
             Add(origin + z * lz, x, y, lx, ly);               // normal +z (top)
             return solid;
-        }
-
-        internal GeometryElement CentreLine()
-        {
-            var g = new GeometryElement();
-            if (Location is LocationCurve lc && lc.Curve is Line line) g.Items.Add(WithReference(Line.CreateBound(line.GetEndPoint(0), line.GetEndPoint(1))));
-            return g;
         }
 
         internal Line WithReference(Line line)
@@ -200,10 +186,7 @@ namespace Autodesk.Revit.DB
     public partial class ElementArray : IEnumerable
     {
         readonly List<Element> items = new List<Element>();
-        public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public void Append(Element e) => items.Add(e);
-        public Element get_Item(int index) => items[index];
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
@@ -291,22 +274,7 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    /// <summary>A slab: a box over its outline (min and max corners) below its top elevation.</summary>
-    public partial class Floor : Element
-    {
-        public XYZ Min { get; set; } = XYZ.Zero;
-        public XYZ Max { get; set; } = XYZ.Zero;
-        public double Thickness { get; set; } = 1;
-        public double Top { get; set; }
-        public override BoundingBoxXYZ get_BoundingBox(View view) => GeometryBoundingBox();
-
-        public override GeometryElement get_Geometry(Options options)
-        {
-            var g = new GeometryElement();
-            g.Items.Add(Box(new XYZ(Min.X, Min.Y, Top - Thickness), XYZ.BasisX, XYZ.BasisY, XYZ.BasisZ, Max.X - Min.X, Max.Y - Min.Y, Thickness));
-            return g;
-        }
-    }
+    public partial class Floor : Element { }
 
     public static partial class HostObjectUtils
     {
@@ -326,11 +294,7 @@ namespace Autodesk.Revit.DB
     public partial class CurveElement : Element
     {
         public Curve GeometryCurve { get; set; }
-        public override BoundingBoxXYZ get_BoundingBox(View view)
-        {
-            XYZ a = GeometryCurve.GetEndPoint(0), b = GeometryCurve.GetEndPoint(1);
-            return new BoundingBoxXYZ { Min = new XYZ(Math.Min(a.X, b.X), Math.Min(a.Y, b.Y), Math.Min(a.Z, b.Z)), Max = new XYZ(Math.Max(a.X, b.X), Math.Max(a.Y, b.Y), Math.Max(a.Z, b.Z)) };
-        }
+        public override BoundingBoxXYZ get_BoundingBox(View view) => BoxOf(new[] { GeometryCurve.GetEndPoint(0), GeometryCurve.GetEndPoint(1) });
     }
 
     public partial class BoundingBoxIntersectsFilter : ElementFilter
@@ -363,25 +327,18 @@ namespace Autodesk.Revit.DB.Structure
 
     public partial class Truss : Element
     {
-        public ICollection<ElementId> Members { get; set; } = new List<ElementId>();
+        public ICollection<ElementId> Members { get; } = new List<ElementId>();
     }
 }
 
 namespace Autodesk.Revit.DB.Plumbing
 {
-    /// <summary>A pipe (and below, a conduit): its centre line, with a reference, as its geometry.</summary>
-    public partial class Pipe : Element
-    {
-        public override GeometryElement get_Geometry(Options options) => CentreLine();
-    }
+    public partial class Pipe : Element { }
 }
 
 namespace Autodesk.Revit.DB.Electrical
 {
-    public partial class Conduit : Element
-    {
-        public override GeometryElement get_Geometry(Options options) => CentreLine();
-    }
+    public partial class Conduit : Element { }
 }
 
 namespace Autodesk.Revit.Creation

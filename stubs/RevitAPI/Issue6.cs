@@ -7,14 +7,13 @@ namespace Autodesk.Revit.DB
 {
     public partial class ForgeTypeId : IEquatable<ForgeTypeId>
     {
+        /// <summary>The parameterless constructor and the setter are what the add-in's XML serializer uses.</summary>
         public ForgeTypeId() : this("") { }
         public ForgeTypeId(string typeId) { TypeId = typeId; }
         public string TypeId { get; set; }
         public bool Equals(ForgeTypeId other) => other is object && other.TypeId == TypeId;
         public override bool Equals(object obj) => Equals(obj as ForgeTypeId);
         public override int GetHashCode() => TypeId.GetHashCode();
-        public static bool operator ==(ForgeTypeId a, ForgeTypeId b) => a is null ? b is null : a.Equals(b);
-        public static bool operator !=(ForgeTypeId a, ForgeTypeId b) => !(a == b);
     }
 
     public static partial class SpecTypeId
@@ -24,17 +23,14 @@ namespace Autodesk.Revit.DB
 
     public static partial class UnitTypeId
     {
-        public static ForgeTypeId Feet => new ForgeTypeId("autodesk.unit.unit:feet-1.0.1");
         public static ForgeTypeId Meters => new ForgeTypeId("autodesk.unit.unit:meters-1.0.1");
-        public static ForgeTypeId Centimeters => new ForgeTypeId("autodesk.unit.unit:centimeters-1.0.1");
-        public static ForgeTypeId Millimeters => new ForgeTypeId("autodesk.unit.unit:millimeters-1.0.1");
     }
 
     public static partial class UnitUtils
     {
         static readonly Dictionary<ForgeTypeId, double> perFoot = new Dictionary<ForgeTypeId, double>
         {
-            { UnitTypeId.Feet, 1 }, { UnitTypeId.Meters, 0.3048 }, { UnitTypeId.Centimeters, 30.48 }, { UnitTypeId.Millimeters, 304.8 },
+            { UnitTypeId.Meters, 0.3048 },
         };
         public static double ConvertToInternalUnits(double value, ForgeTypeId unitTypeId) => value / perFoot[unitTypeId];
         public static double ConvertFromInternalUnits(double value, ForgeTypeId unitTypeId) => value * perFoot[unitTypeId];
@@ -42,13 +38,12 @@ namespace Autodesk.Revit.DB
 
     public partial class FormatOptions
     {
-        ForgeTypeId unitTypeId;
+        readonly ForgeTypeId unitTypeId;
         public FormatOptions(ForgeTypeId unitTypeId) { this.unitTypeId = unitTypeId; }
         public ForgeTypeId GetUnitTypeId() => unitTypeId;
-        public void SetUnitTypeId(ForgeTypeId unitTypeId) { this.unitTypeId = unitTypeId; }
     }
 
-    /// <summary>The document's display units; lengths are shown in metres unless set otherwise.</summary>
+    /// <summary>The document's display units: lengths are shown in metres.</summary>
     public partial class Units
     {
         readonly Dictionary<ForgeTypeId, FormatOptions> options = new Dictionary<ForgeTypeId, FormatOptions>
@@ -56,13 +51,11 @@ namespace Autodesk.Revit.DB
             { SpecTypeId.Length, new FormatOptions(UnitTypeId.Meters) },
         };
         public FormatOptions GetFormatOptions(ForgeTypeId specTypeId) => options[specTypeId];
-        public void SetFormatOptions(ForgeTypeId specTypeId, FormatOptions formatOptions) { options[specTypeId] = formatOptions; }
     }
 
     public partial class Document
     {
-        Units units = new Units();
+        readonly Units units = new Units();
         public Units GetUnits() => units;
-        public void SetUnits(Units units) { this.units = units; }
     }
 }

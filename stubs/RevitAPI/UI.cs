@@ -7,16 +7,16 @@ using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.Attributes
 {
-    public enum TransactionMode { Automatic, Manual, ReadOnly }
-    public enum RegenerationOption { Automatic, Manual }
-    public enum JournalingMode { UsingCommandData, NoCommandData }
+    public enum TransactionMode { Manual }
+    public enum RegenerationOption { Manual }
+    public enum JournalingMode { NoCommandData }
 
     [AttributeUsage(AttributeTargets.Class)]
-    public class TransactionAttribute : Attribute { public TransactionAttribute(TransactionMode mode) { Mode = mode; } public TransactionMode Mode { get; } }
+    public class TransactionAttribute : Attribute { public TransactionAttribute(TransactionMode mode) { } }
     [AttributeUsage(AttributeTargets.Class)]
-    public class RegenerationAttribute : Attribute { public RegenerationAttribute(RegenerationOption option) { Option = option; } public RegenerationOption Option { get; } }
+    public class RegenerationAttribute : Attribute { public RegenerationAttribute(RegenerationOption option) { } }
     [AttributeUsage(AttributeTargets.Class)]
-    public class JournalingAttribute : Attribute { public JournalingAttribute(JournalingMode mode) { Mode = mode; } public JournalingMode Mode { get; } }
+    public class JournalingAttribute : Attribute { public JournalingAttribute(JournalingMode mode) { } }
 }
 
 namespace Autodesk.Revit.UI
@@ -44,7 +44,6 @@ namespace Autodesk.Revit.UI
     public partial class ExternalCommandData
     {
         public UIApplication Application { get; set; }
-        public IDictionary<string, string> JournalData { get; set; } = new Dictionary<string, string>();
     }
 
     public partial class UIApplication
@@ -58,40 +57,35 @@ namespace Autodesk.Revit.UI
     {
         public UIDocument(Document document) { Document = document; Selection = new Selection.Selection(document); }
         public Document Document { get; }
-        public View ActiveView { get => Document.ActiveView; set => Document.ActiveView = value; }
+        public View ActiveView => Document.ActiveView;
         public Selection.Selection Selection { get; }
-        public void RefreshActiveView() { }
     }
 
-    public enum TaskDialogCommonButtons { None = 0, Ok = 1, Yes = 2, No = 4, Cancel = 8, Retry = 16, Close = 32 }
-    public enum TaskDialogResult { None = 0, Ok = 1, Cancel = 2, Retry = 4, Yes = 6, No = 7, Close = 8 }
+    public enum TaskDialogResult { Ok = 1 }
 
-    /// <summary>Writes the dialog to the console and answers with the first of its buttons (Ok by default).</summary>
-    public partial class TaskDialog
+    /// <summary>Writes the dialog, which has only an Ok button, to the console.</summary>
+    public static partial class TaskDialog
     {
         public static List<string> Shown { get; } = new List<string>();
-        public static TaskDialogResult Show(string title, string mainInstruction) => Show(title, mainInstruction, TaskDialogCommonButtons.Ok);
-        public static TaskDialogResult Show(string title, string mainInstruction, TaskDialogCommonButtons buttons)
+        public static TaskDialogResult Show(string title, string mainInstruction)
         {
             Shown.Add(title + ": " + mainInstruction);
             Console.WriteLine("[TaskDialog] " + title + ": " + mainInstruction);
-            return buttons.HasFlag(TaskDialogCommonButtons.Ok) || buttons == TaskDialogCommonButtons.None ? TaskDialogResult.Ok
-                : buttons.HasFlag(TaskDialogCommonButtons.Yes) ? TaskDialogResult.Yes : TaskDialogResult.Close;
+            return TaskDialogResult.Ok;
         }
     }
 }
 
 namespace Autodesk.Revit.UI.Selection
 {
-    public enum ObjectType { Nothing, Element, PointOnElement, Edge, Face, LinkedElement, Subelement }
+    public enum ObjectType { Element }
 
     [Flags]
-    public enum ObjectSnapTypes { None = 0, Endpoints = 1, Midpoints = 2, Nearest = 4, WorkPlaneGrid = 8, Intersections = 16, Centers = 32, Perpendicular = 128, Points = 1024 }
+    public enum ObjectSnapTypes { None = 0 }
 
     public interface ISelectionFilter
     {
         bool AllowElement(Element elem);
-        bool AllowReference(Reference reference, XYZ position);
     }
 
     /// <summary>
@@ -124,12 +118,9 @@ namespace Autodesk.Revit.UI.Selection
             return reference;
         }
 
-        public Reference PickObject(ObjectType type) => NextReference(null);
         public Reference PickObject(ObjectType type, string statusPrompt) => NextReference(null);
-        public Reference PickObject(ObjectType type, ISelectionFilter filter) => NextReference(filter);
         public Reference PickObject(ObjectType type, ISelectionFilter filter, string statusPrompt) => NextReference(filter);
 
-        public XYZ PickPoint() => (XYZ)Next();
         public XYZ PickPoint(string statusPrompt) => (XYZ)Next();
         public XYZ PickPoint(ObjectSnapTypes snapSettings, string statusPrompt) => (XYZ)Next();
 
