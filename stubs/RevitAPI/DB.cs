@@ -69,7 +69,6 @@ namespace Autodesk.Revit.DB
             elements.Remove(e);
             return new List<ElementId> { id };
         }
-        public ICollection<ElementId> Delete(ICollection<ElementId> ids) => ids.ToList().SelectMany(Delete).ToList();
     }
 
     public enum TransactionStatus { Uninitialized, Started, RolledBack, Committed }
@@ -90,7 +89,6 @@ namespace Autodesk.Revit.DB
         public static readonly XYZ BasisX = new XYZ(1, 0, 0);
         public static readonly XYZ BasisY = new XYZ(0, 1, 0);
         public static readonly XYZ BasisZ = new XYZ(0, 0, 1);
-        public XYZ() : this(0, 0, 0) { }
         public XYZ(double x, double y, double z) { X = x; Y = y; Z = z; }
         public double X { get; }
         public double Y { get; }
@@ -99,7 +97,6 @@ namespace Autodesk.Revit.DB
         public static XYZ operator -(XYZ a, XYZ b) => new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         public static XYZ operator -(XYZ a) => a.Negate();
         public static XYZ operator *(XYZ a, double d) => a.Multiply(d);
-        public static XYZ operator *(double d, XYZ a) => a.Multiply(d);
         public static XYZ operator /(XYZ a, double d) => a.Divide(d);
         public XYZ Add(XYZ o) => this + o;
         public XYZ Subtract(XYZ o) => this - o;
@@ -244,15 +241,13 @@ namespace Autodesk.Revit.DB
 
     public partial class Parameter
     {
-        public Parameter(BuiltInParameter builtIn) { BuiltIn = builtIn; }
-        public BuiltInParameter BuiltIn { get; }
         object value;
+        public Parameter(BuiltInParameter builtIn, object value) { BuiltIn = builtIn; this.value = value; }
+        public BuiltInParameter BuiltIn { get; }
         public double AsDouble() => value is double d ? d : value is int i ? i : 0;
         public int AsInteger() => value is int i ? i : 0;
         public ElementId AsElementId() => value as ElementId ?? ElementId.InvalidElementId;
-        public bool Set(double v) { value = v; return true; }
         public bool Set(int v) { value = v; return true; }
-        public bool Set(ElementId v) { value = v; return true; }
     }
 
     /// <summary>What Revit hands a command to select when it fails; the stand-in hands an empty one.</summary>
@@ -297,7 +292,7 @@ namespace Autodesk.Revit.DB
         public DimensionType DimensionType { get; set; }
     }
 
-    public enum ViewType { Undefined, FloorPlan, CeilingPlan, Elevation, ThreeD, Schedule, DrawingSheet, Report, DraftingView, Legend, EngineeringPlan, AreaPlan, Section, Detail, Walkthrough, Rendering, Internal, SystemBrowser, ProjectBrowser, CostReport, LoadsReport, PresureLossReport, PanelSchedule, ColumnSchedule }
+    public enum ViewType { FloorPlan, CeilingPlan, Elevation, ThreeD, EngineeringPlan, AreaPlan }
 
     public partial class View : Element
     {
@@ -323,7 +318,6 @@ namespace Autodesk.Revit.DB
         IEnumerable<Element> items;
         public FilteredElementCollector(Document document) { items = document.Elements.ToList(); }
         public FilteredElementCollector(Document document, ElementId viewId) { items = document.Elements.ToList(); }
-        public FilteredElementCollector(Document document, ICollection<ElementId> ids) { items = document.Elements.Where(e => ids.Contains(e.Id)).ToList(); }
         public FilteredElementCollector OfClass(Type type) { items = items.Where(type.IsInstanceOfType).ToList(); return this; }
         public FilteredElementCollector OfCategory(BuiltInCategory category) { items = items.Where(e => e.Category != null && e.Category.Id.IntegerValue == (int)category).ToList(); return this; }
         public FilteredElementCollector WherePasses(ElementFilter filter) { items = items.Where(filter.PassesElement).ToList(); return this; }
@@ -340,26 +334,23 @@ namespace Autodesk.Revit.DB
 
     public partial class ElementCategoryFilter : ElementFilter
     {
-        readonly ElementId category; readonly bool inverted;
-        public ElementCategoryFilter(BuiltInCategory category) : this(category, false) { }
-        public ElementCategoryFilter(BuiltInCategory category, bool inverted) { this.category = new ElementId(category); this.inverted = inverted; }
-        public override bool PassesElement(Element e) => (e.Category != null && e.Category.Id == category) != inverted;
+        readonly ElementId category;
+        public ElementCategoryFilter(BuiltInCategory category) { this.category = new ElementId(category); }
+        public override bool PassesElement(Element e) => e.Category != null && e.Category.Id == category;
     }
 
     public partial class LogicalOrFilter : ElementFilter
     {
         readonly IList<ElementFilter> filters;
-        public LogicalOrFilter(ElementFilter a, ElementFilter b) : this(new List<ElementFilter> { a, b }) { }
         public LogicalOrFilter(IList<ElementFilter> filters) { this.filters = filters; }
         public override bool PassesElement(Element e) => filters.Any(f => f.PassesElement(e));
     }
 
     public partial class LogicalAndFilter : ElementFilter
     {
-        readonly IList<ElementFilter> filters;
-        public LogicalAndFilter(ElementFilter a, ElementFilter b) : this(new List<ElementFilter> { a, b }) { }
-        public LogicalAndFilter(IList<ElementFilter> filters) { this.filters = filters; }
-        public override bool PassesElement(Element e) => filters.All(f => f.PassesElement(e));
+        readonly ElementFilter a, b;
+        public LogicalAndFilter(ElementFilter a, ElementFilter b) { this.a = a; this.b = b; }
+        public override bool PassesElement(Element e) => a.PassesElement(e) && b.PassesElement(e);
     }
 }
 

@@ -37,8 +37,6 @@ namespace Autodesk.Revit.UI
             return panel;
         }
 
-        public List<RibbonPanel> GetRibbonPanels() => GetRibbonPanels(AddInsTab);
-
         public List<RibbonPanel> GetRibbonPanels(string tabName)
         {
             if (tabName == null || !tabs.ContainsKey(tabName)) throw new Exceptions.ArgumentException("The tab " + tabName + " does not exist.");

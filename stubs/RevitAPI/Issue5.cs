@@ -192,7 +192,7 @@ namespace Autodesk.Revit.DB
 
     public partial class View
     {
-        public BoundingBoxXYZ CropBox { get; set; } = new BoundingBoxXYZ();
+        public BoundingBoxXYZ CropBox { get; } = new BoundingBoxXYZ();
     }
 
     /// <summary>A straight wall: a box along its location line, of its width and height, with the

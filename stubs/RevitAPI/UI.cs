@@ -31,7 +31,6 @@ namespace Autodesk.Revit.UI
     public interface IExternalApplication
     {
         Result OnStartup(UIControlledApplication application);
-        Result OnShutdown(UIControlledApplication application);
     }
 
     /// <summary>What Revit hands an add-in at startup; the ribbon members come with the startup work.</summary>
