@@ -133,7 +133,6 @@ namespace Autodesk.Revit.DB
 
     public partial class Transform
     {
-        public static Transform Identity => new Transform();
         XYZ origin = XYZ.Zero;
         public static Transform CreateTranslation(XYZ v) => new Transform { origin = v };
         public XYZ OfPoint(XYZ p) => origin + p;
@@ -317,7 +316,8 @@ namespace Autodesk.Revit.DB
     {
         IEnumerable<Element> items;
         public FilteredElementCollector(Document document) { items = document.Elements.ToList(); }
-        public FilteredElementCollector(Document document, ElementId viewId) { items = document.Elements.ToList(); }
+        /// <summary>The model's elements and those drawn in the given view.</summary>
+        public FilteredElementCollector(Document document, ElementId viewId) { items = document.Elements.Where(e => e.OwnerViewId == ElementId.InvalidElementId || e.OwnerViewId == viewId).ToList(); }
         public FilteredElementCollector OfClass(Type type) { items = items.Where(type.IsInstanceOfType).ToList(); return this; }
         public FilteredElementCollector OfCategory(BuiltInCategory category) { items = items.Where(e => e.Category != null && e.Category.Id.IntegerValue == (int)category).ToList(); return this; }
         public FilteredElementCollector WherePasses(ElementFilter filter) { items = items.Where(filter.PassesElement).ToList(); return this; }

@@ -28,26 +28,12 @@ namespace Autodesk.Revit.DB
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public partial class GeometryInstance : GeometryObject
+    /// <summary>Family geometry placed by a transform; the stand-in's elements have their geometry in place.</summary>
+    public abstract partial class GeometryInstance : GeometryObject
     {
-        readonly GeometryElement symbolGeometry = new GeometryElement();
-        public Transform Transform { get; } = Transform.Identity;
-        public GeometryElement GetSymbolGeometry() => symbolGeometry;
-        /// <summary>The symbol's faces and lines moved by the instance's transform (references kept).</summary>
-        public GeometryElement GetInstanceGeometry()
-        {
-            var g = new GeometryElement();
-            foreach (var o in symbolGeometry)
-                if (o is Curve c) g.Items.Add(c.CreateTransformed(Transform));
-                else if (o is Solid s)
-                {
-                    var moved = new Solid();
-                    foreach (var f in s.Faces.OfType<PlanarFace>())
-                        moved.Faces.Add(new PlanarFace(Transform.OfPoint(f.Origin), Transform.OfVector(f.XVector), Transform.OfVector(f.YVector), f.Width, f.Height) { Reference = f.Reference });
-                    g.Items.Add(moved);
-                }
-            return g;
-        }
+        public abstract Transform Transform { get; }
+        public abstract GeometryElement GetSymbolGeometry();
+        public abstract GeometryElement GetInstanceGeometry();
     }
 
     public partial class Solid : GeometryObject
@@ -102,10 +88,8 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public partial class CylindricalFace : Face
-    {
-        public override SetComparisonResult Intersect(Curve curve, out IntersectionResultArray results) { results = null; return SetComparisonResult.Disjoint; }
-    }
+    /// <summary>A curved face; the stand-in's boxes have none.</summary>
+    public abstract partial class CylindricalFace : Face { }
 
     public partial class Element
     {
@@ -117,18 +101,17 @@ namespace Autodesk.Revit.DB
         internal BoundingBoxXYZ GeometryBoundingBox()
         {
             var points = new List<XYZ>();
-            Collect(get_Geometry(new Options()), Transform.Identity, points);
+            Collect(get_Geometry(new Options()), points);
             return BoxOf(points);
         }
 
-        static void Collect(GeometryElement geometry, Transform transform, List<XYZ> points)
+        static void Collect(GeometryElement geometry, List<XYZ> points)
         {
             if (geometry == null) return;
             foreach (var o in geometry)
             {
-                if (o is Solid s) foreach (var f in s.Faces.OfType<PlanarFace>()) points.AddRange(f.Corners.Select(transform.OfPoint));
-                else if (o is Curve c && c.IsBound) { points.Add(transform.OfPoint(c.GetEndPoint(0))); points.Add(transform.OfPoint(c.GetEndPoint(1))); }
-                else if (o is GeometryInstance gi) Collect(gi.GetSymbolGeometry(), gi.Transform, points);
+                if (o is Solid s) foreach (var f in s.Faces.OfType<PlanarFace>()) points.AddRange(f.Corners);
+                else if (o is Curve c && c.IsBound) { points.Add(c.GetEndPoint(0)); points.Add(c.GetEndPoint(1)); }
             }
         }
 
@@ -297,6 +280,11 @@ namespace Autodesk.Revit.DB
         public override BoundingBoxXYZ get_BoundingBox(View view) => BoxOf(new[] { GeometryCurve.GetEndPoint(0), GeometryCurve.GetEndPoint(1) });
     }
 
+    public partial class ModelCurve : CurveElement
+    {
+        public SketchPlane SketchPlane { get; set; }
+    }
+
     public partial class BoundingBoxIntersectsFilter : ElementFilter
     {
         readonly Outline outline;
@@ -347,18 +335,7 @@ namespace Autodesk.Revit.Creation
     {
         public DB.Options NewGeometryOptions() => new DB.Options();
     }
-}
 
-namespace Autodesk.Revit.DB
-{
-    public partial class ModelCurve : CurveElement
-    {
-        public SketchPlane SketchPlane { get; set; }
-    }
-}
-
-namespace Autodesk.Revit.Creation
-{
     public partial class Document
     {
         public DB.ModelCurve NewModelCurve(DB.Curve curve, DB.SketchPlane sketchPlane) =>
