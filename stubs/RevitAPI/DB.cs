@@ -164,7 +164,7 @@ namespace Autodesk.Revit.DB
         XYZ origin, direction; double length;
         public static Line CreateBound(XYZ start, XYZ end)
         {
-            if (start.DistanceTo(end) < 1e-6) throw new Exceptions.ArgumentsInconsistentException("Curve length is too small for Revit's tolerance.");
+            if (start.DistanceTo(end) < 1e-6) throw new Exceptions.ArgumentsInconsistentException("The line's end points are too close together.");
             return new Line { origin = start, direction = (end - start).Normalize(), length = start.DistanceTo(end) };
         }
         public static Line CreateUnbound(XYZ origin, XYZ direction) =>
@@ -390,7 +390,7 @@ namespace Autodesk.Revit.ApplicationServices
 namespace Autodesk.Revit.Exceptions
 {
     public class ApplicationException : System.ApplicationException { public ApplicationException(string m) : base(m) { } }
-    public class OperationCanceledException : ApplicationException { public OperationCanceledException(string m = "The user aborted the pick operation.") : base(m) { } }
+    public class OperationCanceledException : ApplicationException { public OperationCanceledException(string m = "The pick was cancelled.") : base(m) { } }
     public class InvalidOperationException : ApplicationException { public InvalidOperationException(string m) : base(m) { } }
     public class ArgumentException : System.ArgumentException { public ArgumentException(string m) : base(m) { } }
     public class ArgumentsInconsistentException : ArgumentException { public ArgumentsInconsistentException(string m) : base(m) { } }

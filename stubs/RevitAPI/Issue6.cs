@@ -18,12 +18,12 @@ namespace Autodesk.Revit.DB
 
     public static partial class SpecTypeId
     {
-        public static ForgeTypeId Length => new ForgeTypeId("autodesk.spec.aec:length-2.0.0");
+        public static ForgeTypeId Length => new ForgeTypeId("length");
     }
 
     public static partial class UnitTypeId
     {
-        public static ForgeTypeId Meters => new ForgeTypeId("autodesk.unit.unit:meters-1.0.1");
+        public static ForgeTypeId Meters => new ForgeTypeId("meters");
     }
 
     public static partial class UnitUtils
