@@ -62,20 +62,12 @@ namespace SmartDimensions.Tests
         }
 
         [Fact]
-        public void UpdateEntryComesLastWhenTheServerHasANewerBuild()
+        public void UpdateEntryComesLastWhenTheServerHasANewerBuildAndOpensItsAddress()
         {
             var button = StartWithUpdateServer(new UIControlledApplication(new Application()), "2099.0.0 http://localhost/smart-dimensions/update");
 
             Assert.Equal("commandUpdate", Short(button.Entries.Last()));
             Assert.Equal("Update Smart Dimensions", button.Entries.Last().ItemText);
-            Assert.Equal("http://localhost/smart-dimensions/update", commandUpdate.UpdateUrl);
-        }
-
-        [Fact]
-        public void UpdateOpensTheAddressStartupStored()
-        {
-            var button = StartWithUpdateServer(new UIControlledApplication(new Application()), "2099.0.0 http://localhost/smart-dimensions/update");
-
             Assert.Contains("Cannot open http://localhost/smart-dimensions/update:", Run(button.Entries.Last()));
         }
 
@@ -169,16 +161,17 @@ namespace SmartDimensions.Tests
         [Fact]
         public void CoreCommandLeavesItsActionUnrunWhenTheLicenceRefuses()
         {
-            var model = new StandInModel();
-            model.Document.Add(new Level { Elevation = 10, Category = new Category(BuiltInCategory.OST_Levels, "Levels") });
-            model.Pick(new XYZ(0, 0, 10), model.Level);
+            var uiApp = RevitModel.OpenPlan();
+            var document = uiApp.ActiveUIDocument.Document;
+            document.Add(new Level { Elevation = 10, Category = new Category(BuiltInCategory.OST_Levels, "Levels") });
+            uiApp.Pick(new XYZ(0, 0, 10), document.ActiveView.GenLevel);
             var command = (IExternalCommand)Activator.CreateInstance(typeof(StartUp).Assembly.GetType("IxneVio.Revit.SmartDimensions.Commands.DimensionLevels"));
             string message = null;
 
-            command.Execute(new ExternalCommandData { Application = model.UiApp }, ref message, new ElementSet());
+            command.Execute(new ExternalCommandData { Application = uiApp }, ref message, new ElementSet());
 
-            Assert.Equal(2, model.UiApp.ActiveUIDocument.Selection.Picks.Count);
-            Assert.Empty(model.Document.Elements.OfType<Dimension>());
+            Assert.Equal(2, uiApp.ActiveUIDocument.Selection.Picks.Count);
+            Assert.Empty(document.Elements.OfType<Dimension>());
             Assert.Contains(TaskDialog.Shown, s => s.Contains("No licence"));
         }
     }

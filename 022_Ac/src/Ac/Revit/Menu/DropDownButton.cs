@@ -17,7 +17,6 @@ namespace Ac.Revit.Menu
         public string Text { get; }
         public Image Image { get; set; }
         public Image LargeImage { get; set; }
-        public string ToolTip { get; set; }
         public List<MenuItem> Items { get; } = new List<MenuItem>();
         public PulldownButton CreatedButton { get; internal set; }
     }

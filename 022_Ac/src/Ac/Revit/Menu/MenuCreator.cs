@@ -26,7 +26,7 @@ namespace Ac.Revit.Menu
                 if (item is DropDownButton dropDown)
                 {
                     dropDown.CreatedButton = (PulldownButton)ribbonPanel.AddItem(new PulldownButtonData(dropDown.Name, dropDown.Text)
-                        { Image = dropDown.Image, LargeImage = dropDown.LargeImage, ToolTip = dropDown.ToolTip });
+                        { Image = dropDown.Image, LargeImage = dropDown.LargeImage });
                     foreach (MenuItem subItem in dropDown.Items)
                     {
                         if (subItem is Command command)

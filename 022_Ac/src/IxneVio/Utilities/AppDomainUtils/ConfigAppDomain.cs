@@ -13,11 +13,10 @@ namespace IxneVio.Utilities.AppDomainUtils
     /// </summary>
     public static class ConfigAppDomain
     {
-        static string language, helpAdress;
+        static string language, helpAdress, componentName;
 
         public static string Product { get; private set; }
         public static string SubProduct { get; private set; }
-        public static string ComponentName { get; private set; }
 
         /// <summary>The language the app domain was set up with, else the given one.</summary>
         public static string GetDesiredLanguage(string defaultLanguage)
@@ -38,7 +37,7 @@ namespace IxneVio.Utilities.AppDomainUtils
 
         public static void SetComponentName(string componentName)
         {
-            ComponentName = componentName;
+            ConfigAppDomain.componentName = componentName;
         }
 
         /// <summary>The help address the app domain was set up with (null before InitAppDomain).</summary>
