@@ -7,7 +7,8 @@ namespace Ac.Mui
 {
     /// <summary>
     /// Texts by key from the string tables an assembly ships ("Localization.{language}.txt",
-    /// one "key=value" a line); the English table stands in for a key the language lacks.
+    /// one "key=value" a line); the English table stands in for a key the language lacks, and a key
+    /// no table has gives "$" and the key (CreateMenu.GetTooltip tells a missing text by it).
     /// </summary>
     public static class Localization
     {
@@ -17,7 +18,7 @@ namespace Ac.Mui
 
         public static bool DebugMode { get; set; }
 
-        public static string GetString(string key) => GetString(key, key);
+        public static string GetString(string key) => GetString(key, "$" + key);
 
         public static string GetString(string key, string defaultValue) => GetString(typeof(Localization).Assembly, key, defaultValue);
 
