@@ -1,5 +1,3 @@
-using System;
-using System.Collections.Generic;
 using Ac.Mui;
 using Ac.Products;
 using Autodesk.Revit.UI;
@@ -10,8 +8,6 @@ namespace IxneVio.Revit.Extentions.Nlm
     /// <summary>The package's licence as the licence server grants it.</summary>
     public static class Nl
     {
-        static readonly Dictionary<string, DateTime> lastUse = new Dictionary<string, DateTime>();
-
         /// <summary>Asks the licence server for the component; a refusal is shown and gives false.</summary>
         public static bool CheckLicence(Package package, InstalledPackage installedPackage, Component component, string componentId)
         {
@@ -27,10 +23,9 @@ namespace IxneVio.Revit.Extentions.Nlm
             return package.Parameters.GetValue("LicenceType") == "Single";
         }
 
-        /// <summary>Marks the package's licence as in use now (a network licence is given back after idling).</summary>
+        /// <summary>Marks the package's licence as in use now; the licence server stand-in keeps no idle timer.</summary>
         public static void ResetTimer(Package package)
         {
-            lastUse[package.Definition.Id] = DateTime.Now;
         }
     }
 }
