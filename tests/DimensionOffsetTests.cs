@@ -8,32 +8,33 @@ namespace SmartDimensions.Tests
     public class DimensionOffsetTests
     {
         const string Commands = "IxneVio.Revit.SmartDimensions.ExternalCommands.";
-        readonly StandInModel m = new StandInModel();
+        readonly UIApplication uiApp = RevitModel.OpenPlan();
+        Document doc => uiApp.ActiveUIDocument.Document;
         readonly Dimension[] d;
 
         public DimensionOffsetTests()
         {
-            var g = new[] { 0.0, 10, 25 }.Select(x => RevitModel.Grid(m.Document, new XYZ(x, 0, 0), XYZ.BasisY)).ToArray();
-            var across = new[] { 0.0, 30 }.Select(y => RevitModel.Grid(m.Document, new XYZ(0, y, 0), XYZ.BasisX)).ToArray();
+            var g = new[] { 0.0, 10, 25 }.Select(x => RevitModel.Grid(doc, new XYZ(x, 0, 0), XYZ.BasisY)).ToArray();
+            var across = new[] { 0.0, 30 }.Select(y => RevitModel.Grid(doc, new XYZ(0, y, 0), XYZ.BasisX)).ToArray();
             d = new[]
             {
-                RevitModel.Dimension(m.Document, new XYZ(0, 5, 0), XYZ.BasisX, g[0], g[1]),
-                RevitModel.Dimension(m.Document, new XYZ(0, 8, 0), -XYZ.BasisX, g[1], g[2]),
-                RevitModel.Dimension(m.Document, new XYZ(0, 12, 0), XYZ.BasisX, g[0], g[2]),
-                RevitModel.Dimension(m.Document, new XYZ(40, 0, 0), XYZ.BasisY, across[0], across[1]),
+                RevitModel.Dimension(doc, new XYZ(0, 5, 0), XYZ.BasisX, g[0], g[1]),
+                RevitModel.Dimension(doc, new XYZ(0, 8, 0), -XYZ.BasisX, g[1], g[2]),
+                RevitModel.Dimension(doc, new XYZ(0, 12, 0), XYZ.BasisX, g[0], g[2]),
+                RevitModel.Dimension(doc, new XYZ(40, 0, 0), XYZ.BasisY, across[0], across[1]),
             };
         }
 
-        Result ChangeOffsets() => (Result)RevitModel.Call(Commands + "ChangeDimensionOffset", "ChangeDimensionOffsets", m.UiApp, "", null);
+        Result ChangeOffsets() => (Result)RevitModel.Call(Commands + "ChangeDimensionOffset", "ChangeDimensionOffsets", uiApp, "", null);
 
-        Result ChangeOffsetsFromDimension() => (Result)RevitModel.Call(Commands + "ChangeDimensionOffsetFromDimension", "ChangeDimensionOffsetsFromDimension", m.UiApp, "", null);
+        Result ChangeOffsetsFromDimension() => (Result)RevitModel.Call(Commands + "ChangeDimensionOffsetFromDimension", "ChangeDimensionOffsetsFromDimension", uiApp, "", null);
 
         double[] Y(int count) => d.Take(count).Select(x => System.Math.Round(x.Curve.Evaluate(0, false).Y, 6)).ToArray();
 
         [Fact]
         public void ChangeDimensionOffsetMovesThePickedLinesThroughThePoint()
         {
-            m.Pick(d[0], d[1], RevitModel.Esc, new XYZ(3, 20, 0));
+            uiApp.Pick(d[0], d[1], RevitModel.Esc, new XYZ(3, 20, 0));
 
             Assert.Equal(Result.Succeeded, ChangeOffsets());
 
@@ -44,7 +45,7 @@ namespace SmartDimensions.Tests
         [Fact]
         public void ChangeDimensionOffsetFromDimensionMovesTheLinesOntoTheReference()
         {
-            m.Pick(d[2], d[0], d[1]);
+            uiApp.Pick(d[2], d[0], d[1]);
 
             Assert.Equal(Result.Succeeded, ChangeOffsetsFromDimension());
 
@@ -54,20 +55,20 @@ namespace SmartDimensions.Tests
         [Fact]
         public void EscLeavesTheDocumentUnchanged()
         {
-            var count = m.Document.Elements.Count();
-            m.Pick(d[0]);
+            var count = doc.Elements.Count();
+            uiApp.Pick(d[0]);
 
             Assert.Equal(Result.Cancelled, ChangeOffsets());
             Assert.Equal(Result.Cancelled, ChangeOffsetsFromDimension());
 
-            Assert.Equal(count, m.Document.Elements.Count());
+            Assert.Equal(count, doc.Elements.Count());
             Assert.Equal(new[] { 5.0, 8, 12 }, Y(3));
         }
 
         [Fact]
         public void ADimensionNotParallelToTheFirstIsNotMoved()
         {
-            m.Pick(d[0], d[3], new XYZ(3, 20, 0));
+            uiApp.Pick(d[0], d[3], new XYZ(3, 20, 0));
 
             ChangeOffsets();
 
@@ -78,8 +79,8 @@ namespace SmartDimensions.Tests
         [Fact]
         public void PreselectedDimensionsOfferTheReferenceAndFollowIt()
         {
-            m.UiApp.ActiveUIDocument.Selection.SetElementIds(new[] { d[0].Id, d[1].Id });
-            m.Pick(d[1]);
+            uiApp.ActiveUIDocument.Selection.SetElementIds(new[] { d[0].Id, d[1].Id });
+            uiApp.Pick(d[1]);
 
             ChangeOffsetsFromDimension();
 

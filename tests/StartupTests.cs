@@ -169,16 +169,17 @@ namespace SmartDimensions.Tests
         [Fact]
         public void CoreCommandLeavesItsActionUnrunWhenTheLicenceRefuses()
         {
-            var model = new StandInModel();
-            model.Document.Add(new Level { Elevation = 10, Category = new Category(BuiltInCategory.OST_Levels, "Levels") });
-            model.Pick(new XYZ(0, 0, 10), model.Level);
+            var uiApp = RevitModel.OpenPlan();
+            var doc = uiApp.ActiveUIDocument.Document;
+            doc.Add(new Level { Elevation = 10, Category = new Category(BuiltInCategory.OST_Levels, "Levels") });
+            uiApp.Pick(new XYZ(0, 0, 10), doc.ActiveView.GenLevel);
             var command = (IExternalCommand)Activator.CreateInstance(typeof(StartUp).Assembly.GetType("IxneVio.Revit.SmartDimensions.Commands.DimensionLevels"));
             string message = null;
 
-            command.Execute(new ExternalCommandData { Application = model.UiApp }, ref message, new ElementSet());
+            command.Execute(new ExternalCommandData { Application = uiApp }, ref message, new ElementSet());
 
-            Assert.Equal(2, model.UiApp.ActiveUIDocument.Selection.Picks.Count);
-            Assert.Empty(model.Document.Elements.OfType<Dimension>());
+            Assert.Equal(2, uiApp.ActiveUIDocument.Selection.Picks.Count);
+            Assert.Empty(doc.Elements.OfType<Dimension>());
             Assert.Contains(TaskDialog.Shown, s => s.Contains("No licence"));
         }
     }

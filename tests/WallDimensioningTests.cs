@@ -118,8 +118,8 @@ namespace SmartDimensions.Tests
             Assert.Equal(Result.Cancelled, RevitModel.Call(Commands + "InsertWallDimensioning", "InsertWallDimesnion", uiApp, "", null));
 
             var dimension = Assert.Single(Dimensions);
-            Assert.Equal(new[] { first.Id, second.Id, grid.Id, second.Id }, Ids(dimension));
-            Assert.Equal(new double?[] { 10, 8, 2 }, dimension.Segments.Select(s => s.Value));
+            Assert.Equal(new[] { first.Id, first.Id, grid.Id }, Ids(dimension));
+            Assert.Equal(new double?[] { 10, 8 }, dimension.Segments.Select(s => s.Value));
         }
 
         [Fact]

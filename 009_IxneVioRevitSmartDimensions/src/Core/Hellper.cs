@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using Autodesk.Revit.UI.Selection;
 using IxneVio.Geometry;
-using IxneVio.Revit.Extentions.Common.Utils;
 using IxneVio.Revit.SmartDimensions.Common.Filters;
 using IxneVio.Revit.SmartDimensions.Forms;
 using Mui = Ac.Mui;
@@ -62,12 +60,9 @@ namespace IxneVio.Revit.SmartDimensions.Core
         /// </summary>
         public static Wall PickWall(UIApplication uiApp)
         {
-            DimensionSelectionFilter selFilter = new DimensionSelectionFilter();
-            selFilter.setFilterCategories(new List<int> { (int)BuiltInCategory.OST_Walls });
             try
             {
-                Reference rf = uiApp.ActiveUIDocument.Selection.PickObject(ObjectType.Element, selFilter, Mui.Localization.GetString("messagePickWall"));
-                return FormCategoryShowDataForm.GetElementFromReference(rf, uiApp) as Wall;
+                return WallDimensioningConfigurationForm.PromptUserToSelectWall(uiApp);
             }
             catch (Autodesk.Revit.Exceptions.OperationCanceledException)
             {
@@ -136,11 +131,11 @@ namespace IxneVio.Revit.SmartDimensions.Core
 
         /// <summary>
         /// The wall selecting filters of the preset of this name; the first entry when no entry has
-        /// the name, all off when there are none.
+        /// the name.
         /// </summary>
         public static FilteringCategoriesAndName GetSelectBySettings(string name, List<FilteringCategoriesAndName> list)
         {
-            return list.FirstOrDefault(x => x.name == name) ?? list.FirstOrDefault() ?? new FilteringCategoriesAndName(false, false, false, name);
+            return WallDimensioningConfigurationForm.GetByName(name, list);
         }
     }
 }

@@ -81,10 +81,10 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             return Math.Abs(GetLocationLineFromWall(a).Direction.DotProduct(GetLocationLineFromWall(b).Direction)) > 1 - pointTolerance;
         }
 
-        /// <summary>The joined wall that turns away from the wall at that end (else the first one).</summary>
+        /// <summary>The joined wall that turns away from the wall at that end, or null (a wall joined in line is no outer wall).</summary>
         Wall ConnectingByEndsList0Wall(Wall wall, List<Wall> walls)
         {
-            return walls.FirstOrDefault(x => !IsParallel(wall, x)) ?? walls.FirstOrDefault();
+            return walls.FirstOrDefault(x => !IsParallel(wall, x));
         }
 
         Wall ConnectingByEndsList1Wall(Wall wall, List<Wall> walls)
@@ -135,18 +135,17 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             return list.Where(IsGrid).ToList();
         }
 
-        /// <summary>The references of the entries, skipping, when asked, one at the position along the sorting axis of one taken before.</summary>
+        /// <summary>The references of the entries, skipping one at the point of the one before when asked.</summary>
         ReferenceArray CollectReferences(IEnumerable<DimensionedElement> list, bool skipSamePoint)
         {
             ReferenceArray references = new ReferenceArray();
-            List<double> taken = new List<double>();
+            XYZ last = null;
             foreach (PointAndReference pointAndReference in list.SelectMany(x => x.PointAndReference).Where(x => x.ReferenceAPI != null))
             {
-                double position = sortByX ? pointAndReference.Point.X : pointAndReference.Point.Y;
-                if (skipSamePoint && taken.Any(x => Math.Abs(x - position) < pointTolerance))
+                if (skipSamePoint && last != null && pointAndReference.Point.IsAlmostEqualTo(last))
                     continue;
                 references.Append(pointAndReference.ReferenceAPI);
-                taken.Add(position);
+                last = pointAndReference.Point;
             }
             return references;
         }

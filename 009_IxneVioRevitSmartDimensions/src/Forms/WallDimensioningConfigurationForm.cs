@@ -223,7 +223,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 			}
 		}
 
-		private Wall PromptUserToSelectWall(UIApplication uiApp)
+		internal static Wall PromptUserToSelectWall(UIApplication uiApp)
 		{
 			List<int> BuiltInCategoriesForSelection = new List<int>();
 			BuiltInCategoriesForSelection.Add((int)BuiltInCategory.OST_Walls);
@@ -1599,7 +1599,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 			return fca[0];
 		}
 
-		private FilteringCategoriesAndName GetByName(string p, List<FilteringCategoriesAndName> fca)
+		internal static FilteringCategoriesAndName GetByName(string p, List<FilteringCategoriesAndName> fca)
 		{
 			foreach(FilteringCategoriesAndName fc in fca)
 			{
