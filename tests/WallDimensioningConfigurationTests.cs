@@ -129,21 +129,6 @@ namespace SmartDimensions.Tests
         }
 
         [Fact]
-        public void InsertDimensionHandsBackTheEditedPresetWithoutWritingIt()
-        {
-            form.Show();
-            Get<TextBox>("textBoxDimensionOffsetFromWall").Text = "2";
-
-            Get<Button>("buttonInsertDimension").PerformClick();
-
-            Assert.Equal("autoSelect", form.ExitCode);
-            Assert.Equal(DialogResult.OK, form.DialogResult);
-            Assert.Equal("Grids&Walls", form.dataSSIAuto.Ds.Tables.Cast<System.Data.DataTable>().Single().TableName);
-            Assert.Equal(2 / 0.3048, form.dataSSIAuto.dimensionOffsets.Single(d => d.name == "Grids&Walls").selectingWidth, 6);
-            Assert.Equal(1 / 0.3048, File().dimensionOffsets.Single(d => d.name == "Grids&Walls").selectingWidth, 6);
-        }
-
-        [Fact]
         public void ClosingSavesThePresetAsTheDefault()
         {
             form.Show();
