@@ -3,15 +3,12 @@ using Autodesk.Revit.DB;
 namespace IxneVio.ElementUtils
 {
     /// <summary>
-    /// Information about one element.
+    /// Information about one element (its callers only make it).
     /// </summary>
     public class ElementInfoCS
     {
-        public Element Element;
-
         public ElementInfoCS(Element element)
         {
-            Element = element;
         }
     }
 }

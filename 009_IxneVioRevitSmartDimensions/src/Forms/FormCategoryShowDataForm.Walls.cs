@@ -43,11 +43,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
         {
             DataSetSerializationInfo settings = (DataSetSerializationInfo)AppDomainUtils.ApplicationData.DeserializeXml(
                 typeof(DataSetSerializationInfo), PreselectedWallDimensioningXML.xmlFileName, true);
-            double height;
-            if (settings != null && settings.Ds.Tables.Contains(settings.DefaultTableName)
-                && double.TryParse(settings.Ds.Tables[settings.DefaultTableName].DisplayExpression, out height))
-                return height;
-            return measuringHeight;
+            return settings == null ? measuringHeight : double.Parse(settings.Ds.Tables[settings.DefaultTableName].DisplayExpression);
         }
 
         double CollectLevelParams(Level level)

@@ -1,22 +1,19 @@
 using System;
-using System.Globalization;
 using System.Windows.Forms;
 
 namespace IxneVio.Revit.Extentions.Common.Controls
 {
     /// <summary>
-    /// Asks the user for one value; OK is accepted only when the text converts to the given type.
+    /// Asks the user for one value (the caller asks for text).
     /// </summary>
     public class FormGetValue : Form
     {
         public Label labelValue = new Label { Name = "labelValue", Dock = DockStyle.Top, Height = 30 };
         public string ReturnValue = "";
         private readonly TextBox textBoxValue = new TextBox { Name = "textBoxValue", Dock = DockStyle.Top };
-        private readonly Type valueType;
 
         public FormGetValue(string caption, Type valueType)
         {
-            this.valueType = valueType;
             Text = caption;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
@@ -36,15 +33,6 @@ namespace IxneVio.Revit.Extentions.Common.Controls
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            try
-            {
-                Convert.ChangeType(textBoxValue.Text, valueType, CultureInfo.CurrentCulture);
-            }
-            catch (Exception)
-            {
-                textBoxValue.Focus();
-                return;
-            }
             ReturnValue = textBoxValue.Text;
             DialogResult = DialogResult.OK;
         }
