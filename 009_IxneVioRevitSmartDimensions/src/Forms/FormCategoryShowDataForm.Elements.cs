@@ -339,15 +339,6 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             }
         }
 
-        ReferenceArray CollectAllReferences(IEnumerable<DimensionedElement> dimElements)
-        {
-            ReferenceArray references = new ReferenceArray();
-            foreach (PointAndReference pointAndReference in dimElements.SelectMany(x => x.PointAndReference))
-                if (pointAndReference.ReferenceAPI != null)
-                    references.Append(pointAndReference.ReferenceAPI);
-            return references;
-        }
-
         /// <summary>The measuring line from the picked point, on which the dimensions are placed.</summary>
         void NewDimensionOnMeasuringLine(ReferenceArray references)
         {
@@ -358,7 +349,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
         /// <summary>One dimension string through every reference, in the list's order.</summary>
         void InsertDimensionAsOneLineForElements(List<DimensionedElement> dimElements)
         {
-            NewDimensionOnMeasuringLine(CollectAllReferences(dimElements));
+            NewDimensionOnMeasuringLine(CollectAllReferencesFromDimensionListNoFilter(dimElements));
         }
 
         /// <summary>
@@ -368,8 +359,8 @@ namespace IxneVio.Revit.SmartDimensions.Forms
         void InsertDimensionsForElements(List<DimensionedElement> dimElements, Dictionary<ElementId, DimensionCreationMode> dimInfo)
         {
             foreach (DimensionedElement dimensionedElement in dimElements.Where(x => getDimensionMode(dimInfo, x.CategoryId) == DimensionCreationMode.OnlyOnElements))
-                NewDimensionOnMeasuringLine(CollectAllReferences(new[] { dimensionedElement }));
-            NewDimensionOnMeasuringLine(CollectAllReferences(dimElements.Where(x => getDimensionMode(dimInfo, x.CategoryId) != DimensionCreationMode.OnlyOnElements)));
+                NewDimensionOnMeasuringLine(CollectReferences(new[] { dimensionedElement }, false));
+            NewDimensionOnMeasuringLine(CollectReferences(dimElements.Where(x => getDimensionMode(dimInfo, x.CategoryId) != DimensionCreationMode.OnlyOnElements), false));
         }
     }
 }
