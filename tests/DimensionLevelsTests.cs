@@ -7,12 +7,13 @@ namespace SmartDimensions.Tests
 {
     public class DimensionLevelsTests
     {
-        readonly UIApplication uiApp = RevitModel.Open(new View { ViewType = ViewType.Elevation, ViewDirection = -XYZ.BasisY, UpDirection = XYZ.BasisZ });
-        Document Doc => uiApp.ActiveUIDocument.Document;
+        readonly UIApplication uiApp = RevitModel.OpenPlan();
+        Document doc => uiApp.ActiveUIDocument.Document;
 
         Level[] Elevation(params double[] elevations)
         {
-            return elevations.Select(z => Doc.Add(new Level { Elevation = z, Extent = Line.CreateBound(new XYZ(-50, 0, 0), new XYZ(50, 0, 0)), Category = new Category(BuiltInCategory.OST_Levels, "Levels") })).ToArray();
+            doc.ActiveView = doc.Add(new View { ViewType = ViewType.Elevation, ViewDirection = -XYZ.BasisY, UpDirection = XYZ.BasisZ });
+            return elevations.Select(z => doc.Add(new Level { Elevation = z, Extent = Line.CreateBound(new XYZ(-50, 0, 0), new XYZ(50, 0, 0)), Category = new Category(BuiltInCategory.OST_Levels, "Levels") })).ToArray();
         }
 
         Result DimensionLevels() => (Result)RevitModel.Call("IxneVio.Revit.SmartDimensions.Core.Core", "DimensionLevels", uiApp);
@@ -25,7 +26,7 @@ namespace SmartDimensions.Tests
 
             Assert.Equal(Result.Succeeded, DimensionLevels());
 
-            var d = Assert.Single(Doc.Elements.OfType<Dimension>());
+            var d = Assert.Single(doc.Elements.OfType<Dimension>());
             Assert.Equal(new[] { levels[1].Id, levels[2].Id, levels[0].Id }, d.References.Cast<Reference>().Select(r => r.ElementId));
             Assert.Equal(new double?[] { 10, 12 }, d.Segments.Select(s => s.Value));
         }
@@ -39,7 +40,7 @@ namespace SmartDimensions.Tests
 
             DimensionLevels();
 
-            Assert.Equal(10, Assert.Single(Doc.Elements.OfType<Dimension>()).Value);
+            Assert.Equal(10, Assert.Single(doc.Elements.OfType<Dimension>()).Value);
         }
     }
 }

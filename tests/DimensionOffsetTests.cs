@@ -9,19 +9,19 @@ namespace SmartDimensions.Tests
     {
         const string Commands = "IxneVio.Revit.SmartDimensions.ExternalCommands.";
         readonly UIApplication uiApp = RevitModel.OpenPlan();
-        Document Doc => uiApp.ActiveUIDocument.Document;
+        Document doc => uiApp.ActiveUIDocument.Document;
         readonly Dimension[] d;
 
         public DimensionOffsetTests()
         {
-            var g = new[] { 0.0, 10, 25 }.Select(x => RevitModel.Grid(Doc, new XYZ(x, 0, 0), XYZ.BasisY)).ToArray();
-            var across = new[] { 0.0, 30 }.Select(y => RevitModel.Grid(Doc, new XYZ(0, y, 0), XYZ.BasisX)).ToArray();
+            var g = new[] { 0.0, 10, 25 }.Select(x => RevitModel.Grid(doc, new XYZ(x, 0, 0), XYZ.BasisY)).ToArray();
+            var across = new[] { 0.0, 30 }.Select(y => RevitModel.Grid(doc, new XYZ(0, y, 0), XYZ.BasisX)).ToArray();
             d = new[]
             {
-                RevitModel.Dimension(Doc, new XYZ(0, 5, 0), XYZ.BasisX, g[0], g[1]),
-                RevitModel.Dimension(Doc, new XYZ(0, 8, 0), -XYZ.BasisX, g[1], g[2]),
-                RevitModel.Dimension(Doc, new XYZ(0, 12, 0), XYZ.BasisX, g[0], g[2]),
-                RevitModel.Dimension(Doc, new XYZ(40, 0, 0), XYZ.BasisY, across[0], across[1]),
+                RevitModel.Dimension(doc, new XYZ(0, 5, 0), XYZ.BasisX, g[0], g[1]),
+                RevitModel.Dimension(doc, new XYZ(0, 8, 0), -XYZ.BasisX, g[1], g[2]),
+                RevitModel.Dimension(doc, new XYZ(0, 12, 0), XYZ.BasisX, g[0], g[2]),
+                RevitModel.Dimension(doc, new XYZ(40, 0, 0), XYZ.BasisY, across[0], across[1]),
             };
         }
 
@@ -55,13 +55,13 @@ namespace SmartDimensions.Tests
         [Fact]
         public void EscLeavesTheDocumentUnchanged()
         {
-            var count = Doc.Elements.Count();
+            var count = doc.Elements.Count();
             uiApp.Pick(d[0]);
 
             Assert.Equal(Result.Cancelled, ChangeOffsets());
             Assert.Equal(Result.Cancelled, ChangeOffsetsFromDimension());
 
-            Assert.Equal(count, Doc.Elements.Count());
+            Assert.Equal(count, doc.Elements.Count());
             Assert.Equal(new[] { 5.0, 8, 12 }, Y(3));
         }
 

@@ -162,16 +162,16 @@ namespace SmartDimensions.Tests
         public void CoreCommandLeavesItsActionUnrunWhenTheLicenceRefuses()
         {
             var uiApp = RevitModel.OpenPlan();
-            var document = uiApp.ActiveUIDocument.Document;
-            document.Add(new Level { Elevation = 10, Category = new Category(BuiltInCategory.OST_Levels, "Levels") });
-            uiApp.Pick(new XYZ(0, 0, 10), document.ActiveView.GenLevel);
+            var doc = uiApp.ActiveUIDocument.Document;
+            doc.Add(new Level { Elevation = 10, Category = new Category(BuiltInCategory.OST_Levels, "Levels") });
+            uiApp.Pick(new XYZ(0, 0, 10), doc.ActiveView.GenLevel);
             var command = (IExternalCommand)Activator.CreateInstance(typeof(StartUp).Assembly.GetType("IxneVio.Revit.SmartDimensions.Commands.DimensionLevels"));
             string message = null;
 
             command.Execute(new ExternalCommandData { Application = uiApp }, ref message, new ElementSet());
 
             Assert.Equal(2, uiApp.ActiveUIDocument.Selection.Picks.Count);
-            Assert.Empty(document.Elements.OfType<Dimension>());
+            Assert.Empty(doc.Elements.OfType<Dimension>());
             Assert.Contains(TaskDialog.Shown, s => s.Contains("No licence"));
         }
     }
