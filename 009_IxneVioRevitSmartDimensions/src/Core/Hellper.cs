@@ -46,7 +46,6 @@ namespace IxneVio.Revit.SmartDimensions.Core
         /// </summary>
         public static void DimensionWalls(UIApplication uiApp, List<Wall> walls, DataSetSerializationInfo unsavedSettings)
         {
-            FormCategoryShowDataForm._uiAppStatic = uiApp;
             FormCategoryShowDataForm._startPoint = null;
             FormCategoryShowDataForm._endPoint = null;
             using (FormCategoryShowDataForm form = new FormCategoryShowDataForm(uiApp) { multipleWallList = walls })

@@ -12,7 +12,6 @@ namespace IxneVio.Revit.SmartDimensions.ExternalCommands
     {
         public static Result InsertDimesnionsUsingDefaultSettings(UIApplication uiApp, ref string message, ElementSet elements)
         {
-            FormCategoryShowDataForm._uiAppStatic = uiApp;
             using (FormCategoryShowDataForm form = new FormCategoryShowDataForm(uiApp))
                 return form.PickPointAndElementAndDimension();
         }

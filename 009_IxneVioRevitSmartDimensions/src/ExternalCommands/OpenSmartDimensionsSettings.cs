@@ -13,7 +13,6 @@ namespace IxneVio.Revit.SmartDimensions.ExternalCommands
     {
         public static Result OpenSmartDimensionsSettingsForm(UIApplication uiApp, ref string message, ElementSet elements)
         {
-            FormCategoryShowDataForm._uiAppStatic = uiApp;
             using (FormCategoryShowDataForm form = new FormCategoryShowDataForm(uiApp))
             {
                 if (form.ShowDialog() != DialogResult.OK)
