@@ -33,8 +33,13 @@ namespace IxneVio.Geometry
             if (level != null || !nearest)
                 return level;
             BoundingBoxXYZ box = element.get_BoundingBox(null);
-            double z = box == null ? 0 : box.Min.Z;
-            List<Level> levels = GetAllLevels(element.Document).OrderBy(x => x.ProjectElevation).ToList();
+            return GetLevelAtOrBelow(element.Document, box == null ? 0 : box.Min.Z);
+        }
+
+        /// <summary>The highest level at or below the height, or the lowest level when none is below.</summary>
+        public static Level GetLevelAtOrBelow(Document doc, double z)
+        {
+            List<Level> levels = GetAllLevels(doc).OrderBy(x => x.ProjectElevation).ToList();
             return levels.LastOrDefault(x => x.ProjectElevation <= z + 1e-6) ?? levels.FirstOrDefault();
         }
     }

@@ -36,9 +36,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
         /// <summary>The highest level at or below the point, or the lowest level.</summary>
         Level GetLevelFromStartPoint(XYZ point, UIApplication uiApp)
         {
-            List<Level> levels = new FilteredElementCollector(uiApp.ActiveUIDocument.Document).OfClass(typeof(Level))
-                .Cast<Level>().OrderBy(x => x.ProjectElevation).ToList();
-            return levels.LastOrDefault(x => x.ProjectElevation <= point.Z + pointTolerance) ?? levels.FirstOrDefault();
+            return LevelUtils.GetLevelAtOrBelow(uiApp.ActiveUIDocument.Document, point.Z);
         }
 
         void ResetXorYorZ(ref bool x, ref bool y, ref bool z)
