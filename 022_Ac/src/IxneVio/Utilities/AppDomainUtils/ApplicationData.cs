@@ -45,8 +45,7 @@ namespace IxneVio.Utilities.AppDomainUtils
         {
             string path = GetFileName(fileName);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            using (var stream = File.Create(path))
-                new XmlSerializer(obj.GetType()).Serialize(stream, obj);
+            SerializationUtils.Serializer.SerializeXml(obj, path);
         }
 
         /// <summary>With silent set, a missing or unreadable file gives null instead of the exception.</summary>
