@@ -2,7 +2,7 @@ using Autodesk.Revit.DB;
 
 namespace IxneVio.Geometry
 {
-    public static partial class XYZUtils
+    public static class XYZUtils
     {
         /// <summary>
         /// True when the points are the same within Revit's tolerance.
