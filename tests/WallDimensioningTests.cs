@@ -49,17 +49,22 @@ namespace SmartDimensions.Tests
 
         static ElementId[] Ids(Dimension dimension) => dimension.References.Cast<Reference>().Select(r => r.ElementId).ToArray();
 
-        [Fact]
-        public void PreselectedWallsGiveOneStringPerEnabledColumnOfTheDefaultPreset()
+        /// <summary>Preselected Walls Dimensioning of the walls, the external walls preset the default.</summary>
+        void DimensionPreselectedExternal(params Element[] walls)
         {
             WallDimensioningConfigurationForm.InitializeDefaultConfiguration(uiApp);
             var settings = (DataSetSerializationInfo)ApplicationData.DeserializeXml(typeof(DataSetSerializationInfo), PreselectedWallDimensioningXML.xmlFileName);
             settings.DefaultTableName = "External Walls (Outside Dimensioning)";
             ApplicationData.SerializeXml(settings, PreselectedWallDimensioningXML.xmlFileName);
-            Select(first, second);
+            Select(walls);
             string message = "";
-
             PreselectedWallsDimensioning.Execute(uiApp, ref message, null);
+        }
+
+        [Fact]
+        public void PreselectedWallsGiveOneStringPerEnabledColumnOfTheDefaultPreset()
+        {
+            DimensionPreselectedExternal(first, second);
 
             var strings = Dimensions.ToList();
             Assert.Equal(3, strings.Count);
@@ -69,6 +74,19 @@ namespace SmartDimensions.Tests
             Assert.Equal(new double?[] { 10, 8, 2 }, strings[1].Segments.Select(s => s.Value));
             Assert.Equal(new[] { first.Id, second.Id }, Ids(strings[2]));
             Assert.Equal(20, strings[2].Value);
+        }
+
+        [Fact]
+        public void PreselectedWallAlongYPutsTheDoorJambsOnTheWall()
+        {
+            var wall = RevitModel.Wall(Document, 40, 0, 40, 10);
+            var yDoor = Document.Add(new FamilyInstance { Host = wall, Location = new LocationPoint(new XYZ(40, 4, 0)), Width = 3, Category = new Category(BuiltInCategory.OST_Doors, "Doors") });
+
+            DimensionPreselectedExternal(wall);
+
+            var jambs = Dimensions.First();
+            Assert.Equal(new[] { wall.Id, yDoor.Id, yDoor.Id, wall.Id }, Ids(jambs));
+            Assert.Equal(new double?[] { 2.5, 3, 4.5 }, jambs.Segments.Select(s => s.Value));
         }
 
         [Fact]

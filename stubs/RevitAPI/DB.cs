@@ -276,8 +276,9 @@ namespace Autodesk.Revit.DB
     public partial class FamilyInstance : Element
     {
         public Element Host { get; set; }
-        public XYZ FacingOrientation { get; } = XYZ.BasisY;
-        public XYZ HandOrientation { get; } = XYZ.BasisX;
+        /// <summary>A wall's instance faces as the wall does, its hand along the wall's location line.</summary>
+        public XYZ FacingOrientation => Host is Wall wall ? wall.Orientation : XYZ.BasisY;
+        public XYZ HandOrientation => (Host as Wall)?.Location is LocationCurve lc ? (lc.Curve.GetEndPoint(1) - lc.Curve.GetEndPoint(0)).Normalize() : XYZ.BasisX;
     }
 
     public partial class FamilySymbol : Element { }
@@ -298,7 +299,7 @@ namespace Autodesk.Revit.DB
         public ViewType ViewType { get; set; } = ViewType.FloorPlan;
         public XYZ Origin { get; } = XYZ.Zero;
         public XYZ ViewDirection { get; set; } = XYZ.BasisZ;
-        public XYZ RightDirection { get; } = XYZ.BasisX;
+        public XYZ RightDirection => UpDirection.CrossProduct(ViewDirection);
         public XYZ UpDirection { get; set; } = XYZ.BasisY;
         public SketchPlane SketchPlane { get; set; }
         public Level GenLevel { get; set; }
