@@ -86,5 +86,29 @@ namespace SmartDimensions.Tests
 
             Assert.Equal(new[] { 8.0, 8, 12 }, Y(3));
         }
+
+        [Fact]
+        public void PreselectedDimensionsNotParallelToTheFirstAreNotMoved()
+        {
+            uiApp.ActiveUIDocument.Selection.SetElementIds(new[] { d[1].Id, d[3].Id });
+            uiApp.Pick(d[0], RevitModel.Esc, new XYZ(1, 20, 0));
+
+            ChangeOffsets();
+
+            Assert.Equal(new[] { 20.0, 20 }, Y(2));
+            Assert.Equal(40, d[3].Curve.Evaluate(0, false).X, 6);
+        }
+
+        [Fact]
+        public void ANonLinearDimensionIsRefusedWithTheMessage()
+        {
+            var arc = doc.Add(new Dimension { Curve = Arc.Create(XYZ.Zero, 5, 0, 1, XYZ.BasisX, XYZ.BasisY), Category = d[0].Category });
+            uiApp.ActiveUIDocument.Selection.SetElementIds(new[] { arc.Id, d[0].Id });
+            uiApp.Pick(arc, RevitModel.Esc, new XYZ(3, 20, 0));
+
+            Assert.Equal(2, RevitModel.ClosingDialogs(() => { ChangeOffsetsFromDimension(); ChangeOffsets(); }).Count);
+
+            Assert.Equal(new[] { 20.0 }, Y(1));
+        }
     }
 }

@@ -196,6 +196,23 @@ namespace Autodesk.Revit.DB
         public double Distance(XYZ point) => ProjectPoint(point).DistanceTo(point);
     }
 
+    /// <summary>An arc about its center in the plane of its two axes; its parameter is the angle.</summary>
+    public partial class Arc : Curve
+    {
+        XYZ center, xAxis, yAxis; double radius, start, end;
+        public static Arc Create(XYZ center, double radius, double startAngle, double endAngle, XYZ xAxis, XYZ yAxis) =>
+            new Arc { center = center, radius = radius, start = startAngle, end = endAngle, xAxis = xAxis.Normalize(), yAxis = yAxis.Normalize() };
+        public override bool IsCyclic => true;
+        public override double Length => radius * (end - start);
+        public override XYZ GetEndPoint(int index) => Evaluate(index, true);
+        public override XYZ Evaluate(double parameter, bool normalized)
+        {
+            var angle = normalized ? start + parameter * (end - start) : parameter;
+            return center + xAxis * (radius * Math.Cos(angle)) + yAxis * (radius * Math.Sin(angle));
+        }
+        public override Curve CreateTransformed(Transform t) => Create(t.OfPoint(center), radius, start, end, t.OfVector(xAxis), t.OfVector(yAxis));
+    }
+
     public partial class IntersectionResult
     {
         public XYZ XYZPoint { get; set; }

@@ -65,7 +65,7 @@ namespace IxneVio.Revit.SmartDimensions.Core
                 Dimension d1 = selectedDimensions[0];
                 // Only a linear dimension has a Line curve; an arc-based one would give a null
                 // cast below.
-                if(!d1.Curve.IsCyclic)
+                if(IsLinear(d1))
                 {
                     Line l1 = d1.Curve as Line;
                     // The midpoint and the point at 0.8 of the normalized range give the direction
@@ -75,10 +75,6 @@ namespace IxneVio.Revit.SmartDimensions.Core
                 }
                 else
                 {
-                    string s1 = Localization.GetString(@"messageSelectedNotLinearDimension");
-                    string s2 = Localization.GetString(@"messageBoxCaptionMessage");
-                    MessageBox.Show(s1, s2,
-                        MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     return;
                 }
 
@@ -160,6 +156,21 @@ namespace IxneVio.Revit.SmartDimensions.Core
             {
                 DocumentUtils.DeleteElement(uiApp.ActiveUIDocument.Document, d);
             }
+        }
+        /// <summary>
+        /// A dimension that is not linear is refused with a message.
+        /// </summary>
+        internal static bool IsLinear(Dimension d)
+        {
+            if(!d.Curve.IsCyclic)
+            {
+                return true;
+            }
+            string s1 = Localization.GetString(@"messageSelectedNotLinearDimension");
+            string s2 = Localization.GetString(@"messageBoxCaptionMessage");
+            MessageBox.Show(s1, s2,
+                MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            return false;
         }
         /// <summary>
         /// A single preselected dimension seeds the list and sets dt; with any other number of

@@ -29,26 +29,33 @@ namespace IxneVio.Revit.SmartDimensions.ExternalCommands
         }
 
         /// <summary>
-        /// Adds picked dimensions until the user presses Esc; once there is one, only dimensions
-        /// parallel to the first can be picked.
+        /// Takes the given dimensions, then adds picked ones until the user presses Esc; once there
+        /// is one, only linear dimensions parallel to the first are taken.
         /// </summary>
-        internal static List<Dimension> PickParallelDimensions(UIApplication uiApp, List<Dimension> dimensions)
+        internal static List<Dimension> PickParallelDimensions(UIApplication uiApp, List<Dimension> given)
         {
+            List<Dimension> dimensions = new List<Dimension>();
+            given.ForEach(d => Take(dimensions, d));
             while (true)
             {
                 try
                 {
-                    ISelectionFilter fl = dimensions.Count == 0 ? new DimensionLineSelectionFilter() : new DimensionLineSelectionFilter(Utils.GetDimensionDirectionVec(dimensions[0]));
-                    Reference refe = uiApp.ActiveUIDocument.Selection.PickObject(ObjectType.Element, fl, Localization.GetString("messagePickDimension"));
-                    Dimension d = uiApp.ActiveUIDocument.Document.GetElement(refe) as Dimension;
-                    if (!dimensions.Any(x => x.Id == d.Id))
-                        dimensions.Add(d);
+                    Reference refe = uiApp.ActiveUIDocument.Selection.PickObject(ObjectType.Element, Filter(dimensions), Localization.GetString("messagePickDimension"));
+                    Take(dimensions, uiApp.ActiveUIDocument.Document.GetElement(refe) as Dimension);
                 }
                 catch (System.Exception)
                 {
                     return dimensions;
                 }
             }
+        }
+
+        static ISelectionFilter Filter(List<Dimension> dimensions) => dimensions.Count == 0 ? new DimensionLineSelectionFilter() : new DimensionLineSelectionFilter(Utils.GetDimensionDirectionVec(dimensions[0]));
+
+        static void Take(List<Dimension> dimensions, Dimension d)
+        {
+            if (Core.DimensionJoininingManager.IsLinear(d) && Filter(dimensions).AllowElement(d) && !dimensions.Any(x => x.Id == d.Id))
+                dimensions.Add(d);
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace IxneVio.Revit.SmartDimensions.ExternalCommands
             List<Dimension> preselected = SelectionUtilsSmartDimension.GetUserSelectedDimensions(uiApp);
             ISelectionFilter fl = preselected.Count > 1 ? new PredefinedElementFilter(preselected.Select(x => x.Id).ToList()) : new DimensionLineSelectionFilter();
             Dimension reference = SelectionUtils.PromptUserToSelectInModel(uiApp, ObjectType.Element, fl, Localization.GetString("messagePickReferenceDimension"), true) as Dimension;
-            if (reference == null)
+            if (reference == null || !Core.DimensionJoininingManager.IsLinear(reference))
                 return Result.Cancelled;
 
             List<Dimension> dimensions = ChangeDimensionOffset.PickParallelDimensions(uiApp, new List<Dimension> { reference }.Concat(preselected.Where(x => x.Id != reference.Id)).ToList());
