@@ -41,12 +41,12 @@ namespace IxneVio.Revit.SmartDimensions.Common.Filters
       return false;
     }
     /// <summary>
-    /// A null dimension is rejected. This is reached only when a direction was supplied, so
+    /// A null or non-linear dimension is rejected. This is reached only when a direction was supplied, so
     /// _dimensionDirectionVec is not null here.
     /// </summary>
     private bool IsDimensionDirectionVectorAllowed(Dimension dimension)
     {
-      if(dimension != null)
+      if(dimension != null && !dimension.Curve.IsCyclic)
       { 
       XYZ dimensionDirectionVec = Utils.GetDimensionDirectionVec(dimension);
       if (_dimensionDirectionVec.IsAlmostEqualTo(dimensionDirectionVec) || _dimensionDirectionVec.IsAlmostEqualTo(dimensionDirectionVec.Negate()))
