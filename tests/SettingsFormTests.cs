@@ -113,6 +113,58 @@ namespace SmartDimensions.Tests
             Assert.Equal(new double?[] { 7, 3, 2 }, dimension.Segments.Select(s => s.Value));
         }
 
+        /// <summary>A south elevation (a section looking along -Y) becomes the active view.</summary>
+        void Elevation() => Document.ActiveView = Document.Add(new Autodesk.Revit.DB.View { ViewType = ViewType.Elevation, ViewDirection = -XYZ.BasisY, UpDirection = XYZ.BasisZ });
+
+        [Fact]
+        public void ElevationStringReachesTheGridAlongTheViewAndTakesOneReferenceAtEachPoint()
+        {
+            Document.Add(new FamilyInstance { Host = reference, Location = new LocationPoint(new XYZ(4, 0, 0)), Category = new Category(BuiltInCategory.OST_Doors, "Doors") });
+            var grid = RevitModel.Grid(Document, new XYZ(-2, 0, 0), XYZ.BasisY);
+            Elevation();
+            uiApp.Pick(new XYZ(25, 0, 5), grid);
+
+            OpenSettings(form =>
+            {
+                Find<DataGridView>(form, "dgCategories").Rows[1].Cells[0].Value = true;
+                Find<CheckBox>(form, "checkBoxGrids").Checked = true;
+                Choose(form, DimensionCreationMode.FaceToFace, false);
+            });
+
+            Assert.Equal(new double?[] { 14.5, 3, 2.5, 2 }, Assert.Single(Dimensions).Segments.Select(s => s.Value));
+        }
+
+        [Fact]
+        public void WallCentreLinesAlongTheViewDirectionAreDimensionedInASection()
+        {
+            var walls = new[] { 0, 7, 15 }.Zip(new[] { 0.6, 0.4, 1 }, (x, w) => RevitModel.Wall(Document, x, 20, x, 30, w)).ToArray();
+            Elevation();
+            uiApp.Pick(new XYZ(20, 25, 0), walls[0]);
+
+            OpenSettings(form => Choose(form, DimensionCreationMode.CenterLine, false));
+
+            var dimension = Assert.Single(Dimensions);
+            Assert.Equal(walls.Reverse().Select(w => w.Id), dimension.References.Cast<Reference>().Select(r => r.ElementId));
+            Assert.Equal(new double?[] { 8, 7 }, dimension.Segments.Select(s => s.Value));
+        }
+
+        [Fact]
+        public void GridsAloneGiveTheDimensionBetweenTheGrids()
+        {
+            RevitModel.Grid(Document, new XYZ(0, 2, 0), XYZ.BasisX);
+            RevitModel.Grid(Document, new XYZ(0, 8, 0), XYZ.BasisX);
+            uiApp.Pick(new XYZ(10, 15, 0), reference);
+
+            Assert.Equal(Result.Succeeded, OpenSettings(form =>
+            {
+                Find<DataGridView>(form, "dgCategories").Rows[0].Cells[0].Value = false;
+                Find<CheckBox>(form, "checkBoxGrids").Checked = true;
+                Find<Button>(form, "buttonOK").PerformClick();
+            }));
+
+            Assert.Equal(6, Assert.Single(Dimensions).Value);
+        }
+
         [Fact]
         public void CancelOrEscCreatesNothing()
         {

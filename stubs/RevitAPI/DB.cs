@@ -342,7 +342,7 @@ namespace Autodesk.Revit.DB
     public partial class LogicalOrFilter : ElementFilter
     {
         readonly IList<ElementFilter> filters;
-        public LogicalOrFilter(IList<ElementFilter> filters) { this.filters = filters; }
+        public LogicalOrFilter(IList<ElementFilter> filters) { if (filters.Count == 0) throw new Exceptions.ArgumentException("The filter list is empty."); this.filters = filters; }
         public override bool PassesElement(Element e) => filters.Any(f => f.PassesElement(e));
     }
 

@@ -128,14 +128,17 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 
         /// <summary>
         /// Where the two lines cross as the active view shows them: the point on the first line,
-        /// or null when they are parallel or a bound line does not reach the crossing.
+        /// or null when they are parallel or a bound line does not reach the crossing. A second line
+        /// along the view direction (a grid or a centre line in a section) stands as a vertical
+        /// plane there, so the crossing is found in plan.
         /// </summary>
         XYZ IntersectInView(Line a, Line b, bool boundA, bool boundB)
         {
             if (a == null || b == null)
                 return null;
             View view = ActiveDocument.ActiveView;
-            XYZ r = view.RightDirection, u = view.UpDirection, d = b.Origin - a.Origin;
+            bool inPlan = b.Direction.CrossProduct(view.ViewDirection).IsZeroLength();
+            XYZ r = inPlan ? XYZ.BasisX : view.RightDirection, u = inPlan ? XYZ.BasisY : view.UpDirection, d = b.Origin - a.Origin;
             double a1 = a.Direction.DotProduct(r), a2 = a.Direction.DotProduct(u);
             double b1 = b.Direction.DotProduct(r), b2 = b.Direction.DotProduct(u);
             double d1 = d.DotProduct(r), d2 = d.DotProduct(u);
@@ -344,21 +347,21 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 ActiveDocument.Create.NewDimension(ActiveDocument.ActiveView, LineUtils.NewLineBound(_modifiedStartPoint, _modifiedEndPoint), references);
         }
 
-        /// <summary>One dimension string through every reference, in the list's order.</summary>
+        /// <summary>One dimension string through the references, one at each point, in the list's order.</summary>
         void InsertDimensionAsOneLineForElements(List<DimensionedElement> dimElements)
         {
-            NewDimensionOnMeasuringLine(CollectAllReferencesFromDimensionListNoFilter(dimElements));
+            NewDimensionOnMeasuringLine(CollectReferences(dimElements, true));
         }
 
         /// <summary>
         /// Elements of a category in OnlyOnElements mode get a dimension of their own; all the
-        /// others share one string, in the list's order.
+        /// others share one string, in the list's order; a string takes one reference at each point.
         /// </summary>
         void InsertDimensionsForElements(List<DimensionedElement> dimElements, Dictionary<ElementId, DimensionCreationMode> dimInfo)
         {
             foreach (DimensionedElement dimensionedElement in dimElements.Where(x => getDimensionMode(dimInfo, x.CategoryId) == DimensionCreationMode.OnlyOnElements))
-                NewDimensionOnMeasuringLine(CollectReferences(new[] { dimensionedElement }, false));
-            NewDimensionOnMeasuringLine(CollectReferences(dimElements.Where(x => getDimensionMode(dimInfo, x.CategoryId) != DimensionCreationMode.OnlyOnElements), false));
+                NewDimensionOnMeasuringLine(CollectReferences(new[] { dimensionedElement }, true));
+            NewDimensionOnMeasuringLine(CollectReferences(dimElements.Where(x => getDimensionMode(dimInfo, x.CategoryId) != DimensionCreationMode.OnlyOnElements), true));
         }
     }
 }

@@ -109,7 +109,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             Dictionary<ElementId, DimensionCreationMode> dimInfo = new Dictionary<ElementId, DimensionCreationMode>();
             for (int i = 0; i < settings.categories.Count; i++)
                 dimInfo[new ElementId((BuiltInCategory)settings.categories[i])] = settings.modes[i];
-            pickPointPickElement(new LogicalOrFilter(filters), dimInfo, settings.grids);
+            pickPointPickElement(filters.Count == 0 ? null : new LogicalOrFilter(filters), dimInfo, settings.grids);
             return Result.Succeeded;
         }
     }

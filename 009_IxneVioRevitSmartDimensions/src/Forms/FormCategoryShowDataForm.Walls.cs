@@ -131,17 +131,17 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             return list.Where(IsGrid).ToList();
         }
 
-        /// <summary>The references of the entries, skipping one at the point of the one before when asked.</summary>
+        /// <summary>The references of the entries, skipping one at a point already taken when asked.</summary>
         ReferenceArray CollectReferences(IEnumerable<DimensionedElement> list, bool skipSamePoint)
         {
             ReferenceArray references = new ReferenceArray();
-            XYZ last = null;
+            List<XYZ> taken = new List<XYZ>();
             foreach (PointAndReference pointAndReference in list.SelectMany(x => x.PointAndReference).Where(x => x.ReferenceAPI != null))
             {
-                if (skipSamePoint && last != null && pointAndReference.Point.IsAlmostEqualTo(last))
+                if (skipSamePoint && taken.Any(x => x.IsAlmostEqualTo(pointAndReference.Point)))
                     continue;
                 references.Append(pointAndReference.ReferenceAPI);
-                last = pointAndReference.Point;
+                taken.Add(pointAndReference.Point);
             }
             return references;
         }

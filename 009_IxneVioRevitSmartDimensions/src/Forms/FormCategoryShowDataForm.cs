@@ -232,10 +232,10 @@ namespace IxneVio.Revit.SmartDimensions.Forms {
 					boundingBoxFilter.Tolerance = 0.1;
 				}
 
-				LogicalAndFilter andFilter =
+				LogicalAndFilter andFilter = catFilter == null ? null :
 					new LogicalAndFilter(catFilter, boundingBoxFilter);
 
-				List<Element> elems =
+				List<Element> elems = andFilter == null ? new List<Element>() :
 					new FilteredElementCollector(_uiApp.ActiveUIDocument.Document).WherePasses(andFilter).ToElements()
 					.ToList();
 
