@@ -447,7 +447,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 				// was written.
 				buttonRename.Enabled = false;
 				buttonDelete.Enabled = false;
-				buttonDefault.Enabled = false;
+				buttonRename.Enabled = false;
 
 				InitializeDefaultConfiguration(uiApp);
 			}
@@ -1431,7 +1431,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 						names;
 					buttonRename.Enabled = false;
 					buttonDelete.Enabled = false;
-					buttonDefault.Enabled = false;
+					buttonRename.Enabled = false;
 				}
 				
 
