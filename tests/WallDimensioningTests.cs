@@ -141,6 +141,22 @@ namespace SmartDimensions.Tests
         }
 
         [Fact]
+        public void InsertWallDimensioningTakesEachJoinedWallFaceOnce()
+        {
+            var wall = RevitModel.Wall(Document, 40, 0, 40, 20);
+            var south = RevitModel.Wall(Document, 40, 0, 50, 0);
+            var north = RevitModel.Wall(Document, 40, 20, 50, 20);
+            var across = RevitModel.Grid(Document, new XYZ(0, 12, 0), XYZ.BasisX);
+            uiApp.Pick(wall);
+
+            RevitModel.Call(Commands + "InsertWallDimensioning", "InsertWallDimesnion", uiApp, "", null);
+
+            var dimension = Assert.Single(Dimensions);
+            Assert.Equal(new[] { south.Id, south.Id, across.Id, north.Id, north.Id }, Ids(dimension));
+            Assert.Equal(new double?[] { 1, 11.5, 7.5, 1 }, dimension.Segments.Select(s => s.Value));
+        }
+
+        [Fact]
         public void NoSelectionCreatesNothingAndSaysSo()
         {
             int count = Document.Elements.Count();
