@@ -157,6 +157,21 @@ namespace SmartDimensions.Tests
         }
 
         [Fact]
+        public void SameOrientationPutsTheStringOutsideTheWallsOnThePickedWallsExteriorSide()
+        {
+            var reversed = RevitModel.Wall(Document, 62, 47, 32, 47);
+            var picked = RevitModel.Wall(Document, 30, 50, 60, 50);
+            RevitModel.Wall(Document, 65, 50, 75, 50);
+            uiApp.Pick(picked);
+
+            RevitModel.Call(Commands + "CommandSameOrientationDimensioning", "SameOrientationDimensioning", uiApp, "", null);
+
+            var dimension = Assert.Single(Dimensions);
+            Assert.Contains(reversed.Id, Ids(dimension));
+            Assert.Equal(47 - 0.5 - 3.28084, ((Line)dimension.Curve).Origin.Y, 4);
+        }
+
+        [Fact]
         public void NoSelectionCreatesNothingAndSaysSo()
         {
             int count = Document.Elements.Count();

@@ -72,7 +72,7 @@ namespace IxneVio.Revit.SmartDimensions.Core
         /// <summary>
         /// The walls of the active view that run parallel to the picked one inside the default
         /// preset's selecting area (the parallel area across the wall, the perpendicular area beyond
-        /// its ends) and pass its filters: same orientation, function or type.
+        /// its ends) and pass its filters: same orientation, function or type; the picked one first.
         /// </summary>
         public static List<Wall> GetWallsBySettings(UIApplication uiApp, Wall picked)
         {
@@ -98,7 +98,7 @@ namespace IxneVio.Revit.SmartDimensions.Core
                 .Where(w => !filters.architectural || w.Orientation.IsAlmostEqualTo(picked.Orientation))
                 .Where(w => !filters.mechanical || Function(w) == Function(picked))
                 .Where(w => !filters.structural || w.GetTypeId() == picked.GetTypeId())
-                .ToList();
+                .OrderBy(w => w.Id != picked.Id).ToList();
         }
 
         static int Function(Wall wall)

@@ -125,6 +125,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             // The wall list must be sorted along its main axis before the loop. Every per-wall
             // list and every entry of eachWallEnds is built in this order, and the insert step
             // relies on first and last wall.
+            masterWall = multipleWallList.First();
             SetSortByX();
             SortMultipleWallsList();
 

@@ -13,6 +13,8 @@ namespace IxneVio.Revit.SmartDimensions.Forms
         bool collectOnly;
         /// <summary>The height above the level at which the walls are measured.</summary>
         double measuringHeight;
+        /// <summary>The first wall of the run as given (the picked one): the run's string goes to its exterior side.</summary>
+        Wall masterWall;
 
         /// <summary>
         /// The references of one wall of the run for one kind of element (mode 1 walls, 2
@@ -322,15 +324,16 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 
         /// <summary>
         /// The line of a wall's dimension string: parallel to the wall, through the picked point or
-        /// beside the wall on the picked side, moved further out by the preset's offset for each
-        /// string placed before it.
+        /// outside the walls on the wall's exterior side, moved further out by the preset's offset
+        /// for each string placed before it.
         /// </summary>
-        Line GetWallDimensionLine(Wall wall, int index)
+        Line GetWallDimensionLine(Wall wall, int index, IEnumerable<Wall> walls)
         {
             Line line = GetLocationLineFromWall(wall);
-            XYZ side = pickedSideOrientation == null || pickedSideOrientation.IsZeroLength() ? wall.Orientation : pickedSideOrientation;
+            XYZ side = pickedDimensionPoint == null || pickedSideOrientation == null ? wall.Orientation : pickedSideOrientation;
             double offset = _dimensionOffsetRvtUnits > 0 ? _dimensionOffsetRvtUnits : 1;
-            XYZ basePoint = pickedDimensionPoint ?? (line.GetEndPoint(0) + line.GetEndPoint(1)) / 2 + side * (wall.Width / 2 + offset);
+            double outside = walls.Max(x => new[] { 0, 1 }.Max(end => (GetLocationLineFromWall(x).GetEndPoint(end) - line.GetEndPoint(0)).DotProduct(side)) + x.Width / 2);
+            XYZ basePoint = pickedDimensionPoint ?? (line.GetEndPoint(0) + line.GetEndPoint(1)) / 2 + side * (outside + offset);
             return GetLinePerpedicularToWallCenterLine(basePoint + side * offset * index, wall);
         }
 
@@ -346,7 +349,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
         {
             if (collectOnly)
                 return;
-            InsertWallDimension(GetWallDimensionLine(wall, 0), CollectReferences(removeGridDuplicates ? RemoveGridDuplicatesLeaveOther(list) : list, true));
+            InsertWallDimension(GetWallDimensionLine(wall, 0, new[] { wall }), CollectReferences(removeGridDuplicates ? RemoveGridDuplicatesLeaveOther(list) : list, true));
         }
 
         /// <summary>Two strings: the wall's inner references with the ends, and outside it the ends and connecting walls.</summary>
@@ -356,8 +359,8 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 return;
             List<DimensionedElement> first = ends.Concat(new[] { inner }).ToList();
             SortdimensionedElementList(ref first);
-            InsertWallDimension(GetWallDimensionLine(wall, 0), CollectReferences(first.Where(x => x.PointAndReference.Count != 0), true));
-            InsertWallDimension(GetWallDimensionLine(wall, 1), CollectReferences(ends, true));
+            InsertWallDimension(GetWallDimensionLine(wall, 0, new[] { wall }), CollectReferences(first.Where(x => x.PointAndReference.Count != 0), true));
+            InsertWallDimension(GetWallDimensionLine(wall, 1, new[] { wall }), CollectReferences(ends, true));
         }
 
         /// <summary>The kind of element a preset string measures first: 1 walls, 2 openings, 3 intersecting walls, 5 grids, 0 none.</summary>
@@ -390,7 +393,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 
             Transaction transaction = new Transaction(_uiApp.ActiveUIDocument.Document, "dim");
             transaction.Start();
-            InsertWallDimension(GetWallDimensionLine(lastMasterWall ?? multipleWallList.First(), index), CollectReferences(all, true));
+            InsertWallDimension(GetWallDimensionLine(masterWall, index, multipleWallList), CollectReferences(all, true));
             transaction.Commit();
         }
     }
