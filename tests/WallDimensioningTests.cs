@@ -49,12 +49,13 @@ namespace SmartDimensions.Tests
 
         static ElementId[] Ids(Dimension dimension) => dimension.References.Cast<Reference>().Select(r => r.ElementId).ToArray();
 
-        /// <summary>Preselected Walls Dimensioning of the walls, the external walls preset the default.</summary>
-        void DimensionPreselectedExternal(params Element[] walls)
+        /// <summary>Preselected Walls Dimensioning of the walls, the external walls preset the default, its elements joined in chains or not.</summary>
+        void DimensionPreselectedExternal(bool joined, params Element[] walls)
         {
             WallDimensioningConfigurationForm.InitializeDefaultConfiguration(uiApp);
             var settings = (DataSetSerializationInfo)ApplicationData.DeserializeXml(typeof(DataSetSerializationInfo), PreselectedWallDimensioningXML.xmlFileName);
             settings.DefaultTableName = "External Walls (Outside Dimensioning)";
+            settings.Ds.Tables[settings.DefaultTableName].Prefix = joined.ToString();
             ApplicationData.SerializeXml(settings, PreselectedWallDimensioningXML.xmlFileName);
             Select(walls);
             string message = "";
@@ -64,7 +65,7 @@ namespace SmartDimensions.Tests
         [Fact]
         public void PreselectedWallsGiveOneStringPerEnabledColumnOfTheDefaultPreset()
         {
-            DimensionPreselectedExternal(first, second);
+            DimensionPreselectedExternal(true, first, second);
 
             var strings = Dimensions.ToList();
             Assert.Equal(3, strings.Count);
@@ -82,11 +83,22 @@ namespace SmartDimensions.Tests
             var wall = RevitModel.Wall(Document, 40, 0, 40, 10);
             var yDoor = Document.Add(new FamilyInstance { Host = wall, Location = new LocationPoint(new XYZ(40, 4, 0)), Width = 3, Category = new Category(BuiltInCategory.OST_Doors, "Doors") });
 
-            DimensionPreselectedExternal(wall);
+            DimensionPreselectedExternal(true, wall);
 
             var jambs = Dimensions.First();
             Assert.Equal(new[] { wall.Id, yDoor.Id, yDoor.Id, wall.Id }, Ids(jambs));
             Assert.Equal(new double?[] { 2.5, 3, 4.5 }, jambs.Segments.Select(s => s.Value));
+        }
+
+        [Fact]
+        public void PreselectedWallsNotJoinedInOneChainGiveEachWallItsOwnString()
+        {
+            DimensionPreselectedExternal(false, first, second);
+
+            var strings = Dimensions.ToList();
+            Assert.Equal(4, strings.Count);
+            Assert.Equal(new[] { first.Id, door.Id, door.Id, first.Id }, Ids(strings[0]));
+            Assert.Equal(new[] { second.Id, second.Id }, Ids(strings[1]));
         }
 
         [Fact]

@@ -140,6 +140,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 getGrids = toAddDimLine.grids;
                 List<List<DimensionedElement>> dimensionedLists = new List<List<DimensionedElement>>();
                 List<List<DimensionedElement>> eachWallEnds = new List<List<DimensionedElement>>();
+                dimensionedWalls.Clear();
 
                 List<DimensionedElement> returnedDimensionedElementList = new List<DimensionedElement>();
                 int multipleWallCount = multipleWallList.Count;
@@ -232,6 +233,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                     {
                         SortdimensionedElementList(ref returnedDimensionedElementList);
                         dimensionedLists.Add(returnedDimensionedElementList);
+                        dimensionedWalls.Add(multipleWallList[0]);
                     }
                     // eachWallEnds always has exactly one entry per wall, in sorted order.
                     eachWallEnds.Add(GetWallEndsOrJoinedWallBothRef(multipleWallList[0]));
@@ -306,6 +308,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                         {
                             SortdimensionedElementList(ref returnedDimensionedElementList);
                             dimensionedLists.Add(returnedDimensionedElementList.ToList());
+                            dimensionedWalls.Add(multipleWallList[i]);
                         }
                         eachWallEnds.Add(GetWallEndsOrJoinedWallBothRef(multipleWallList[i]));
                     }

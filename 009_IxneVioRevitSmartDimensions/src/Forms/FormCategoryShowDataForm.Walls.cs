@@ -15,6 +15,8 @@ namespace IxneVio.Revit.SmartDimensions.Forms
         double measuringHeight;
         /// <summary>The first wall of the run as given (the picked one): the run's string goes to its exterior side.</summary>
         Wall masterWall;
+        /// <summary>The wall of each of the current string's lists (dimensionedLists), in their order.</summary>
+        List<Wall> dimensionedWalls = new List<Wall>();
 
         /// <summary>
         /// The references of one wall of the run for one kind of element (mode 1 walls, 2
@@ -372,7 +374,8 @@ namespace IxneVio.Revit.SmartDimensions.Forms
         /// <summary>
         /// Places one preset string for the whole run: the references of every wall's list, the
         /// outer ends of the run when asked, each grid once when asked, in order along the run;
-        /// the string index moves it out by the preset's offset.
+        /// not joined in one chain, each wall's list in a string beside its wall. The string index
+        /// moves it out by the preset's offset.
         /// </summary>
         void InsertDimensionsForMultipleWallsFromXML(List<List<DimensionedElement>> dimensionedLists, bool joinGridDimensions, bool separateDimensionLines, bool removeGridDuplicates, List<List<DimensionedElement>> eachWallEnds, int mode, int index, bool wallEnds)
         {
@@ -393,7 +396,11 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 
             Transaction transaction = new Transaction(_uiApp.ActiveUIDocument.Document, "dim");
             transaction.Start();
-            InsertWallDimension(GetWallDimensionLine(masterWall, index, multipleWallList), CollectReferences(all, true));
+            if (joinGridDimensions)
+                InsertWallDimension(GetWallDimensionLine(masterWall, index, multipleWallList), CollectReferences(all, true));
+            else
+                for (int i = 0; i < dimensionedLists.Count; i++)
+                    InsertWallDimension(GetWallDimensionLine(dimensionedWalls[i], index, new[] { dimensionedWalls[i] }), CollectReferences(dimensionedLists[i], true));
             transaction.Commit();
         }
     }
