@@ -96,9 +96,10 @@ namespace SmartDimensions.Tests
             DimensionPreselectedExternal(false, first, second);
 
             var strings = Dimensions.ToList();
-            Assert.Equal(4, strings.Count);
+            Assert.Equal(6, strings.Count);
             Assert.Equal(new[] { first.Id, door.Id, door.Id, first.Id }, Ids(strings[0]));
             Assert.Equal(new[] { second.Id, second.Id }, Ids(strings[1]));
+            Assert.Equal(new[] { second.Id, second.Id }, Ids(strings[5]));
         }
 
         [Fact]

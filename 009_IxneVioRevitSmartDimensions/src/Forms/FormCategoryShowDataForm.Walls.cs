@@ -372,36 +372,43 @@ namespace IxneVio.Revit.SmartDimensions.Forms
         }
 
         /// <summary>
-        /// Places one preset string for the whole run: the references of every wall's list, the
-        /// outer ends of the run when asked, each grid once when asked, in order along the run;
-        /// not joined in one chain, each wall's list in a string beside its wall. The string index
-        /// moves it out by the preset's offset.
+        /// Places one preset string for the whole run; not joined in one chain, one string for
+        /// each wall beside it. The string index moves it out by the preset's offset.
         /// </summary>
         void InsertDimensionsForMultipleWallsFromXML(List<List<DimensionedElement>> dimensionedLists, bool joinGridDimensions, bool separateDimensionLines, bool removeGridDuplicates, List<List<DimensionedElement>> eachWallEnds, int mode, int index, bool wallEnds)
         {
-            List<DimensionedElement> all = dimensionedLists.SelectMany(x => x).Where(x => x.PointAndReference.Count != 0).ToList();
+            Transaction transaction = new Transaction(_uiApp.ActiveUIDocument.Document, "dim");
+            transaction.Start();
+            if (joinGridDimensions)
+                InsertChain(dimensionedLists, eachWallEnds, multipleWallList, masterWall, removeGridDuplicates || mode == 5, index, wallEnds);
+            else
+                for (int i = 0; i < multipleWallList.Count; i++)
+                    InsertChain(dimensionedLists.Where((x, j) => dimensionedWalls[j] == multipleWallList[i]).ToList(), eachWallEnds.Skip(i).Take(1).ToList(), new List<Wall> { multipleWallList[i] }, multipleWallList[i], removeGridDuplicates || mode == 5, index, wallEnds);
+            transaction.Commit();
+        }
+
+        /// <summary>
+        /// One string through the references of the walls' lists, the outer ends of the walls
+        /// when asked, each grid once when asked, in order along the walls, beside them on the
+        /// given wall's side.
+        /// </summary>
+        void InsertChain(List<List<DimensionedElement>> lists, List<List<DimensionedElement>> ends, List<Wall> walls, Wall wall, bool gridsOnce, int index, bool wallEnds)
+        {
+            List<DimensionedElement> all = lists.SelectMany(x => x).Where(x => x.PointAndReference.Count != 0).ToList();
             SortdimensionedElementList(ref all);
-            if (wallEnds && all.Count > 1 && multipleWallList.Count > 1)
-                GetFirstAndLastWallEnds(multipleWallList.First(), multipleWallList.Last(), ref all);
-            else if (wallEnds && eachWallEnds.Count != 0)
+            if (wallEnds && all.Count > 1 && walls.Count > 1)
+                GetFirstAndLastWallEnds(walls.First(), walls.Last(), ref all);
+            else if (wallEnds && ends.Count != 0)
             {
-                List<DimensionedElement> firstEnds = eachWallEnds.First().ToList(), lastEnds = eachWallEnds.Last().ToList();
+                List<DimensionedElement> firstEnds = ends.First().ToList(), lastEnds = ends.Last().ToList();
                 SortdimensionedElementList(ref firstEnds);
                 SortdimensionedElementList(ref lastEnds);
                 all.AddRange(firstEnds.Take(1).Concat(lastEnds.Skip(lastEnds.Count - 1)));
             }
-            if (removeGridDuplicates || mode == 5)
+            if (gridsOnce)
                 all = RemoveGridDuplicatesLeaveOther(all);
             SortdimensionedElementList(ref all);
-
-            Transaction transaction = new Transaction(_uiApp.ActiveUIDocument.Document, "dim");
-            transaction.Start();
-            if (joinGridDimensions)
-                InsertWallDimension(GetWallDimensionLine(masterWall, index, multipleWallList), CollectReferences(all, true));
-            else
-                for (int i = 0; i < dimensionedLists.Count; i++)
-                    InsertWallDimension(GetWallDimensionLine(dimensionedWalls[i], index, new[] { dimensionedWalls[i] }), CollectReferences(dimensionedLists[i], true));
-            transaction.Commit();
+            InsertWallDimension(GetWallDimensionLine(wall, index, walls), CollectReferences(all, true));
         }
     }
 }
