@@ -185,6 +185,18 @@ namespace SmartDimensions.Tests
         }
 
         [Fact]
+        public void SameOrientationTakesAlignedEndsOfParallelWallsOnce()
+        {
+            var picked = RevitModel.Wall(Document, 30, 50, 60, 50);
+            RevitModel.Wall(Document, 30, 47, 60, 47);
+            uiApp.Pick(picked);
+
+            RevitModel.Call(Commands + "CommandSameOrientationDimensioning", "SameOrientationDimensioning", uiApp, "", null);
+
+            Assert.Equal(new double?[] { 12, 30 }, Assert.Single(Dimensions).Segments.Select(s => s.Value));
+        }
+
+        [Fact]
         public void NoSelectionCreatesNothingAndSaysSo()
         {
             int count = Document.Elements.Count();

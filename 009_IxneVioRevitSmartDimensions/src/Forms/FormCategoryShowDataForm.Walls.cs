@@ -342,8 +342,12 @@ namespace IxneVio.Revit.SmartDimensions.Forms
         /// <summary>Places a continuous string through the references when there are two or more.</summary>
         void InsertWallDimension(Line line, ReferenceArray references)
         {
-            if (line != null && references.Size >= 2)
-                SetConiniousLineStyle(_uiApp.ActiveUIDocument.Document.Create.NewDimension(_uiApp.ActiveUIDocument.Document.ActiveView, line, references));
+            if (line == null || references.Size < 2)
+                return;
+            Dimension dimension = _uiApp.ActiveUIDocument.Document.Create.NewDimension(_uiApp.ActiveUIDocument.Document.ActiveView, line, references);
+            SetConiniousLineStyle(dimension);
+            // Aligned ends of parallel walls stand at one place along the string: no zero-length segments.
+            DimensionUtilities.RemoveZeroSegments(new List<Dimension> { dimension }, _uiApp.ActiveUIDocument.Document.ActiveView, true);
         }
 
         /// <summary>One string for the wall's references (grids once when asked), beside the wall.</summary>
