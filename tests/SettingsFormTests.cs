@@ -139,7 +139,7 @@ namespace SmartDimensions.Tests
         {
             var walls = new[] { 0, 7, 15 }.Zip(new[] { 0.6, 0.4, 1 }, (x, w) => RevitModel.Wall(Document, x, 20, x, 30, w)).ToArray();
             Elevation();
-            uiApp.Pick(new XYZ(20, 25, 0), walls[0]);
+            uiApp.Pick(new XYZ(20, 25, 5), walls[0]);
 
             OpenSettings(form => Choose(form, DimensionCreationMode.CenterLine, false));
 

@@ -70,12 +70,18 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 .OfType<Line>().OrderBy(x => x.Distance(point)).FirstOrDefault();
         }
 
-        /// <summary>In sections and elevations the end point is moved into the start point's view plane.</summary>
-        XYZ FixEndPointInSectionView(XYZ startPoint, XYZ endPoint)
+        /// <summary>
+        /// In sections and elevations the end point is moved into the start point's view plane; a
+        /// reference line along the view direction stands there as a vertical plane, so the end
+        /// also keeps the start point's height.
+        /// </summary>
+        XYZ FixEndPointInSectionView(XYZ startPoint, XYZ endPoint, Line line)
         {
             View view = ActiveDocument.ActiveView;
             if (view.ViewType == ViewType.ThreeD || IsPlanView(view.ViewType))
                 return endPoint;
+            if (line.Direction.CrossProduct(view.ViewDirection).IsZeroLength())
+                endPoint = new XYZ(endPoint.X, endPoint.Y, startPoint.Z);
             return endPoint + view.ViewDirection * (startPoint - endPoint).DotProduct(view.ViewDirection);
         }
 

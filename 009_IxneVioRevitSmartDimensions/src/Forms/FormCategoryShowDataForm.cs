@@ -176,7 +176,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms {
 
 				if (res != null) {
 					_endPoint = res.XYZPoint;
-					_endPoint = FixEndPointInSectionView(_startPoint, _endPoint);
+					_endPoint = FixEndPointInSectionView(_startPoint, _endPoint, line);
 					if (oneOfMultipleWall is Grid) {
 						// For grids the picked Z is kept, because the grid curve's own Z can
 						// differ from the picked height.
