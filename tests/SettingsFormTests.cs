@@ -166,6 +166,32 @@ namespace SmartDimensions.Tests
         }
 
         [Fact]
+        public void LevelAsReferenceInAnEastElevationGivesAVerticalString()
+        {
+            var level = Document.Add(new Level { Category = new Category(BuiltInCategory.OST_Levels, "Levels") });
+            RevitModel.Wall(Document, 30, 0, 30, 20);
+            Document.ActiveView = Document.Add(new Autodesk.Revit.DB.View { ViewType = ViewType.Elevation, ViewDirection = XYZ.BasisX, UpDirection = XYZ.BasisZ });
+            uiApp.Pick(new XYZ(30, 5, 15), level);
+
+            InsertFromDefaultSettings();
+
+            var line = (Line)Assert.Single(Dimensions).Curve;
+            Assert.True(line.Direction.CrossProduct(XYZ.BasisZ).IsZeroLength());
+        }
+
+        [Fact]
+        public void ElementHeightOptionReachesAWallAboveTheLevel()
+        {
+            near.Parameters.Add(new Parameter(BuiltInParameter.WALL_BASE_OFFSET, 2.0));
+            ApplicationData.SerializeXml(new FormCategoryShowDataSettings { categories = { (int)BuiltInCategory.OST_Walls }, modes = { DimensionCreationMode.FaceToFace }, kilnoti = true }, FormCategoryShowDataSettings.xmlFileName);
+            uiApp.Pick(new XYZ(10, 15, 0), reference);
+
+            InsertFromDefaultSettings();
+
+            Assert.Contains(near.Id, Assert.Single(Dimensions).References.Cast<Reference>().Select(r => r.ElementId));
+        }
+
+        [Fact]
         public void CancelOrEscCreatesNothing()
         {
             uiApp.Pick(new XYZ(10, 15, 0), reference);

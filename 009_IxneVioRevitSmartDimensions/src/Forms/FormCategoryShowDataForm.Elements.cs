@@ -94,16 +94,21 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 
         /// <summary>
         /// The lowest (minPoint) and highest (maxPoint) corners of the box around the two points,
-        /// reaching down to the level and, when gor is set, raised by hv.
+        /// reaching from the level up hv (so that elements above it are found for the element's
+        /// height option) and, when gor is set, raised by hv.
         /// </summary>
         void getOulinePoints(XYZ startPoint, XYZ endPoint, ref XYZ minPoint, ref XYZ maxPoint, Level level, bool gor, double hv)
         {
             double raise = gor ? hv : 0;
             double minZ = Math.Min(startPoint.Z, endPoint.Z) + raise;
+            double maxZ = Math.Max(startPoint.Z, endPoint.Z) + raise;
             if (level != null)
+            {
                 minZ = Math.Min(minZ, level.ProjectElevation);
+                maxZ = Math.Max(maxZ, level.ProjectElevation + hv);
+            }
             minPoint = new XYZ(Math.Min(startPoint.X, endPoint.X), Math.Min(startPoint.Y, endPoint.Y), minZ);
-            maxPoint = new XYZ(Math.Max(startPoint.X, endPoint.X), Math.Max(startPoint.Y, endPoint.Y), Math.Max(startPoint.Z, endPoint.Z) + raise);
+            maxPoint = new XYZ(Math.Max(startPoint.X, endPoint.X), Math.Max(startPoint.Y, endPoint.Y), maxZ);
         }
 
         void getOulinePointsRebar(XYZ startPoint, XYZ endPoint, ref XYZ minPoint, ref XYZ maxPoint, Line rebarLine, Level level)

@@ -123,9 +123,9 @@ namespace IxneVio.Revit.SmartDimensions.Forms {
 				else if (oneOfMultipleWall is Level) {
 					Level level = oneOfMultipleWall as Level;
 					// A level has no location curve. A horizontal line at its elevation stands in,
-					// running from X = -1000 to X = 1000 in internal feet.
-					line = LineUtils.NewLineBound(new XYZ(-1000, 0, level.ProjectElevation),
-						new XYZ(1000, 0, level.ProjectElevation));
+					// running 1000 internal feet either way along the view's right direction.
+					line = LineUtils.NewLineBound(new XYZ(0, 0, level.ProjectElevation) - rd * 1000,
+						new XYZ(0, 0, level.ProjectElevation) + rd * 1000);
 				}
 				else if (oneOfMultipleWall is ReferencePlane) {
 					ReferencePlane refPlane = oneOfMultipleWall as ReferencePlane;
