@@ -141,11 +141,14 @@ namespace SmartDimensions.Tests
         }
 
         [Fact]
-        public void InsertWallDimensioningDimensionsThePickedWallAndEscCancels()
+        public void InsertWallDimensioningDimensionsThePickedWallAndEscOrACurvedWallCancels()
         {
+            var curved = Document.Add(new Wall { Location = new LocationCurve(Arc.Create(new XYZ(0, 50, 0), 10, 0, Math.PI / 2, XYZ.BasisX, XYZ.BasisY)), Width = 1, Category = first.Category });
             uiApp.Pick(first);
 
             Assert.Equal(Result.Succeeded, RevitModel.Call(Commands + "InsertWallDimensioning", "InsertWallDimesnion", uiApp, "", null));
+            Assert.Equal(Result.Cancelled, RevitModel.Call(Commands + "InsertWallDimensioning", "InsertWallDimesnion", uiApp, "", null));
+            uiApp.Pick(curved);
             Assert.Equal(Result.Cancelled, RevitModel.Call(Commands + "InsertWallDimensioning", "InsertWallDimesnion", uiApp, "", null));
 
             var dimension = Assert.Single(Dimensions);

@@ -55,13 +55,15 @@ namespace IxneVio.Revit.SmartDimensions.Core
         }
 
         /// <summary>
-        /// The wall the user picks, or null when the user presses Esc.
+        /// The wall the user picks, or null when the user presses Esc or picks a wall that is not
+        /// straight (as preselected walls are taken).
         /// </summary>
         public static Wall PickWall(UIApplication uiApp)
         {
             try
             {
-                return WallDimensioningConfigurationForm.PromptUserToSelectWall(uiApp);
+                Wall wall = WallDimensioningConfigurationForm.PromptUserToSelectWall(uiApp);
+                return IsWallValid(wall) ? wall : null;
             }
             catch (Autodesk.Revit.Exceptions.OperationCanceledException)
             {
