@@ -49,13 +49,16 @@ namespace SmartDimensions.Tests
 
         static ElementId[] Ids(Dimension dimension) => dimension.References.Cast<Reference>().Select(r => r.ElementId).ToArray();
 
-        /// <summary>Preselected Walls Dimensioning of the walls, the external walls preset the default, its elements joined in chains or not.</summary>
-        void DimensionPreselectedExternal(bool joined, params Element[] walls)
+        /// <summary>Preselected Walls Dimensioning of the walls, the external walls preset the default, its elements joined in chains or not, at a point the user picks or not.</summary>
+        void DimensionPreselectedExternal(bool joined, params Element[] walls) => DimensionPreselectedExternal(joined, false, walls);
+
+        void DimensionPreselectedExternal(bool joined, bool userSelectedPoint, params Element[] walls)
         {
             WallDimensioningConfigurationForm.InitializeDefaultConfiguration(uiApp);
             var settings = (DataSetSerializationInfo)ApplicationData.DeserializeXml(typeof(DataSetSerializationInfo), PreselectedWallDimensioningXML.xmlFileName);
             settings.DefaultTableName = "External Walls (Outside Dimensioning)";
             settings.Ds.Tables[settings.DefaultTableName].Prefix = joined.ToString();
+            settings.userSelectedPoints.Find(x => x.name == settings.DefaultTableName).userSelectedPoint = userSelectedPoint;
             ApplicationData.SerializeXml(settings, PreselectedWallDimensioningXML.xmlFileName);
             Select(walls);
             string message = "";
@@ -75,6 +78,16 @@ namespace SmartDimensions.Tests
             Assert.Equal(new double?[] { 10, 8, 2 }, strings[1].Segments.Select(s => s.Value));
             Assert.Equal(new[] { first.Id, second.Id }, Ids(strings[2]));
             Assert.Equal(20, strings[2].Value);
+        }
+
+        [Fact]
+        public void PreselectedWallsWithUserSelectedPointGoThroughThePickedPoint()
+        {
+            uiApp.Pick(new XYZ(5, 20, 0));
+
+            DimensionPreselectedExternal(true, true, first, second);
+
+            Assert.Equal(20, ((Line)Dimensions.First().Curve).Origin.Y, 6);
         }
 
         [Fact]

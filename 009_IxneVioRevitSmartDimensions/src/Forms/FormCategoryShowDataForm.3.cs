@@ -119,6 +119,9 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 return;
             }
 
+            // With the preset's user selected point the strings go through a point the user picks.
+            if (useUserSelectedPoint)
+                pickedDimensionPoint = SelectionUtils.PromptUserToPickPoint(_uiApp.ActiveUIDocument, Localization.GetString("messagePickDimensionLinePoint"), Autodesk.Revit.UI.Selection.ObjectSnapTypes.None);
 
             #region _
             
