@@ -385,6 +385,7 @@ namespace Autodesk.Revit.Creation
         public Dimension NewDimension(View view, Line line, ReferenceArray references, DimensionType type)
         {
             if (references.Size < 2) throw new Exceptions.ArgumentException("At least two references are needed.");
+            if (Math.Abs(line.Direction.DotProduct(view.ViewDirection)) > 1e-9) throw new Exceptions.ArgumentException("The line must lie in the view's plane.");
             var copy = new ReferenceArray();
             foreach (Reference r in references) copy.Append(r);
             return document.Add(new Dimension { Curve = line, References = copy, DimensionType = type ?? document.Elements.OfType<DimensionType>().FirstOrDefault(), OwnerViewId = view.Id, Category = new Category(BuiltInCategory.OST_DimLines, "Dimensions") }.InOrderAlongLine());
