@@ -103,6 +103,17 @@ namespace SmartDimensions.Tests
         }
 
         [Fact]
+        public void PreselectedCornerWallsGetEachTheirOwnStringOfFacesAcrossIt()
+        {
+            var corner = RevitModel.Wall(Document, 10, 0, 10, 10);
+
+            DimensionPreselectedExternal(true, first, corner);
+
+            Assert.Equal(new[] { 0.0, 1.0 }, Dimensions.Select(d => Math.Abs(((Line)d.Curve).Direction.Y)).Distinct().OrderBy(y => y));
+            Assert.All(Dimensions, d => Assert.All(d.References.Cast<Reference>().Select(r => r.Geometry).OfType<PlanarFace>(), f => Assert.True(f.FaceNormal.CrossProduct(((Line)d.Curve).Direction).IsZeroLength())));
+        }
+
+        [Fact]
         public void InsertDimensionWithOpeningsOffLeavesTheDoorOut()
         {
             Select(first, second);

@@ -3,6 +3,7 @@ using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using IxneVio.Geometry;
+using IxneVio.Revit.FramingDimensioning.BusinessLogic.Comparers.Equality;
 using IxneVio.Revit.SmartDimensions.Common.Filters;
 using IxneVio.Revit.SmartDimensions.Forms;
 using Mui = Ac.Mui;
@@ -25,7 +26,7 @@ namespace IxneVio.Revit.SmartDimensions.Core
 
         /// <summary>
         /// Dimensions the selected walls with the stored default preset, or with the dialog's
-        /// unsaved one; says so when no wall is selected.
+        /// unsaved one, each group of parallel walls as its own run; says so when no wall is selected.
         /// </summary>
         public static void DimensionSelectedWalls(UIApplication uiApp, DataSetSerializationInfo unsavedSettings)
         {
@@ -38,7 +39,8 @@ namespace IxneVio.Revit.SmartDimensions.Core
                 TaskDialog.Show(Mui.Localization.GetString("messageBoxCaptionMessage"), Mui.Localization.GetString("messageSelectWalls"));
                 return;
             }
-            DimensionWalls(uiApp, walls, unsavedSettings);
+            foreach (var run in walls.GroupBy(w => (Line)LocationUtils.GetLocationCurveCurve(w), new ParallelLinesDirectionEqualityComparer()))
+                DimensionWalls(uiApp, run.ToList(), unsavedSettings);
         }
 
         /// <summary>
