@@ -113,6 +113,21 @@ namespace SmartDimensions.Tests
             Assert.Equal(new double?[] { 7, 3, 2 }, dimension.Segments.Select(s => s.Value));
         }
 
+        [Fact]
+        public void FaceToFaceModeDimensionsBothFacesOfABeamAndAModelLineTheLineCrosses()
+        {
+            var beam = Document.Add(new FamilyInstance { Location = new LocationCurve(Line.CreateBound(new XYZ(0, 8, 0), new XYZ(20, 8, 0))), Width = 1, Category = new Category(BuiltInCategory.OST_StructuralFraming, "Structural Framing") });
+            var modelLine = Document.Create.NewModelCurve(Line.CreateBound(new XYZ(0, 3, 0), new XYZ(20, 3, 0)), null);
+            ApplicationData.SerializeXml(new FormCategoryShowDataSettings { categories = { (int)BuiltInCategory.OST_StructuralFraming, (int)BuiltInCategory.OST_Lines }, modes = { DimensionCreationMode.FaceToFace, DimensionCreationMode.FaceToFace } }, FormCategoryShowDataSettings.xmlFileName);
+            uiApp.Pick(new XYZ(10, 15, 0), reference);
+
+            InsertFromDefaultSettings();
+
+            var dimension = Assert.Single(Dimensions);
+            Assert.Equal(new[] { beam.Id, beam.Id, modelLine.Id }, dimension.References.Cast<Reference>().Select(r => r.ElementId));
+            Assert.Equal(new double?[] { 1, 4.5 }, dimension.Segments.Select(s => s.Value));
+        }
+
         /// <summary>A south elevation (a section looking along -Y) becomes the active view.</summary>
         void Elevation() => Document.ActiveView = Document.Add(new Autodesk.Revit.DB.View { ViewType = ViewType.Elevation, ViewDirection = -XYZ.BasisY, UpDirection = XYZ.BasisZ });
 

@@ -1,7 +1,8 @@
 // Stand-in for the Revit host (issue 5 and 7 members): geometry options, element geometry as plain
 // boxes whose planar faces carry references (walls with their openings cut, hosted doors and
-// windows), face and line intersection, geometry boxes and their filter, wall joins at the ends,
-// truss, rebar, floor, pipe and conduit elements.
+// windows, beams and other instances on a line), face and line intersection, geometry boxes and
+// their filter, wall joins at the ends, model lines whose curve carries a reference, truss, rebar,
+// floor, pipe and conduit elements.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -223,7 +224,8 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    /// <summary>A box of its width, its host's thickness (or 1 ft) and its height, centred on its point.</summary>
+    /// <summary>A box of its width, its host's thickness (or 1 ft) and its height, centred on its point;
+    /// on a location line, a box along the line of its length, its width and its height.</summary>
     public partial class FamilyInstance
     {
         public double Width { get; set; } = 3;
@@ -233,12 +235,13 @@ namespace Autodesk.Revit.DB
         public override GeometryElement get_Geometry(Options options)
         {
             var g = new GeometryElement();
-            var p = (Location as LocationPoint)?.Point;
+            var c = (Location as LocationCurve)?.Curve as Line;
+            var p = (Location as LocationPoint)?.Point ?? c?.Evaluate(0.5, true);
             if (p == null) return g;
-            double depth = (Host as Wall)?.Width ?? 1;
+            double depth = c != null ? Width : (Host as Wall)?.Width ?? 1, length = c?.Length ?? Width;
             double sill = get_Parameter(BuiltInParameter.INSTANCE_SILL_HEIGHT_PARAM)?.AsDouble() ?? 0;
-            var x = HandOrientation.Normalize(); var y = FacingOrientation.Normalize();
-            g.Items.Add(Box(p - x * (Width / 2) - y * (depth / 2) + XYZ.BasisZ * sill, x, y, XYZ.BasisZ, Width, depth, Height));
+            var x = c?.Direction ?? HandOrientation.Normalize(); var y = c != null ? XYZ.BasisZ.CrossProduct(x) : FacingOrientation.Normalize();
+            g.Items.Add(Box(p - x * (length / 2) - y * (depth / 2) + XYZ.BasisZ * sill, x, y, XYZ.BasisZ, length, depth, Height));
             return g;
         }
 
@@ -276,7 +279,9 @@ namespace Autodesk.Revit.DB
 
     public partial class CurveElement : Element
     {
-        public Curve GeometryCurve { get; set; }
+        Curve curve;
+        /// <summary>Its curve; a line comes as a copy carrying a reference to the element, as in Revit.</summary>
+        public Curve GeometryCurve { get => curve is Line line ? WithReference(Line.CreateBound(line.GetEndPoint(0), line.GetEndPoint(1))) : curve; set => curve = value; }
         public override BoundingBoxXYZ get_BoundingBox(View view) => BoxOf(new[] { GeometryCurve.GetEndPoint(0), GeometryCurve.GetEndPoint(1) });
     }
 
