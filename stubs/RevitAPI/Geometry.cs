@@ -225,7 +225,8 @@ namespace Autodesk.Revit.DB
     }
 
     /// <summary>A box of its width, its host's thickness (or 1 ft) and its height, centred on its point;
-    /// on a location line, a box along the line of its length, its width and its height.</summary>
+    /// on a location line, a box along the line of its length, its width and its height, hanging
+    /// below the line as a beam does.</summary>
     public partial class FamilyInstance
     {
         public double Width { get; set; } = 3;
@@ -241,7 +242,7 @@ namespace Autodesk.Revit.DB
             double depth = c != null ? Width : (Host as Wall)?.Width ?? 1, length = c?.Length ?? Width;
             double sill = get_Parameter(BuiltInParameter.INSTANCE_SILL_HEIGHT_PARAM)?.AsDouble() ?? 0;
             var x = c?.Direction ?? HandOrientation.Normalize(); var y = c != null ? XYZ.BasisZ.CrossProduct(x) : FacingOrientation.Normalize();
-            g.Items.Add(Box(p - x * (length / 2) - y * (depth / 2) + XYZ.BasisZ * sill, x, y, XYZ.BasisZ, length, depth, Height));
+            g.Items.Add(Box(p - x * (length / 2) - y * (depth / 2) + XYZ.BasisZ * (c != null ? -Height : sill), x, y, XYZ.BasisZ, length, depth, Height));
             return g;
         }
 
