@@ -199,7 +199,7 @@ namespace SmartDimensions.Tests
         [Fact]
         public void SameOrientationPutsTheStringOutsideTheWallsOnThePickedWallsExteriorSide()
         {
-            var reversed = RevitModel.Wall(Document, 62, 47, 32, 47);
+            var reversed = RevitModel.Wall(Document, 62, 53, 32, 53);
             var picked = RevitModel.Wall(Document, 30, 50, 60, 50);
             RevitModel.Wall(Document, 65, 50, 75, 50);
             uiApp.Pick(picked);
@@ -208,7 +208,7 @@ namespace SmartDimensions.Tests
 
             var dimension = Assert.Single(Dimensions);
             Assert.Contains(reversed.Id, Ids(dimension));
-            Assert.Equal(47 - 0.5 - 3.28084, ((Line)dimension.Curve).Origin.Y, 4);
+            Assert.Equal(53 + 0.5 + 3.28084, ((Line)dimension.Curve).Origin.Y, 4);
         }
 
         [Fact]

@@ -280,7 +280,7 @@ namespace Autodesk.Revit.DB
         public double Width { get; set; }
         public XYZ Orientation
         {
-            get { var c = (Location as LocationCurve)?.Curve; return c == null ? XYZ.BasisY : XYZ.BasisZ.CrossProduct((c.GetEndPoint(1) - c.GetEndPoint(0)).Normalize()).Negate(); }
+            get { var c = (Location as LocationCurve)?.Curve; return c == null ? XYZ.BasisY : XYZ.BasisZ.CrossProduct((c.GetEndPoint(1) - c.GetEndPoint(0)).Normalize()); }
         }
         public ElementId LevelId { get; set; } = ElementId.InvalidElementId;
     }
