@@ -164,6 +164,24 @@ namespace SmartDimensions.Tests
         }
 
         [Fact]
+        public void GridsOnWallCentreLinesMeasuredAtTheWallsHeightGiveNoZeroSegments()
+        {
+            var walls = new[] { 0, 7, 15 }.Select(x => RevitModel.Wall(Document, x, 20, x, 30)).ToArray();
+            foreach (var x in new[] { 0, 7, 15 }) RevitModel.Grid(Document, new XYZ(x, 0, 0), XYZ.BasisY);
+            Elevation();
+            uiApp.Pick(new XYZ(20, 25, 5), walls[0]);
+
+            OpenSettings(form =>
+            {
+                Find<CheckBox>(form, "checkBoxGrids").Checked = true;
+                Find<CheckBox>(form, "checkBoxKilnoti").Checked = true;
+                Choose(form, DimensionCreationMode.CenterLine, false);
+            });
+
+            Assert.Equal(new double?[] { 8, 7 }, Assert.Single(Dimensions).Segments.Select(s => s.Value));
+        }
+
+        [Fact]
         public void GridsAloneGiveTheDimensionBetweenTheGrids()
         {
             RevitModel.Grid(Document, new XYZ(0, 2, 0), XYZ.BasisX);

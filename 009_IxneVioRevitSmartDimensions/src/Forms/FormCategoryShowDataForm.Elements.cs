@@ -351,11 +351,15 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             }
         }
 
-        /// <summary>The measuring line from the picked point, on which the dimensions are placed.</summary>
+        /// <summary>
+        /// The measuring line from the picked point, on which the dimensions are placed; references
+        /// at one place along it at other heights (a grid on a wall's centre line measured at the
+        /// wall's height) give no zero-length segments.
+        /// </summary>
         void NewDimensionOnMeasuringLine(ReferenceArray references)
         {
             if (references.Size >= 2)
-                ActiveDocument.Create.NewDimension(ActiveDocument.ActiveView, LineUtils.NewLineBound(_modifiedStartPoint, _modifiedEndPoint), references);
+                DimensionUtilities.RemoveZeroSegments(new List<Dimension> { ActiveDocument.Create.NewDimension(ActiveDocument.ActiveView, LineUtils.NewLineBound(_modifiedStartPoint, _modifiedEndPoint), references) }, ActiveDocument.ActiveView, true);
         }
 
         /// <summary>One dimension string through the references, one at each point, in the list's order.</summary>
