@@ -53,6 +53,18 @@ namespace SmartDimensions.Tests
         }
 
         [Fact]
+        public void InAnElevationTheLineMovesUpToThePoint()
+        {
+            doc.ActiveView.ViewDirection = -XYZ.BasisY;
+            doc.ActiveView.UpDirection = XYZ.BasisZ;
+            uiApp.Pick(d[0], RevitModel.Esc, new XYZ(3, 5, 20));
+
+            ChangeOffsets();
+
+            Assert.Equal(20, d[0].Curve.Evaluate(0, false).Z, 6);
+        }
+
+        [Fact]
         public void EscLeavesTheDocumentUnchanged()
         {
             var count = doc.Elements.Count();

@@ -59,7 +59,8 @@ namespace IxneVio.Revit.SmartDimensions.ExternalCommands
         }
 
         /// <summary>
-        /// Plan views only: the line moves in the view plane, across its own direction.
+        /// The line moves in the view plane, across its own direction (in elevations and sections
+        /// too: the dock menu offers the command in every view).
         /// </summary>
         internal static void MoveDimensionLines(Document doc, List<Dimension> dimensions, XYZ point, string transactionName)
         {
@@ -68,7 +69,7 @@ namespace IxneVio.Revit.SmartDimensions.ExternalCommands
                 t.Start();
                 foreach (Dimension d in dimensions)
                 {
-                    XYZ across = Utils.GetDimensionDirectionVec(d).CrossProduct(XYZ.BasisZ).Normalize();
+                    XYZ across = Utils.GetDimensionDirectionVec(d).CrossProduct(doc.ActiveView.ViewDirection).Normalize();
                     ElementTransformUtils.MoveElement(doc, d.Id, across * (point - d.Curve.Evaluate(0, false)).DotProduct(across));
                 }
                 t.Commit();
