@@ -80,9 +80,15 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             View view = ActiveDocument.ActiveView;
             if (view.ViewType == ViewType.ThreeD || IsPlanView(view.ViewType))
                 return endPoint;
-            if (line.Direction.CrossProduct(view.ViewDirection).IsZeroLength())
+            if (IsAlongViewDirection(line, view))
                 endPoint = new XYZ(endPoint.X, endPoint.Y, startPoint.Z);
             return endPoint + view.ViewDirection * (startPoint - endPoint).DotProduct(view.ViewDirection);
+        }
+
+        /// <summary>A line the view sees end-on; in a section or elevation it stands as a vertical plane.</summary>
+        bool IsAlongViewDirection(Line line, View view)
+        {
+            return line.Direction.CrossProduct(view.ViewDirection).IsZeroLength();
         }
 
         /// <summary>Without an end point, the start point projected on the reference line is taken.</summary>
@@ -148,7 +154,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             if (a == null || b == null)
                 return null;
             View view = ActiveDocument.ActiveView;
-            bool inPlan = b.Direction.CrossProduct(view.ViewDirection).IsZeroLength();
+            bool inPlan = IsAlongViewDirection(b, view);
             XYZ r = inPlan ? XYZ.BasisX : view.RightDirection, u = inPlan ? XYZ.BasisY : view.UpDirection, d = b.Origin - a.Origin;
             double a1 = a.Direction.DotProduct(r), a2 = a.Direction.DotProduct(u);
             double b1 = b.Direction.DotProduct(r), b2 = b.Direction.DotProduct(u);
