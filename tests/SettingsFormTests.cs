@@ -114,6 +114,18 @@ namespace SmartDimensions.Tests
         }
 
         [Fact]
+        public void FaceToFaceModeLeavesOutAnInstanceCrossedOnOneFaceOnly()
+        {
+            var column = Document.Add(new FamilyInstance { Location = new LocationPoint(new XYZ(7, 2, 0)), Width = 1, Category = new Category(BuiltInCategory.OST_Columns, "Columns") });
+            ApplicationData.SerializeXml(new FormCategoryShowDataSettings { categories = { (int)BuiltInCategory.OST_Walls, (int)BuiltInCategory.OST_Columns }, modes = { DimensionCreationMode.FaceToFace, DimensionCreationMode.FaceToFace } }, FormCategoryShowDataSettings.xmlFileName);
+            uiApp.Pick(new XYZ(7, 2.2, 0), reference);
+
+            InsertFromDefaultSettings();
+
+            Assert.Equal(new[] { reference.Id, reference.Id }, Assert.Single(Dimensions).References.Cast<Reference>().Select(r => r.ElementId));
+        }
+
+        [Fact]
         public void FaceToFaceModeDimensionsBothFacesOfABeamAndAModelLineTheLineCrosses()
         {
             var beam = Document.Add(new FamilyInstance { Location = new LocationCurve(Line.CreateBound(new XYZ(0, 8, 0), new XYZ(20, 8, 0))), Width = 1, Category = new Category(BuiltInCategory.OST_StructuralFraming, "Structural Framing") });

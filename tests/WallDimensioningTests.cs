@@ -49,14 +49,16 @@ namespace SmartDimensions.Tests
 
         static ElementId[] Ids(Dimension dimension) => dimension.References.Cast<Reference>().Select(r => r.ElementId).ToArray();
 
-        /// <summary>Preselected Walls Dimensioning of the walls, the external walls preset the default, its elements joined in chains or not, at a point the user picks or not.</summary>
+        /// <summary>Preselected Walls Dimensioning of the walls, the preset (external walls unless set) the default, its elements joined in chains or not, at a point the user picks or not.</summary>
         void DimensionPreselectedExternal(bool joined, params Element[] walls) => DimensionPreselectedExternal(joined, false, walls);
+
+        string preset = "External Walls (Outside Dimensioning)";
 
         void DimensionPreselectedExternal(bool joined, bool userSelectedPoint, params Element[] walls)
         {
             WallDimensioningConfigurationForm.InitializeDefaultConfiguration(uiApp);
             var settings = (DataSetSerializationInfo)ApplicationData.DeserializeXml(typeof(DataSetSerializationInfo), PreselectedWallDimensioningXML.xmlFileName);
-            settings.DefaultTableName = "External Walls (Outside Dimensioning)";
+            settings.DefaultTableName = preset;
             settings.Ds.Tables[settings.DefaultTableName].Prefix = joined.ToString();
             settings.userSelectedPoints.Find(x => x.name == settings.DefaultTableName).userSelectedPoint = userSelectedPoint;
             ApplicationData.SerializeXml(settings, PreselectedWallDimensioningXML.xmlFileName);
@@ -221,6 +223,43 @@ namespace SmartDimensions.Tests
             RevitModel.Call(Commands + "CommandSameOrientationDimensioning", "SameOrientationDimensioning", uiApp, "", null);
 
             Assert.Equal(new double?[] { 12, 30 }, Assert.Single(Dimensions).Segments.Select(s => s.Value));
+        }
+
+        [Fact]
+        public void AWallLowerThanTheMeasuringHeightGivesNoString()
+        {
+            var low = RevitModel.Wall(Document, 0, 40, 10, 40);
+            low.Height = 3;
+
+            DimensionPreselectedExternal(true, low);
+            preset = "Walls (Internal Dimensioning)";
+            DimensionPreselectedExternal(true, low);
+
+            Assert.Empty(Dimensions);
+        }
+
+        [Fact]
+        public void InA3DViewAWallFacingMinusYMeetsTheWallJoinedOnItsInnerSide()
+        {
+            var reversed = RevitModel.Wall(Document, 20, 30, 0, 30);
+            var joined = RevitModel.Wall(Document, 10, 30, 10, 40);
+            Document.ActiveView = Document.Add(new Autodesk.Revit.DB.View { ViewType = ViewType.ThreeD });
+            preset = "Walls (Internal Dimensioning)";
+
+            DimensionPreselectedExternal(true, reversed);
+
+            Assert.Contains(Dimensions, d => Ids(d).Contains(joined.Id));
+        }
+
+        [Fact]
+        public void UnsavedSettingsWithoutPresetsUseTheStoredDefault()
+        {
+            DimensionPreselectedExternal(true, first, second);
+            int stored = Dimensions.Count();
+
+            Hellper.DimensionSelectedWalls(uiApp, new DataSetSerializationInfo(new System.Data.DataSet(), null));
+
+            Assert.Equal(2 * stored, Dimensions.Count());
         }
 
         [Fact]

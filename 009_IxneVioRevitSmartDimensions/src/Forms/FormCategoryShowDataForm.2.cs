@@ -131,7 +131,8 @@ namespace IxneVio.Revit.SmartDimensions.Forms
         /// Returns the outer face reference at neededEndpoint. It uses the faces of a wall joined
         /// at that end when both of them are found, and otherwise the wall's own nearer face. Each
         /// returned element is also appended to sortedOneList. The list stays empty when
-        /// neededEndpoint matches neither end of the location line at the level height.
+        /// neededEndpoint matches neither end of the location line at the level height, or when
+        /// the probe along the wall misses it.
         /// </summary>
         private List<DimensionedElement> GetWallEndsOrJoinedWallRef(Wall first, XYZ neededEndpoint, ref List<DimensionedElement> sortedOneList)
         {
@@ -209,8 +210,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 }
 
                 // Only the first and last hits are kept, which are the two outer faces along the
-                // probe. element therefore holds exactly two points, or it stays null when there
-                // were no hits.
+                // probe. element therefore holds exactly two points.
                 DimensionedElement forReturn = new DimensionedElement(targetWall.Id, targetWall.Category.Id);
                 forReturn.AddPointAndReference(element.PointAndReference.First().Point, element.PointAndReference.First().ReferenceAPI);
                 forReturn.AddPointAndReference(element.PointAndReference.Last().Point, element.PointAndReference.Last().ReferenceAPI);
@@ -218,6 +218,11 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 element = forReturn;
             }
 
+            // A probe that misses the wall (a wall lower than the measuring height) gives no end.
+            if (element == null)
+            {
+                return newElements;
+            }
 
 
 
@@ -267,8 +272,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                     }
 
                     // A joined wall counts only when the probe crosses at least two of its faces.
-                    // With fewer hits the code falls back to this wall's own face. A null element
-                    // here, with no own hits, would throw.
+                    // With fewer hits the code falls back to this wall's own face.
                     if (fitInters.Count > 1)
                     {
                         // Joined-wall hits that coincide with this wall's outer faces are skipped,

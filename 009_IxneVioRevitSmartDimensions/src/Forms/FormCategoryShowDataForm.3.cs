@@ -65,15 +65,11 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             }
 
             List<DimensionLineSettings> savedDimensionLineSettingsList = WallDimensioningConfigurationForm.GetDimensionLineSettingsListFromDefaultTableXML();
-            // Unsaved settings from the open dialog take priority over the file. They replace the
-            // file object only when they carry at least one table, but their per-line settings
-            // list is always used.
-            if (unsavedSettings != null)
+            // Unsaved settings from the open dialog take priority over the file when they carry at
+            // least one table; an empty set leaves the file's settings.
+            if (unsavedSettings != null && unsavedSettings.Ds.Tables.Count != 0)
             {
-                if (unsavedSettings.Ds.Tables.Count != 0)
-                {
-                    dataSetSerializationFile = unsavedSettings;
-                }
+                dataSetSerializationFile = unsavedSettings;
                 savedDimensionLineSettingsList = GetDimensionLineSettingsListFromUnsavedTable(unsavedSettings);
                 // DisplayExpression of the default table holds the line offset in millimetres as
                 // text. The parse throws if that text is not a number.
@@ -85,8 +81,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             }
 
             // This block reads from whichever source won above, so a non-empty unsaved set
-            // overwrites the values just taken from it with the same values. An empty unsaved set
-            // is overridden here by the file.
+            // overwrites the values just taken from it with the same values.
             if (dataSetSerializationFile != null)
             {
                 // Prefix of the default table stores the join-grid flag as "True"/"False" text.
@@ -696,7 +691,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             }
             catch (Exception ex1)
             {
-                addDimensionTransaction.Commit();
+                addDimensionTransaction.RollBack();
             }
 
         }
@@ -843,7 +838,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             }
             catch (Exception ex1)
             {
-                addDimensionTransaction.Commit();
+                addDimensionTransaction.RollBack();
             }
 
         }

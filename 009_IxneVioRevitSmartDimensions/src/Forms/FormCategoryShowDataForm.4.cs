@@ -103,14 +103,14 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             double offset = 0;
             if (pickedDimensionLineCoordinate != null)
             {
-                // A throwaway dimension is created on the master wall line only to read its type's
+                // A throwaway dimension is created on the picked line only to read its type's
                 // tick/arrow offset, then deleted in the same transaction. If anything throws, the
                 // offset stays 0 and all three dimension lines fall on the same line.
                 Transaction t1 = new Transaction(_uiApp.ActiveUIDocument.Document, "dim");
                 try
                 {
                     t1.Start();
-                    Dimension dim = _uiApp.ActiveUIDocument.Document.Create.NewDimension(currentView, masterWallCenterLineCoordinate, wallsCenterLinesReference);
+                    Dimension dim = _uiApp.ActiveUIDocument.Document.Create.NewDimension(currentView, pickedDimensionLineCoordinate, wallsCenterLinesReference);
                     if (dim != null)
                     {
                         offset = dim.DimensionType.GetParameter(BuiltInParameter.DIM_LINE_TICK_OR_ARROW_OFFSET).AsDouble();
@@ -177,7 +177,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             }
             catch (Exception e)
             {
-                t2.Commit();
+                t2.RollBack();
             }
 
 

@@ -62,9 +62,9 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             checkBoxKilnoti.Checked = false;
 
             // Everything from the collector queries to the dimension insert runs inside this one
-            // transaction. The only commit is at the end, so an exception anywhere in between
-            // leaves it uncommitted.
-            Transaction tr = new Transaction(_uiApp.ActiveUIDocument.Document, "name");
+            // transaction. The only commit is at the end; an exception anywhere in between rolls
+            // it back when it is disposed.
+            using Transaction tr = new Transaction(_uiApp.ActiveUIDocument.Document, "name");
             tr.Start();      
             Level levelActiveView = _uiApp.ActiveUIDocument.Document.ActiveView.GenLevel;
             // Dimension points are flattened to this elevation. When the view has a level, its
@@ -370,11 +370,8 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                                     else
                                     {
                                         side = false;
-                                        // This branch offsets by the absolute value of the
-                                        // orientation. It is not a plain negation like the
-                                        // plan-view branch below.
-                                        _newPointOffsetedStartPoint_X = _startPointFromLocLine - XyzAbs(master_WallOrientation * 1);
-                                        _newPointOffsetedEndPoint_X = _endPointFromLocLine - XyzAbs(master_WallOrientation * 1);
+                                        _newPointOffsetedStartPoint_X = _startPointFromLocLine - master_WallOrientation * 1;
+                                        _newPointOffsetedEndPoint_X = _endPointFromLocLine - master_WallOrientation * 1;
                                     }
                                 }
                                 else
@@ -510,7 +507,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 List<XYZ> firstInterPoints = IntersectionUtils.FindIntersectionsMethod(dimOutLine, oneOfMultipleWall, ref wallFaces, _uiApp);
                 DimensionedElement dimElement = null;
                 // When the line misses the master wall, dimElement stays null and is passed on as
-                // null.
+                // null, but is never added to dimElem.
                 if (firstInterPoints.Count != 0)
                 {
                     dimElement = new DimensionedElement(oneOfMultipleWall.Id, oneOfMultipleWall.Category.Id);
@@ -534,7 +531,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 // at least something is dimensioned.
                 if (kitas.Count == 0)
                 { 
-                    if (wallsTakenFromBoundingBox.Count == 1 && dimElem.Count < 2)
+                    if (wallsTakenFromBoundingBox.Count == 1 && dimElem.Count < 2 && dimElement != null)
                     {
                         dimElem.Add(dimElement);
                     }

@@ -245,11 +245,6 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             return (pickedDimensionPoint - line.GetEndPoint(0)).DotProduct(side) < 0 ? side.Negate() : side;
         }
 
-        XYZ XyzAbs(XYZ xyz)
-        {
-            return new XYZ(Math.Abs(xyz.X), Math.Abs(xyz.Y), Math.Abs(xyz.Z));
-        }
-
         /// <summary>
         /// At each end where an outer wall is joined but the line on the picked side does not cross
         /// it, the wall's own end face.

@@ -24,7 +24,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms {
 		/// <summary>
 		/// Collects the visible elements crossed by a line from the picked point to the reference
 		/// element and dimensions them, all inside one transaction. Any exception rolls back
-		/// everything created, including the helper lines drawn below.
+		/// everything created and is shown to the user.
 		/// </summary>
 		public void pickPointPickElement(LogicalOrFilter catFilter, Dictionary<ElementId, DimensionCreationMode> dimInfo, bool getGrids) {
 			// The transaction is started outside the try so that the catch at the end can always
@@ -357,7 +357,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms {
 									// Framing on another level, or hosted by something other than
 									// the current level, is skipped. In 3D with the checkbox set,
 									// a line height inside the box keeps it.
-									if ((lvl != null && LevelUtils.Level(elem) != null && LevelUtils.Level(elem) != lvl)
+									if ((lvl != null && LevelUtils.Level(elem) != null && LevelUtils.Level(elem).Id != lvl.Id)
 										   || (lvl != null && (elem as FamilyInstance).Host != null && (elem as FamilyInstance).Host.Id != lvl.Id && (viewType != ViewType.ThreeD || !checkBoxKilnoti.Checked || !DoubleUtilities.IsBetween(pick2Line.Origin.Z, boxFilterOutLine.MinimumPoint.Z, boxFilterOutLine.MaximumPoint.Z)))) {
 										continue;
 									}
@@ -427,15 +427,12 @@ namespace IxneVio.Revit.SmartDimensions.Forms {
 									  _uiApp, geomOptions);
 
 								// When no face is crossed, plain geometry lines are used instead.
-								// Each is drawn inside this transaction and is discarded with it
-								// on rollback.
 								if (facesInLine.Count == 0 && elem.Category.Id.IntegerValue != (int)BuiltInCategory.OST_Lines) {
 									GeometryElement g = elem.get_Geometry(geomOptions);
 									if (g != null) {
 										foreach (GeometryObject gg in g) {
 											if (gg is Line) {
 												Line linCu = gg as Line;
-												DrawUtils.DrawLine(doc, linCu);
 												if (linCu.Reference != null) {
 													XYZ ckorInt = FindLineIntersectionWithLine(pick2Line, linCu);
 													if (ckorInt != null) {
@@ -460,8 +457,9 @@ namespace IxneVio.Revit.SmartDimensions.Forms {
 											if (geometryElement != null) {
 												foreach (GeometryObject gObj in geometryElement) {
 													if (gObj is GeometryInstance) {
-														XYZ endP1 = (elem.Location as LocationCurve).Curve.GetEndPoint(0);
-														XYZ endP2 = (elem.Location as LocationCurve).Curve.GetEndPoint(1);
+														// A point-based instance has its point at both ends.
+														XYZ endP1 = (elem.Location as LocationPoint)?.Point ?? (elem.Location as LocationCurve).Curve.GetEndPoint(0);
+														XYZ endP2 = (elem.Location as LocationPoint)?.Point ?? (elem.Location as LocationCurve).Curve.GetEndPoint(1);
 														GeometryInstance geometryObject = gObj as GeometryInstance;
 														GeometryElement symbolGeometry = geometryObject.GetSymbolGeometry();
 														Transform geoTrans = geometryObject.Transform;
@@ -639,14 +637,13 @@ namespace IxneVio.Revit.SmartDimensions.Forms {
 													if (getDimensionMode(dimensionModes, elem.Category.Id) == DimensionCreationMode.CenterLine &&
 													isUprightsLine) {
 														dimensionedElement.AddPointAndReference(pa.Point, pa.ReferenceAPI);
+														dimElements.Add(dimensionedElement);
 													}
 													else {
 														CheckAndAddDimensionedElementsToList(targetPointsandPointOnElement, facesInLine,
 														   dimElements,
 														   elem, pick2Line, 2);
 													}
-
-													dimElements.Add(dimensionedElement);
 												}
 											}
 											else {
@@ -668,8 +665,10 @@ namespace IxneVio.Revit.SmartDimensions.Forms {
 
 															DimensionCreationMode m = getDimensionMode(dimensionModes, elem.Category.Id);
 															if (m != DimensionCreationMode.CenterLine) {
-																// Indices 0 and 1 assume at least two crossings, one
-																// for each side of the element.
+																// Both sides need a crossing; with fewer the element is
+																// left out, as in the generic branch.
+																if (targetPointsandPointOnElement.Count < 2 || facesInLine.Count < 2)
+																	continue;
 																sd3.AddPointAndReference(targetPointsandPointOnElement[0], facesInLine[0].Reference);
 																sd3.AddPointAndReference(targetPointsandPointOnElement[1], facesInLine[1].Reference);
 															}
@@ -693,7 +692,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms {
 														}
 													}
 
-													if (m != DimensionCreationMode.CenterLine) {
+													if (m != DimensionCreationMode.CenterLine && targetPointsandPointOnElement.Count >= 2 && facesInLine.Count >= 2) {
 														dimensionedElement.AddPointAndReference(targetPointsandPointOnElement[0],
 														   facesInLine[0].Reference);
 														dimensionedElement.AddPointAndReference(targetPointsandPointOnElement[1],
@@ -776,8 +775,9 @@ namespace IxneVio.Revit.SmartDimensions.Forms {
 				transaction.Commit();
 			}
 			catch (Exception exc) {
-				// Any failure undoes the whole operation. The exception is not reported further.
+				// Any failure undoes the whole operation and says why.
 				transaction.RollBack();
+				TaskDialog.Show(Ac.Mui.Localization.GetString("messageBoxCaptionMessage"), exc.Message);
 			}
 		}
 	}
