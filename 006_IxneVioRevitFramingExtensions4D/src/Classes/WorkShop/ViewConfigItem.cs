@@ -22,8 +22,9 @@ namespace IxneVio.Revit.FramingExtensions4D.Classes.WorkShop
                         string newName = name;
                         string newNameWthOutDigits = newName;
                         // Trailing digits are stripped so numbering restarts from the base, e.g.
-                        // "Section 12" becomes "Section ", and then "Section 1", "Section 2".
-                        while (char.IsDigit(newNameWthOutDigits[newNameWthOutDigits.Length - 1]))
+                        // "Section 12" becomes "Section ", and then "Section 1", "Section 2"; a
+                        // name of digits only becomes "", and then "1", "2".
+                        while (newNameWthOutDigits.Length > 0 && char.IsDigit(newNameWthOutDigits[newNameWthOutDigits.Length - 1]))
                             newNameWthOutDigits = newNameWthOutDigits.Substring(0, newNameWthOutDigits.Length - 1);
 
                         // At most 50 attempts. The last variant built is never tried.
@@ -40,7 +41,7 @@ namespace IxneVio.Revit.FramingExtensions4D.Classes.WorkShop
                                 {
                                     // Keeps one space before the number, e.g. "Plan" becomes "Plan
                                     // 1".
-                                    if (newNameWthOutDigits[newNameWthOutDigits.Length - 1] != ' ')
+                                    if (newNameWthOutDigits.Length > 0 && newNameWthOutDigits[newNameWthOutDigits.Length - 1] != ' ')
                                         newNameWthOutDigits += " ";
                                     newName = newNameWthOutDigits + i;
                                 }
@@ -68,7 +69,15 @@ namespace IxneVio.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                 }
             }
-            catch {}
+            catch
+            {
+                // A rename that throws is a failure too, and is logged as one.
+                if (addErrorsToLog)
+                    AssemblyErrorLoger.Log(ReportItemType.Warning, view, string.Format(
+                        ML.GetString(Resources.ML.SmartAssemblies.warnSettingAssemblyViewNameFailed),
+                        viewNamePrefix + name));
+                return false;
+            }
 
             // Also reached for a null view or a blank name.
             return true;

@@ -39,6 +39,9 @@ namespace IxneVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 
             Preloader.Load();
             InitializeComponent();
+            // Without a title argument, expanding restores the title the XAML gives.
+            if (title == null)
+                this._title = Title;
             DataContext = viewModel;
             this.SizeChanged += OnWindowSizeChanged;
             this.SourceInitialized += OnSourceInitialized;

@@ -44,9 +44,15 @@ namespace IxneVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         {
             ((Forms.FramingDimensioning.UI.ViewModels.ConfigurationSelectionMainViewModel)DataContext).Close -= CloseView;
 
-            // Setting DialogResult closes a dialog shown with ShowDialog; Close() then covers a
-            // window shown modelessly.
-            DialogResult = result;
+            // Setting DialogResult closes a dialog shown with ShowDialog; a window shown
+            // modelessly has no dialog result (setting it throws), and Close() then covers it.
+            try
+            {
+                DialogResult = result;
+            }
+            catch (System.InvalidOperationException)
+            {
+            }
             Close();
         }
     }
