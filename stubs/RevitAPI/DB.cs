@@ -80,6 +80,7 @@ namespace Autodesk.Revit.DB
         public TransactionStatus Start() => status = TransactionStatus.Started;
         public TransactionStatus Commit() => status = TransactionStatus.Committed;
         public TransactionStatus RollBack() => status = TransactionStatus.RolledBack;
+        public TransactionStatus GetStatus() => status;
         public void Dispose() { if (status == TransactionStatus.Started) RollBack(); }
     }
 

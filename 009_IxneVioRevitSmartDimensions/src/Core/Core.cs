@@ -194,8 +194,13 @@ namespace IxneVio.Revit.SmartDimensions.Core
                     }
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                // A cancelled pick gives null above and stays a quiet cancel; any other error is
+                // shown and fails the command.
+                TaskDialog.Show(Localization.GetString("messageBoxCaptionMessage"), string.Format(Localization.GetString("messageDimensionLevelsFailed"), ex.Message));
+                tmpResult = Result.Failed;
+            }
 
 
             return tmpResult;
@@ -222,13 +227,16 @@ namespace IxneVio.Revit.SmartDimensions.Core
                 sketch1.Name = "SmartDimension Plane";
                 activeView.SketchPlane = sketch1;
             }
-            catch
+            catch (Exception ex)
             {
+                transaction.RollBack();
+                TaskDialog.Show(Localization.GetString("messageBoxCaptionMessage"), string.Format(Localization.GetString("messageWorkPlaneNotSet"), ex.Message));
             }
             finally
             {
-                // The transaction is always committed, even when creating the plane failed.
-                transaction.Commit();
+                // Committed unless creating or naming the plane failed and was rolled back.
+                if (transaction.GetStatus() == TransactionStatus.Started)
+                    transaction.Commit();
             }
 
         }

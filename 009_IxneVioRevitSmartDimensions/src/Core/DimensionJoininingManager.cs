@@ -142,10 +142,13 @@ namespace IxneVio.Revit.SmartDimensions.Core
                     t.Commit();
                     
                 }
-                catch (System.Exception)
+                catch (System.Exception ex)
                 {
                     t.RollBack();
-                   
+                    string s1 = string.Format(Localization.GetString(@"messageJoinDimensionsFailed"), ex.Message);
+                    string s2 = Localization.GetString(@"messageBoxCaptionMessage");
+                    MessageBox.Show(s1, s2,
+                        MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }                
             }
             
