@@ -777,7 +777,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms {
 			catch (Exception exc) {
 				// Any failure undoes the whole operation and says why.
 				transaction.RollBack();
-				TaskDialog.Show(Ac.Mui.Localization.GetString("messageBoxCaptionMessage"), exc.Message);
+				TaskDialog.Show(Ac.Mui.Localization.GetString("messageBoxCaptionMessage"), string.Format(Ac.Mui.Localization.GetString("messageDimensionsNotInserted"), exc.Message));
 			}
 		}
 	}
