@@ -98,6 +98,7 @@ namespace SmartDimensions.Tests
             Naming("Mine", () => Get<Button>("buttonSaveAs").PerformClick());
             Assert.Equal("Mine", Preset);
             Assert.True(File().Ds.Tables.Contains("Mine"));
+            Assert.True(File().filteringCategoriesAndName.Single(f => f.name == "Mine").structural);
 
             Naming("Ours", () => Get<Button>("buttonRename").PerformClick());
             var file = File();
@@ -110,6 +111,29 @@ namespace SmartDimensions.Tests
             Assert.Equal(3, File().Ds.Tables.Count);
             Assert.False(File().Ds.Tables.Contains("Ours"));
             Assert.Equal(File().DefaultTableName, Preset);
+
+            // Deleting the last preset leaves the dialog on one written from the grid.
+            for (int i = 0; i < 3; i++) Get<Button>("buttonDelete").PerformClick();
+            Assert.Equal("Empty", File().Ds.Tables.Cast<System.Data.DataTable>().Single().TableName);
+            Assert.Equal("Empty", Preset);
+
+            // On the way, the combo box is rebound to an empty list; .NET then raises
+            // SelectedIndexChanged with no selection (Mono does not, so it is raised here).
+            var combo = Get<System.Windows.Forms.ComboBox>("dimensionPresetComboBox");
+            combo.DataSource = new System.Collections.Generic.List<string>();
+            typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectedIndexChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void EditingTheActivationRowLabelKeepsTheChains()
+        {
+            form.Show();
+            DataGridView grid = Get<DataGridView>("dgData");
+
+            grid[0, 0].Value = "Chains";
+
+            Assert.Equal("Chains", grid[0, 0].Value);
+            Assert.False(grid[1, 1].ReadOnly);
         }
 
         [Theory]

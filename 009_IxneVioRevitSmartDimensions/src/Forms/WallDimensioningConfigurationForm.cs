@@ -787,7 +787,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 		{
 			// Only edits in the activation row change which cells below it are editable. The value
 			// writes in this handler re-enter it for other rows, which skip this branch.
-			if(e.RowIndex == 0)
+			if(e.RowIndex == 0 && e.ColumnIndex != 0)
 			{
 				DataGridViewCellStyle grayCell = new DataGridViewCellStyle();
 				grayCell.BackColor = Color.LightGray;
@@ -1495,7 +1495,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 
 			// The grid is rebound from the file, so unsaved edits made to the previously selected
 			// preset are dropped.
-			if(dataSSI != null && (string)cb.SelectedItem != "")
+			if(dataSSI != null && !string.IsNullOrEmpty((string)cb.SelectedItem))
 			{
 				dgData.DataSource = dataSSI.Ds.Tables[(string) cb.SelectedItem].DefaultView;
 				FillFieldsByConfiguration((string) cb.SelectedItem, dataSSI);
