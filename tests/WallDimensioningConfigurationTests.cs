@@ -60,6 +60,15 @@ namespace SmartDimensions.Tests
             }
         }
 
+        /// <summary>Runs the action under the culture; the presets' numbers read the same under any.</summary>
+        internal static void InCulture(string name, Action action)
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(name);
+            try { action(); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
         [Fact]
         public void LoadWithNoFileWritesTheDefaultPresets()
         {
@@ -135,6 +144,19 @@ namespace SmartDimensions.Tests
             Assert.Equal("Chains", grid[0, 0].Value);
             Assert.False(grid[1, 1].ReadOnly);
         }
+
+        [Fact]
+        public void PresetsReadAndSaveTheSameUnderAGermanCulture() => InCulture("de-DE", () =>
+        {
+            form.Show();
+            Assert.Equal("1,5", Get<TextBox>("tbMeasuringHeight").Text);
+            Get<TextBox>("tbMeasuringHeight").Text = "2,5";
+
+            Get<Button>("buttonClose").PerformClick();
+            var table = File().Ds.Tables["Grids&Walls"];
+            Assert.Equal(2.5 / 0.3048, double.Parse(table.DisplayExpression, System.Globalization.CultureInfo.InvariantCulture), 6);
+            Assert.Equal(1 / 0.3048, double.Parse(table.Namespace, System.Globalization.CultureInfo.InvariantCulture), 6);
+        });
 
         [Theory]
         [InlineData("-1")]

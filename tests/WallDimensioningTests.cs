@@ -65,10 +65,12 @@ namespace SmartDimensions.Tests
             PreselectedWallsDimensioning.Execute(uiApp, ref message, null);
         }
 
-        [Fact]
-        public void PreselectedWallsGiveOneStringPerEnabledColumnOfTheDefaultPreset()
+        [Theory]
+        [InlineData("")]
+        [InlineData("de-DE")]
+        public void PreselectedWallsGiveOneStringPerEnabledColumnOfTheDefaultPreset(string culture)
         {
-            DimensionPreselectedExternal(true, first, second);
+            WallDimensioningConfigurationTests.InCulture(culture, () => DimensionPreselectedExternal(true, first, second));
 
             var strings = Dimensions.ToList();
             Assert.Equal(3, strings.Count);
@@ -150,14 +152,17 @@ namespace SmartDimensions.Tests
             Assert.Equal(new double?[] { 10, 4.5, 1, 4.5 }, dimension.Segments.Select(s => s.Value));
         }
 
-        [Fact]
-        public void SameOrientationTakesTheParallelWallsInsideTheSelectingArea()
+        [Theory]
+        [InlineData("")]
+        [InlineData("de-DE")]
+        public void SameOrientationTakesTheParallelWallsInsideTheSelectingArea(string culture)
         {
             var inLine = RevitModel.Wall(Document, 25, 0, 35, 0);
             var farAway = RevitModel.Wall(Document, 0, 30, 20, 30);
             uiApp.Pick(first);
 
-            Assert.Equal(Result.Succeeded, RevitModel.Call(Commands + "CommandSameOrientationDimensioning", "SameOrientationDimensioning", uiApp, "", null));
+            WallDimensioningConfigurationTests.InCulture(culture, () =>
+                Assert.Equal(Result.Succeeded, RevitModel.Call(Commands + "CommandSameOrientationDimensioning", "SameOrientationDimensioning", uiApp, "", null)));
 
             var dimension = Assert.Single(Dimensions);
             Assert.Equal(new[] { first.Id, first.Id, grid.Id, second.Id, inLine.Id, inLine.Id }, Ids(dimension));

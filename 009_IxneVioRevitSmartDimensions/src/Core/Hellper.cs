@@ -83,7 +83,7 @@ namespace IxneVio.Revit.SmartDimensions.Core
             DataSetSerializationInfo settings = ReadSettings(uiApp);
             string name = settings.DefaultTableName;
             FilteringCategoriesAndName filters = GetSelectBySettings(name, settings.filteringCategoriesAndName);
-            double parallelArea = double.Parse(settings.Ds.Tables[name].Namespace);
+            double parallelArea = double.Parse(settings.Ds.Tables[name].Namespace, System.Globalization.CultureInfo.InvariantCulture);
             double perpendicularArea = WallDimensioningConfigurationForm.GetByNameWidth(name, settings.selectingWidth).selectingWidth;
 
             Document doc = picked.Document;

@@ -77,7 +77,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 savedDimensionLineSettingsList = GetDimensionLineSettingsListFromUnsavedTable(unsavedSettings);
                 // DisplayExpression of the default table holds the line offset in millimetres as
                 // text. The parse throws if that text is not a number.
-                lineOffsetMM = double.Parse(unsavedSettings.Ds.Tables[unsavedSettings.DefaultTableName].DisplayExpression);
+                lineOffsetMM = double.Parse(unsavedSettings.Ds.Tables[unsavedSettings.DefaultTableName].DisplayExpression, System.Globalization.CultureInfo.InvariantCulture);
                  _dimensionOffsetRvtUnits = WallDimensioningConfigurationForm.GetByNameWidth(unsavedSettings.DefaultTableName, unsavedSettings.dimensionOffsets).selectingWidth;
 
                 useUserSelectedPoint = GetByNameUserSelectedPoint(unsavedSettings.DefaultTableName, unsavedSettings.userSelectedPoints);
@@ -99,7 +99,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 }
                 _dimensionOffsetRvtUnits = WallDimensioningConfigurationForm.GetByNameWidth(dataSetSerializationFile.DefaultTableName, dataSetSerializationFile.dimensionOffsets).selectingWidth;
 
-                lineOffsetMM = double.Parse(dataSetSerializationFile.Ds.Tables[dataSetSerializationFile.DefaultTableName].DisplayExpression);
+                lineOffsetMM = double.Parse(dataSetSerializationFile.Ds.Tables[dataSetSerializationFile.DefaultTableName].DisplayExpression, System.Globalization.CultureInfo.InvariantCulture);
                 useUserSelectedPoint = GetByNameUserSelectedPoint(dataSetSerializationFile.DefaultTableName, dataSetSerializationFile.userSelectedPoints);
 
             }

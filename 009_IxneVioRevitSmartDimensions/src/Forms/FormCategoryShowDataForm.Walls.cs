@@ -47,7 +47,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
         {
             DataSetSerializationInfo settings = (DataSetSerializationInfo)AppDomainUtils.ApplicationData.DeserializeXml(
                 typeof(DataSetSerializationInfo), PreselectedWallDimensioningXML.xmlFileName, true);
-            return settings == null ? measuringHeight : double.Parse(settings.Ds.Tables[settings.DefaultTableName].DisplayExpression);
+            return settings == null ? measuringHeight : double.Parse(settings.Ds.Tables[settings.DefaultTableName].DisplayExpression, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         double CollectLevelParams(Level level)

@@ -1041,9 +1041,9 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 		{
 			try
 			{
-				// double.Parse uses the current culture. The stored strings are written with
-				// ToString() and read back with double.Parse, so both sides depend on the culture
-				// in effect.
+				// double.Parse reads the text box in the current culture. The table's stored
+				// strings are written and read back in the invariant culture, so a preset reads
+				// the same under any culture.
 				double offset = double.Parse(textBoxDimensionOffsetFromWall.Text);
 				if(offset < 0)
 				{
@@ -1116,7 +1116,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 					// Text is read in the document's display units and stored in internal units.
 					// Negative or unparsable text gives "0".
 					offsetDouble = UnitsToApiConversionExtensionMethods.Document_Length_DUT_ToApi(offsetDouble, uiApp.ActiveUIDocument.Document);
-					return offsetDouble.ToString();
+					return offsetDouble.ToString(System.Globalization.CultureInfo.InvariantCulture);
 				}
 					
 			}
@@ -1166,7 +1166,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 					// defaults to round-half-to-even, so 0.25 becomes 0.2 and 0.35 becomes 0.4.
 					offset = Math.Round(offset, 1);
 					offset = UnitsToApiConversionExtensionMethods.Document_Length_DUT_ToApi(offset, uiApp.ActiveUIDocument.Document);
-					return offset.ToString();
+					return offset.ToString(System.Globalization.CultureInfo.InvariantCulture);
 				}
 					
 			}
@@ -1616,7 +1616,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 			try
 			{
 				int index = ds.Ds.Tables.IndexOf(p);
-				double t = double.Parse(ds.Ds.Tables[p].DisplayExpression);
+				double t = double.Parse(ds.Ds.Tables[p].DisplayExpression, System.Globalization.CultureInfo.InvariantCulture);
 				t = UnitsFromApiConversionExtensionMethods.Document_Length_DUT_FromApi(t, uiApp.ActiveUIDocument.Document, -1);
 				t = Math.Round(t, 1);
 				return t.ToString();
@@ -1632,7 +1632,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 			try
 			{
 				int index = ds.Ds.Tables.IndexOf(p);
-				double t = double.Parse(ds.Ds.Tables[p].Namespace);
+				double t = double.Parse(ds.Ds.Tables[p].Namespace, System.Globalization.CultureInfo.InvariantCulture);
 				t = UnitsFromApiConversionExtensionMethods.Document_Length_DUT_FromApi(t, uiApp.ActiveUIDocument.Document, -1);
 				t = Math.Round(t, 1);
 				return t.ToString();
