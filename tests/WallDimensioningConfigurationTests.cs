@@ -60,6 +60,15 @@ namespace SmartDimensions.Tests
             }
         }
 
+        /// <summary>Runs the action under the culture; the presets' numbers read the same under any.</summary>
+        internal static void InCulture(string name, Action action)
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(name);
+            try { action(); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
         [Fact]
         public void LoadWithNoFileWritesTheDefaultPresets()
         {
@@ -98,6 +107,7 @@ namespace SmartDimensions.Tests
             Naming("Mine", () => Get<Button>("buttonSaveAs").PerformClick());
             Assert.Equal("Mine", Preset);
             Assert.True(File().Ds.Tables.Contains("Mine"));
+            Assert.True(File().filteringCategoriesAndName.Single(f => f.name == "Mine").structural);
 
             Naming("Ours", () => Get<Button>("buttonRename").PerformClick());
             var file = File();
@@ -110,7 +120,43 @@ namespace SmartDimensions.Tests
             Assert.Equal(3, File().Ds.Tables.Count);
             Assert.False(File().Ds.Tables.Contains("Ours"));
             Assert.Equal(File().DefaultTableName, Preset);
+
+            // Deleting the last preset leaves the dialog on one written from the grid.
+            for (int i = 0; i < 3; i++) Get<Button>("buttonDelete").PerformClick();
+            Assert.Equal("Empty", File().Ds.Tables.Cast<System.Data.DataTable>().Single().TableName);
+            Assert.Equal("Empty", Preset);
+
+            // On the way, the combo box is rebound to an empty list; .NET then raises
+            // SelectedIndexChanged with no selection (Mono does not, so it is raised here).
+            var combo = Get<System.Windows.Forms.ComboBox>("dimensionPresetComboBox");
+            combo.DataSource = new System.Collections.Generic.List<string>();
+            typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectedIndexChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
         }
+
+        [Fact]
+        public void EditingTheActivationRowLabelKeepsTheChains()
+        {
+            form.Show();
+            DataGridView grid = Get<DataGridView>("dgData");
+
+            grid[0, 0].Value = "Chains";
+
+            Assert.Equal("Chains", grid[0, 0].Value);
+            Assert.False(grid[1, 1].ReadOnly);
+        }
+
+        [Fact]
+        public void PresetsReadAndSaveTheSameUnderAGermanCulture() => InCulture("de-DE", () =>
+        {
+            form.Show();
+            Assert.Equal("1,5", Get<TextBox>("tbMeasuringHeight").Text);
+            Get<TextBox>("tbMeasuringHeight").Text = "2,5";
+
+            Get<Button>("buttonClose").PerformClick();
+            var table = File().Ds.Tables["Grids&Walls"];
+            Assert.Equal(2.5 / 0.3048, double.Parse(table.DisplayExpression, System.Globalization.CultureInfo.InvariantCulture), 6);
+            Assert.Equal(1 / 0.3048, double.Parse(table.Namespace, System.Globalization.CultureInfo.InvariantCulture), 6);
+        });
 
         [Theory]
         [InlineData("-1")]

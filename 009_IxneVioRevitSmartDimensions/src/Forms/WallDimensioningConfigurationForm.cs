@@ -787,7 +787,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 		{
 			// Only edits in the activation row change which cells below it are editable. The value
 			// writes in this handler re-enter it for other rows, which skip this branch.
-			if(e.RowIndex == 0)
+			if(e.RowIndex == 0 && e.ColumnIndex != 0)
 			{
 				DataGridViewCellStyle grayCell = new DataGridViewCellStyle();
 				grayCell.BackColor = Color.LightGray;
@@ -1041,9 +1041,9 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 		{
 			try
 			{
-				// double.Parse uses the current culture. The stored strings are written with
-				// ToString() and read back with double.Parse, so both sides depend on the culture
-				// in effect.
+				// double.Parse reads the text box in the current culture. The table's stored
+				// strings are written and read back in the invariant culture, so a preset reads
+				// the same under any culture.
 				double offset = double.Parse(textBoxDimensionOffsetFromWall.Text);
 				if(offset < 0)
 				{
@@ -1116,7 +1116,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 					// Text is read in the document's display units and stored in internal units.
 					// Negative or unparsable text gives "0".
 					offsetDouble = UnitsToApiConversionExtensionMethods.Document_Length_DUT_ToApi(offsetDouble, uiApp.ActiveUIDocument.Document);
-					return offsetDouble.ToString();
+					return offsetDouble.ToString(System.Globalization.CultureInfo.InvariantCulture);
 				}
 					
 			}
@@ -1166,7 +1166,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 					// defaults to round-half-to-even, so 0.25 becomes 0.2 and 0.35 becomes 0.4.
 					offset = Math.Round(offset, 1);
 					offset = UnitsToApiConversionExtensionMethods.Document_Length_DUT_ToApi(offset, uiApp.ActiveUIDocument.Document);
-					return offset.ToString();
+					return offset.ToString(System.Globalization.CultureInfo.InvariantCulture);
 				}
 					
 			}
@@ -1495,7 +1495,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 
 			// The grid is rebound from the file, so unsaved edits made to the previously selected
 			// preset are dropped.
-			if(dataSSI != null && (string)cb.SelectedItem != "")
+			if(dataSSI != null && !string.IsNullOrEmpty((string)cb.SelectedItem))
 			{
 				dgData.DataSource = dataSSI.Ds.Tables[(string) cb.SelectedItem].DefaultView;
 				FillFieldsByConfiguration((string) cb.SelectedItem, dataSSI);
@@ -1616,7 +1616,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 			try
 			{
 				int index = ds.Ds.Tables.IndexOf(p);
-				double t = double.Parse(ds.Ds.Tables[p].DisplayExpression);
+				double t = double.Parse(ds.Ds.Tables[p].DisplayExpression, System.Globalization.CultureInfo.InvariantCulture);
 				t = UnitsFromApiConversionExtensionMethods.Document_Length_DUT_FromApi(t, uiApp.ActiveUIDocument.Document, -1);
 				t = Math.Round(t, 1);
 				return t.ToString();
@@ -1632,7 +1632,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 			try
 			{
 				int index = ds.Ds.Tables.IndexOf(p);
-				double t = double.Parse(ds.Ds.Tables[p].Namespace);
+				double t = double.Parse(ds.Ds.Tables[p].Namespace, System.Globalization.CultureInfo.InvariantCulture);
 				t = UnitsFromApiConversionExtensionMethods.Document_Length_DUT_FromApi(t, uiApp.ActiveUIDocument.Document, -1);
 				t = Math.Round(t, 1);
 				return t.ToString();
