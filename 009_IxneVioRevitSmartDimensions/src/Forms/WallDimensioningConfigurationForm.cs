@@ -1762,9 +1762,6 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 					dataSSI.Ds.Tables.Add(dtt1);
 
 					CopyOtherPartOfConfiguration(pressetName, dataSSI);
-					// unitTypes gets a second entry here in addition to the one
-					// CopyOtherPartOfConfiguration adds.
-					dataSSI.unitTypes.Add(this.GetCurrentUnitType());
 
 					AppDomainUtils.ApplicationData.SerializeXml(dataSSI, PreselectedWallDimensioningXML.xmlFileName);
 					RefreshConfigurationComboBox(pressetName);
