@@ -33,7 +33,6 @@ namespace IxneVio.Revit.SmartDimensions.Forms {
 			transaction.Start();
 
 			try {
-				Document doc = _uiApp.ActiveUIDocument.Document;
 
 				Options geomOptions = _uiApp.Application.Create.NewGeometryOptions();
 				geomOptions.IncludeNonVisibleObjects = false;
