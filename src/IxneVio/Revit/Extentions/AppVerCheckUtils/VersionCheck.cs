@@ -6,8 +6,8 @@ namespace IxneVio.Revit.Extentions.AppVerCheckUtils
 {
     /// <summary>
     /// Asks the update server for the newest build of a product: ServerAddress + shortName + ".txt"
-    /// holds "major.minor.build update-address". The server cannot be had, so the address is a setting
-    /// (the IXNEVIO_UPDATE_SERVER environment variable, else this machine).
+    /// holds "major.minor.build update-address". The address is a setting (the IXNEVIO_UPDATE_SERVER
+    /// environment variable, else this machine).
     /// </summary>
     public static class VersionCheck
     {

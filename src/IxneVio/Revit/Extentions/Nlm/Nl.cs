@@ -23,7 +23,7 @@ namespace IxneVio.Revit.Extentions.Nlm
             return package.Parameters.GetValue("LicenceType") == "Single";
         }
 
-        /// <summary>Marks the package's licence as in use now; the licence server stand-in keeps no idle timer.</summary>
+        /// <summary>Marks the package's licence as in use now; the licence server keeps no idle timer, so there is nothing to reset.</summary>
         public static void ResetTimer(Package package)
         {
         }
