@@ -36,7 +36,6 @@ namespace IxneVio.Revit.SortMark.BuisnessLogic.QrBarcode
         /// </summary>
         public Bitmap GenerateBarcode(string codedMessage)
         {
-            Bitmap image = null;
             try
             {
                 // Margin 0 leaves no blank border and PureBarcode drops the printed text, so the
@@ -61,7 +60,7 @@ namespace IxneVio.Revit.SortMark.BuisnessLogic.QrBarcode
             {
             }
 
-            return image;
+            return null;
         }
 
         #endregion
