@@ -19,7 +19,6 @@ using System.Windows.Forms;
 
 
 using System.Data;
-using dxf = Autodesk.Revit.DB;
 using Autodesk.Revit.Attributes;
 
 using IxneVio.Revit.SmartDimensions.Properties;
@@ -57,8 +56,8 @@ namespace IxneVio.Revit.SmartDimensions.Core
             // Joining needs at least two dimensions; with zero or one the method returns silently.
             if (selectedDimensions.Count > 1)
             {
-                dxf.XYZ baseOfTheNewDimension;
-                dxf.XYZ directionOfTheNewDimension;
+                XYZ baseOfTheNewDimension;
+                XYZ directionOfTheNewDimension;
 
                 ReferenceArray ra = new ReferenceArray();
 
@@ -82,7 +81,7 @@ namespace IxneVio.Revit.SmartDimensions.Core
                 {
                     // This direction points the opposite way to the reference one, which is why
                     // both signs are accepted below.
-                    dxf.XYZ curEv = (selectedDimensions[i].Curve.Evaluate(0.5, false) - selectedDimensions[i].Curve.Evaluate(0.8, false)).Normalize();
+                    XYZ curEv = (selectedDimensions[i].Curve.Evaluate(0.5, false) - selectedDimensions[i].Curve.Evaluate(0.8, false)).Normalize();
 
                     if (curEv.IsAlmostEqualTo(directionOfTheNewDimension) || curEv.IsAlmostEqualTo(directionOfTheNewDimension.Negate()))
                     {
