@@ -79,7 +79,7 @@ namespace IxneVio.Revit.SmartDimensions.Menu
                 Localization.GetString("commandConfigurationMenu"),
                 currentAssembly,
                 typeof(Commands.SmartDimensions).FullName);
-            // Command names are the command type's full name. DisableMenuCommand finds the offset
+            // Command names are the command type's full name. SetOffsetCommandsEnabled finds the offset
             // buttons by this name, so renaming a type or changing the name argument breaks the
             // enabling logic.
             commandConfigurationMenu.ToolTip = GetTooltip("commandConfigurationMenu");
@@ -255,20 +255,20 @@ namespace IxneVio.Revit.SmartDimensions.Menu
                 && e.CurrentActiveView.ViewType != Autodesk.Revit.DB.ViewType.AreaPlan
                 &&  e.CurrentActiveView.ViewType != Autodesk.Revit.DB.ViewType.EngineeringPlan)
             {
-               DisableMenuCommand(false);
+               SetOffsetCommandsEnabled(false);
             }
             else
             {
-                DisableMenuCommand(true);
+                SetOffsetCommandsEnabled(true);
             }
         }
 
         /// <summary>
-        /// Despite the name, the argument is the new Enabled value: true enables, false disables.
+        /// The argument is the new Enabled value: true enables, false disables.
         /// Lookups match panel and button by component id, and items by command type full name. Any
         /// lookup that fails leaves the ribbon unchanged.
         /// </summary>
-        private static void DisableMenuCommand(bool enabled)
+        private static void SetOffsetCommandsEnabled(bool enabled)
         {
             // Searches the tab named by the component's RibbonTabName, so it must match the tab
             // the menu was created on.
