@@ -47,7 +47,7 @@ namespace IxneVio.CommonControls.UI.ToolTipModlessWindow
             // Offline mode is offered only once a sync has stored a date.
             IsOfflineModeEnabled = OfflineItemsList.LastSyncDate.HasValue;
             // A null key gives the default welcome page.
-            _pageSource = IheplPageContent(null);
+            _pageSource = HelpPageContent(null);
             OnPropertyChanged(nameof(PageSource));
         }
 
@@ -108,7 +108,7 @@ namespace IxneVio.CommonControls.UI.ToolTipModlessWindow
             // Empty keys are ignored so the current page stays shown.
             if (!string.IsNullOrEmpty(payload.HelpKey))
             {
-                _pageSource = IheplPageContent(payload.HelpKey);
+                _pageSource = HelpPageContent(payload.HelpKey);
                 OnPropertyChanged(nameof(PageSource));
             }
         }
@@ -126,7 +126,7 @@ namespace IxneVio.CommonControls.UI.ToolTipModlessWindow
             SyncOfflineContentCommandExecute(null);
         }
 
-        private string IheplPageContent(string key)
+        private string HelpPageContent(string key)
         {
             var hProv = new HelpProvider();
             // Chooses the stored list only when its IsOfflineMode flag is set; otherwise every
