@@ -16,10 +16,10 @@ namespace IxneVio.CommonControls.UI.ToolTipModlessWindow
             DataContext = new TooltipModlessViewModel();
             Topmost = true;
             Activate();
-            SourceInitialized += MainWindow_SourceInitialized;
+            SourceInitialized += TooltipModelessView_SourceInitialized;
         }
 
-        private void MainWindow_SourceInitialized(object sender, EventArgs e)
+        private void TooltipModelessView_SourceInitialized(object sender, EventArgs e)
         {
             var source = new WindowInteropHelper(this);
             HwndSource.FromHwnd(source.Handle).AddHook(WndProc);

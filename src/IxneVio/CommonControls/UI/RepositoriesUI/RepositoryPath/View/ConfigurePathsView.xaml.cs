@@ -23,7 +23,7 @@ namespace IxneVio.CommonControls.UI.RepositoriesUI.RepositoryPath.View
                 HelpURl = helpUrl;
             }
             Closing += ViewClosing;
-            this.Loaded += OptionsMainView_Loaded;
+            this.Loaded += ConfigurePathsView_Loaded;
             // Subscribed before InitializeComponent so the view model can close the window at any
             // time after construction.
             viewModel.Close += CloseView;
@@ -33,11 +33,11 @@ namespace IxneVio.CommonControls.UI.RepositoriesUI.RepositoryPath.View
         }
 
 
-        private void OptionsMainView_Loaded(object sender, RoutedEventArgs e)
+        private void ConfigurePathsView_Loaded(object sender, RoutedEventArgs e)
         {
             ((ConfigurePathsViewModel)DataContext).ViewLoaded();
             // Unhooked so ViewLoaded runs only once even if the window is loaded again.
-            this.Loaded -= OptionsMainView_Loaded;
+            this.Loaded -= ConfigurePathsView_Loaded;
         }
 
         private void ViewClosing(object sender, CancelEventArgs e)
@@ -57,11 +57,11 @@ namespace IxneVio.CommonControls.UI.RepositoriesUI.RepositoryPath.View
             viewModel.CloseView(true);
         }
 
-        private void CloseView(bool isCancel)
+        private void CloseView(bool result)
         {
             // Setting DialogResult also closes a modal window, so Close after it only matters when
             // the window was not shown as a dialog.
-            DialogResult = isCancel;
+            DialogResult = result;
             ((ConfigurePathsViewModel)DataContext).Close -= CloseView;
             Close();
         }
