@@ -14,9 +14,9 @@ namespace IxneVio.CommonControls.HelperClasses
             using (WebClient wc = new WebClient())
             {
                 // Download errors reach the caller; only a parse failure below yields default.
-                var parts = wc.DownloadData(url);
+                var data = wc.DownloadData(url);
                 // Bytes are read as UTF-8 whatever encoding the server declares.
-                var json = Encoding.UTF8.GetString(parts);
+                var json = Encoding.UTF8.GetString(data);
                 try
                 {
                     return JsonConvert.DeserializeObject<T>(json);
@@ -55,11 +55,11 @@ namespace IxneVio.CommonControls.HelperClasses
         /// <summary>
         /// Returns null when serialization throws.
         /// </summary>
-        public static string Serialize(object json)
+        public static string Serialize(object value)
         {
             try
             {
-                return JsonConvert.SerializeObject(json);
+                return JsonConvert.SerializeObject(value);
             }
             catch
             {
