@@ -66,8 +66,7 @@ namespace IxneVio.CommonControls.UI.ToolTipModlessWindow
             var itemsList = new HelpItemsList();
             try
             {
-                var helpItems = JsonDeserializer<System.Collections.Generic.List<HelpItem>>.DeserializeJsonFromUrl(_url);
-                itemsList.Items = helpItems;
+                itemsList.Items = JsonDeserializer<System.Collections.Generic.List<HelpItem>>.DeserializeJsonFromUrl(_url);
                 itemsList.LastSyncDate = DateTime.Now;
                 itemsList.IsOfflineMode = true;
             }
@@ -150,10 +149,9 @@ namespace IxneVio.CommonControls.UI.ToolTipModlessWindow
                 var findTag = "src=\"";
                 var index = part.Substring(findTag.Length).IndexOf('"');
                 var findPart = part.Substring(findTag.Length, index);
-                var stringUri = findPart;
                 // Throws on a relative or malformed address, outside the try, which aborts the
                 // whole page conversion.
-                var uri = new Uri(stringUri);
+                var uri = new Uri(findPart);
                 var fileName = Path.GetFileName(uri.LocalPath);
                 // Only the file name is kept, so images with the same name from different folders
                 // overwrite each other.
@@ -162,7 +160,7 @@ namespace IxneVio.CommonControls.UI.ToolTipModlessWindow
                 {
                     using (var client = new WebClient())
                     {
-                        client.DownloadFile(new Uri(stringUri), filePath);
+                        client.DownloadFile(new Uri(findPart), filePath);
                     }
                 }
                 catch

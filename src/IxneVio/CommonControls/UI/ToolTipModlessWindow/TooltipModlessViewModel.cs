@@ -167,8 +167,7 @@ namespace IxneVio.CommonControls.UI.ToolTipModlessWindow
                 // offline list unchanged.
                 foreach (var item in itemsList.Items)
                 {
-                    var content = hProv.ChangeToOfflineImages(item.Content, _imagesPath);
-                    item.Content = content;
+                    item.Content = hProv.ChangeToOfflineImages(item.Content, _imagesPath);
                 }
                 itemsList.IsOfflineMode = true;
                 OfflineItemsList = itemsList;
