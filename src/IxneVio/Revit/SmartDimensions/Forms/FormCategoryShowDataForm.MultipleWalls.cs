@@ -147,7 +147,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 // line.
                 if (!toAddDimLine.grids && !toAddDimLine.intersectingWalls && !toAddDimLine.openings && !toAddDimLine.walls)
                 {
-                    ApdorotiWallaXMLDELETE(multipleWallList[0], dimInfo,
+                    CollectWallDimensionedElements(multipleWallList[0], dimInfo,
                         getGrids: getGrids,
                         mode: 1,
                         getWallAllParts: getWallCenterLines,
@@ -164,7 +164,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                     List<DimensionedElement> returnedDimensionedElementListPart = new List<DimensionedElement>();
                     if (toAddDimLine.walls)
                     {
-                        returnedDimensionedElementListPart = ApdorotiWallaXMLDELETE(multipleWallList[0], dimInfo,
+                        returnedDimensionedElementListPart = CollectWallDimensionedElements(multipleWallList[0], dimInfo,
                         getGrids: getGrids,
                         mode: 1,
                         getWallAllParts: getWallCenterLines,
@@ -185,7 +185,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                         // Openings are measured with wall joins included. The opening references
                         // are then merged into that wall result by
                         // SyncDimensionedElementByOpenings.
-                        List<DimensionedElement> elements = ApdorotiWallaXMLDELETE(multipleWallList[0], dimInfo,
+                        List<DimensionedElement> elements = CollectWallDimensionedElements(multipleWallList[0], dimInfo,
                          getGrids: getGrids,
                          mode: 2,
                          getWallAllParts: getWallCenterLines,
@@ -201,7 +201,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                     }
                     if (toAddDimLine.intersectingWalls)
                     {
-                        returnedDimensionedElementListPart = ApdorotiWallaXMLDELETE(multipleWallList[0], dimInfo,
+                        returnedDimensionedElementListPart = CollectWallDimensionedElements(multipleWallList[0], dimInfo,
                           getGrids: getGrids,
                           mode: 3,
                           getWallAllParts: getWallCenterLines,
@@ -214,7 +214,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                     }
                     if (toAddDimLine.grids)
                     {
-                        returnedDimensionedElementListPart = ApdorotiWallaXMLDELETE(multipleWallList[0], dimInfo,
+                        returnedDimensionedElementListPart = CollectWallDimensionedElements(multipleWallList[0], dimInfo,
                           getGrids: getGrids,
                           mode: 5,
                           getWallAllParts: getWallCenterLines,
@@ -247,7 +247,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                         returnedDimensionedElementList.Clear();
                         if (toAddDimLine.walls)
                         {
-                            returnedDimensionedElementListPart = ApdorotiWallaXMLDELETE(multipleWallList[i], dimInfo,
+                            returnedDimensionedElementListPart = CollectWallDimensionedElements(multipleWallList[i], dimInfo,
                                                       getGrids: getGrids,
                                                       mode: 1,
                                                       getWallAllParts: getWallCenterLines,
@@ -262,7 +262,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                         {
                             bool isMeasureOpeningCenter = WallDimensioningConfigurationForm.GetMeasureOpeningCenter(dataSetSerializationFile.DefaultTableName, dataSetSerializationFile);
                             bool isMeasureOpeningSides = WallDimensioningConfigurationForm.GetMeasureOpeningSides(dataSetSerializationFile.DefaultTableName, dataSetSerializationFile);
-                            List<DimensionedElement> elements = ApdorotiWallaXMLDELETE(multipleWallList[i], dimInfo,
+                            List<DimensionedElement> elements = CollectWallDimensionedElements(multipleWallList[i], dimInfo,
                           getGrids: getGrids,
                           mode: 2,
                           getWallAllParts: getWallCenterLines,
@@ -278,7 +278,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                         }
                         if (toAddDimLine.intersectingWalls)
                         {
-                            returnedDimensionedElementListPart = ApdorotiWallaXMLDELETE(multipleWallList[i], dimInfo,
+                            returnedDimensionedElementListPart = CollectWallDimensionedElements(multipleWallList[i], dimInfo,
                                  getGrids: getGrids,
                                  mode: 3,
                                  getWallAllParts: getWallCenterLines,
@@ -291,7 +291,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                         }
                         if (toAddDimLine.grids)
                         {
-                            returnedDimensionedElementListPart = ApdorotiWallaXMLDELETE(multipleWallList[i], dimInfo,
+                            returnedDimensionedElementListPart = CollectWallDimensionedElements(multipleWallList[i], dimInfo,
                                  getGrids: getGrids,
                                  mode: 5,
                                  getWallAllParts: getWallCenterLines,

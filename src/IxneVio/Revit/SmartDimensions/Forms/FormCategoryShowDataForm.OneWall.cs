@@ -27,7 +27,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
         /// handed to the insert call. Mode 4 runs as mode 3 with an extra pass that adds the wall's
         /// inner face references, and mode 5 runs as mode 1 with an extra grid pass.
         /// </summary>
-        private List<DimensionedElement> ApdorotiWalla(Wall oneOfMultipleWall, Dictionary<ElementId, DimensionCreationMode> dimInfo, bool getGrids, int mode, bool getWallCenterLines, bool separateDimensionLines, bool removeGridDuplicates, bool onlyOneWall, List<Wall> masterWalls)
+        private List<DimensionedElement> DimensionWall(Wall oneOfMultipleWall, Dictionary<ElementId, DimensionCreationMode> dimInfo, bool getGrids, int mode, bool getWallCenterLines, bool separateDimensionLines, bool removeGridDuplicates, bool onlyOneWall, List<Wall> masterWalls)
         {
             wallCenterLines = getWallCenterLines;
             int modeOver = 0;
@@ -501,7 +501,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             }
 
             // Mode 3 adds the master wall's overall thickness as its first and last faces, and
-            // TryDoSomething works with it against the connected walls.
+            // AddWallEndsOrConnectingWallsOuterFaces works with it against the connected walls.
             if (mode == 3)
             {
                 List<XYZ> firstInterPoints = IntersectionUtils.FindIntersectionsMethod(dimOutLine, oneOfMultipleWall, ref wallFaces, _uiApp);
@@ -526,7 +526,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 XYZ _endPointX = CurveUtils.GetEndPoint(locLineW, 1);
                 _startPointX = new XYZ(_startPointX.X, _startPointX.Y, levelElevation);
                 _endPointX = new XYZ(_endPointX.X, _endPointX.Y, levelElevation);
-                TryDoSomething(oneOfMultipleWall, outerWallsFound, dimElement, _startPointX, dimElem, dimOutLine, _endPointX, masterWalls);
+                AddWallEndsOrConnectingWallsOuterFaces(oneOfMultipleWall, outerWallsFound, dimElement, _startPointX, dimElem, dimOutLine, _endPointX, masterWalls);
                 // A lone master wall with nothing else found falls back to its own thickness, so
                 // at least something is dimensioned.
                 if (kitas.Count == 0)

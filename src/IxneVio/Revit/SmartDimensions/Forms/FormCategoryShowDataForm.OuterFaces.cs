@@ -11,7 +11,7 @@ public partial class FormCategoryShowDataForm : Form
     /// Forwards to GetWallEndsOrConnectingWallsOuterFaces; note its argument order differs, with
     /// myLine coming before oneStart and oneEnd.
     /// </summary>
-    private void TryDoSomething(Wall theOneWall, List<Wall> joinedWalls, DimensionedElement dimTheOneWall, XYZ oneStart, List<DimensionedElement> dimensionElements, Line myLine, XYZ oneEnd, List<Wall> masterWalls)
+    private void AddWallEndsOrConnectingWallsOuterFaces(Wall theOneWall, List<Wall> joinedWalls, DimensionedElement dimTheOneWall, XYZ oneStart, List<DimensionedElement> dimensionElements, Line myLine, XYZ oneEnd, List<Wall> masterWalls)
 	{
 		// dimensionElements goes by ref, but a list replaced here never reaches this method's
 		// caller.

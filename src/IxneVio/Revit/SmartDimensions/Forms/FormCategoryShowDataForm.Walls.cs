@@ -9,7 +9,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 {
     public partial class FormCategoryShowDataForm
     {
-        /// <summary>Set while ApdorotiWalla only collects the references for the preset strings.</summary>
+        /// <summary>Set while DimensionWall only collects the references for the preset strings.</summary>
         bool collectOnly;
         /// <summary>The height above the level at which the walls are measured.</summary>
         double measuringHeight;
@@ -20,16 +20,16 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 
         /// <summary>
         /// The references of one wall of the run for one kind of element (mode 1 walls, 2
-        /// openings, 3 intersecting walls, 5 grids): ApdorotiWalla measured at the preset's height,
+        /// openings, 3 intersecting walls, 5 grids): DimensionWall measured at the preset's height,
         /// without inserting.
         /// </summary>
-        List<DimensionedElement> ApdorotiWallaXMLDELETE(Wall oneOfMultipleWall, Dictionary<ElementId, DimensionCreationMode> dimInfo, bool getGrids, int mode, bool getWallAllParts, bool separateDimensionLines, bool removeGridDuplicates, bool wallExteriorLine, double lineOffsetMM, bool getWallJoins, List<Wall> multipleWallsList)
+        List<DimensionedElement> CollectWallDimensionedElements(Wall oneOfMultipleWall, Dictionary<ElementId, DimensionCreationMode> dimInfo, bool getGrids, int mode, bool getWallAllParts, bool separateDimensionLines, bool removeGridDuplicates, bool wallExteriorLine, double lineOffsetMM, bool getWallJoins, List<Wall> multipleWallsList)
         {
             collectOnly = true;
             measuringHeight = lineOffsetMM;
             try
             {
-                return ApdorotiWalla(oneOfMultipleWall, dimInfo, getGrids, mode, getWallAllParts, separateDimensionLines, removeGridDuplicates, false, multipleWallsList);
+                return DimensionWall(oneOfMultipleWall, dimInfo, getGrids, mode, getWallAllParts, separateDimensionLines, removeGridDuplicates, false, multipleWallsList);
             }
             finally
             {
