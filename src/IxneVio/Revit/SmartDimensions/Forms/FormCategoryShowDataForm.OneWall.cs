@@ -167,8 +167,8 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 XYZ center = null;
                 if (oneWall.Location is LocationCurve)
                 {
-                    XYZ xxxx = CurveUtils.GetEndPoint(((oneWall).Location as LocationCurve).Curve as Line, 0);
-                    center = new XYZ(xxxx.X, xxxx.Y, levelElevation);
+                    XYZ wallStart = CurveUtils.GetEndPoint(((oneWall).Location as LocationCurve).Curve as Line, 0);
+                    center = new XYZ(wallStart.X, wallStart.Y, levelElevation);
                 }
                 wallFaces.Clear();
                 // In non-3D views the line is rebuilt through offsetStart. Because isXorYorZ is
@@ -196,8 +196,8 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 
                 if (oneWall.Id == oneOfMultipleWall.Id)
                 {
-                    List<XYZ> yyy = intersectPoints.ToList();
-                    List<Face> xxx = wallFaces.ToList();
+                    List<XYZ> masterWallPoints = intersectPoints.ToList();
+                    List<Face> masterWallFaces = wallFaces.ToList();
                 }
 
                 // A wall must be crossed on at least two faces to be dimensioned. A single touch
@@ -476,27 +476,27 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             }
 
             // This sort is done before mode 3 adds the master wall. It is only used for the empty
-            // check at line 442. kitas is sorted again once dimElem is final.
-            List<DimensionedElement> kitas = null;
+            // check below. sortedDimElem is sorted again once dimElem is final.
+            List<DimensionedElement> sortedDimElem = null;
             if (sortByX)
             {
                 // Elements are ordered by their first point only, so an element's later points do
                 // not change its position.
-                kitas = dimElem.OrderBy(x => x.PointAndReference.First().Point.X).ToList();
+                sortedDimElem = dimElem.OrderBy(x => x.PointAndReference.First().Point.X).ToList();
             }
             else
             {
-                kitas = dimElem.OrderBy(x => x.PointAndReference.First().Point.Y).ToList();
+                sortedDimElem = dimElem.OrderBy(x => x.PointAndReference.First().Point.Y).ToList();
             }
             if (IsXAndYEqual(_startPoint, _endPoint) || (yIsSame && (!sortByX)) || (xIsSame && sortByX))
             {
-                kitas = dimElem.OrderBy(x => x.PointAndReference.First().Point.Z).ToList();
+                sortedDimElem = dimElem.OrderBy(x => x.PointAndReference.First().Point.Z).ToList();
             }
             if (IsZEqual(_startPoint, _endPoint))
             {
                 if (xIsSame && sortByX)
                 {
-                    kitas = dimElem.OrderBy(x => x.PointAndReference.First().Point.Y).ToList();
+                    sortedDimElem = dimElem.OrderBy(x => x.PointAndReference.First().Point.Y).ToList();
                 }
             }
 
@@ -529,7 +529,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 AddWallEndsOrConnectingWallsOuterFaces(oneOfMultipleWall, outerWallsFound, dimElement, _startPointX, dimElem, dimOutLine, _endPointX, masterWalls);
                 // A lone master wall with nothing else found falls back to its own thickness, so
                 // at least something is dimensioned.
-                if (kitas.Count == 0)
+                if (sortedDimElem.Count == 0)
                 { 
                     if (wallsTakenFromBoundingBox.Count == 1 && dimElem.Count < 2 && dimElement != null)
                     {
@@ -572,27 +572,27 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             // and returned.
             if (sortByX)
             {
-                kitas = dimElem.OrderBy(x => x.PointAndReference.First().Point.X).ToList();
+                sortedDimElem = dimElem.OrderBy(x => x.PointAndReference.First().Point.X).ToList();
             }
             else
             {
-                kitas = dimElem.OrderBy(x => x.PointAndReference.First().Point.Y).ToList();
+                sortedDimElem = dimElem.OrderBy(x => x.PointAndReference.First().Point.Y).ToList();
             }
             if (IsXAndYEqual(_startPoint, _endPoint) || (yIsSame && (!sortByX)) || (xIsSame && sortByX))
             {
-                kitas = dimElem.OrderBy(x => x.PointAndReference.First().Point.Z).ToList();
+                sortedDimElem = dimElem.OrderBy(x => x.PointAndReference.First().Point.Z).ToList();
             }
             if (IsZEqual(_startPoint, _endPoint))
             {
                 if (xIsSame && sortByX)
                 {
-                    kitas = dimElem.OrderBy(x => x.PointAndReference.First().Point.Y).ToList();
+                    sortedDimElem = dimElem.OrderBy(x => x.PointAndReference.First().Point.Y).ToList();
                 }
             }
 
             // The separate-lines path rebuilds dimElem as the end and connecting-wall references.
             // The inner references go in dimElementK and are passed separately. Both are inserted
-            // alongside kitas.
+            // alongside sortedDimElem.
             if (separateDimensionLines)
             {
                 Line locLine = ((oneOfMultipleWall).Location as LocationCurve).Curve as Line;
@@ -600,7 +600,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 XYZ _endPoint1 = CurveUtils.GetEndPoint(locLine, 1);
                 _startPoint1 = new XYZ(_startPoint1.X, _startPoint1.Y, levelElevation);
                 _endPoint1 = new XYZ(_endPoint1.X, _endPoint1.Y, levelElevation);
-                // dimElem is cleared after kitas has been taken, so the returned list still holds
+                // dimElem is cleared after sortedDimElem has been taken, so the returned list still holds
                 // the combined references.
                 dimElem.Clear();
                 List<XYZ> intersectionsPoints = IntersectionUtils.FindIntersectionsMethod(dimOutLine, oneOfMultipleWall, ref wallFaces, _uiApp);
@@ -624,18 +624,18 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 }
                 dimElementK = mySecondDimElementK;
 
-                InsertDimensionAsOneLineForWallElementsSeparated(kitas, pickedSideOrientation, orientation, oneOfMultipleWall, dimElem, dimElementK, true);
+                InsertDimensionAsOneLineForWallElementsSeparated(sortedDimElem, pickedSideOrientation, orientation, oneOfMultipleWall, dimElem, dimElementK, true);
             }
             else
             {
-                InsertDimensionAsOneLineForWallElements(kitas, pickedSideOrientation, orientation, oneOfMultipleWall, removeGridDuplicates, true);
+                InsertDimensionAsOneLineForWallElements(sortedDimElem, pickedSideOrientation, orientation, oneOfMultipleWall, removeGridDuplicates, true);
             }
 
             // Commit comes after the insert so that the inserted dimensions are part of this same
             // transaction.
             tr.Commit();
 
-            return kitas;
+            return sortedDimElem;
         }
     }
 }

@@ -283,12 +283,12 @@ namespace IxneVio.Revit.SmartDimensions.Forms {
 											new XYZ(_modifiedEndPoint.X, _modifiedEndPoint.Y, endP3.Z));
 								}
 								else if (elem.Location is LocationPoint) {
-									LocationPoint lPS9 = elem.Location as LocationPoint;
-									XYZ lPS = lPS9.Point;
+									LocationPoint locationPoint = elem.Location as LocationPoint;
+									XYZ elementPoint = locationPoint.Point;
 									if (checkBoxKilnoti.Checked && !IsXAndYEqual(_startPoint, _endPoint)) {
 										pick2Line = LineUtils.NewLineBound(
-													 new XYZ(_modifiedStartPoint.X, _modifiedStartPoint.Y, lPS9.Point.Z),
-													 new XYZ(_modifiedEndPoint.X, _modifiedEndPoint.Y, lPS9.Point.Z));
+													 new XYZ(_modifiedStartPoint.X, _modifiedStartPoint.Y, locationPoint.Point.Z),
+													 new XYZ(_modifiedEndPoint.X, _modifiedEndPoint.Y, locationPoint.Point.Z));
 									}
 								}
 								else if (elem is Rebar) {
