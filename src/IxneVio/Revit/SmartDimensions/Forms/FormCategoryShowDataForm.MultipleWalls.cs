@@ -177,8 +177,8 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                     }
                     if (toAddDimLine.openings)
                     {
-                        // Opening settings are read from the winning settings object. Line 175
-                        // requires _uiApp to be set; the static fallback is not used for the
+                        // Opening settings are read from the winning settings object. The openings
+                        // call requires _uiApp to be set; the static fallback is not used for the
                         // active view.
                         bool isMeasureOpeningCenter = WallDimensioningConfigurationForm.GetMeasureOpeningCenter(dataSetSerializationFile.DefaultTableName, dataSetSerializationFile);
                         bool isMeasureOpeningSides = WallDimensioningConfigurationForm.GetMeasureOpeningSides(dataSetSerializationFile.DefaultTableName, dataSetSerializationFile);
@@ -599,7 +599,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 
             // lastMasterWall must be set and must have a straight location line; otherwise these
             // casts yield null and GetEndPoint throws.
-            Autodesk.Revit.DB.Line lastWallCenterLocationLine = ((lastMasterWall as Element).
+            Autodesk.Revit.DB.Line lastWallCenterLocationLine = (lastMasterWall.
                 Location as Autodesk.Revit.DB.LocationCurve).Curve as Autodesk.Revit.DB.Line;
             XYZ lastWallStart = lastWallCenterLocationLine.GetEndPoint(0);
             XYZ lastWallEnd = lastWallCenterLocationLine.GetEndPoint(1);
@@ -753,7 +753,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             gridReferences = CollectAllReferencesFromDimensionListNoFilter(gridDimensionedElements);
             wallEndsArray = CollectAllReferencesFromDimensionListNoFilter(wallEndDimensionedElements);
 
-            Autodesk.Revit.DB.Line lastWallCenterLocationLine = ((lastMasterWall as Element).
+            Autodesk.Revit.DB.Line lastWallCenterLocationLine = (lastMasterWall.
                 Location as Autodesk.Revit.DB.LocationCurve).Curve as Autodesk.Revit.DB.Line;
             XYZ lastWallStart = lastWallCenterLocationLine.GetEndPoint(0);
             XYZ lastWallEnd = lastWallCenterLocationLine.GetEndPoint(1);

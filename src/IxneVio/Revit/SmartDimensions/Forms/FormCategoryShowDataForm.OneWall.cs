@@ -53,7 +53,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             GetWallThickness(firstMasterWallNotUsedOneOfMultipleWall);
             Wall master_Wall = firstMasterWallNotUsedOneOfMultipleWall;
             XYZ master_WallOrientation = master_Wall.Orientation;
-            Line locationLine_Master_Wall = (((Element)master_Wall).Location as LocationCurve).Curve as Line;
+            Line locationLine_Master_Wall = (master_Wall.Location as LocationCurve).Curve as Line;
             // _startPoint and _endPoint stay at the wall's true ends. The sort-axis tests further
             // down compare these, not the extended copies made later.
             _startPoint = CurveUtils.GetEndPoint(locationLine_Master_Wall, 0);

@@ -230,7 +230,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 
             // This cast assumes a straight location curve. For an arc the cast yields null and the
             // endpoint calls below throw.
-            Line locationLine = (((targetWall as Wall).Location as LocationCurve).Curve as Line);
+            Line locationLine = ((targetWall.Location as LocationCurve).Curve as Line);
 
             XYZ wallStart = locationLine.GetEndPoint(0);
             XYZ wallEnd = locationLine.GetEndPoint(1);

@@ -466,7 +466,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms {
 														foreach (GeometryObject geoObject1 in symbolGeometry) {
 															Line symGeoLines = geoObject1 as Line;
 															if (symGeoLines != null) {
-																Line symLinTrans = (symGeoLines as Curve).CreateTransformed(geoTrans) as Line;
+																Line symLinTrans = symGeoLines.CreateTransformed(geoTrans) as Line;
 																if (symGeoLines.Reference != null && IsUpright(symLinTrans, pick2Line)) {
 																	if (checkBoxKilnoti.Checked) {
 																		// A tolerance of 0.0001 ft treats an end point as

@@ -430,7 +430,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 
 				// Names are shown in culture-sensitive alphabetical order, independent of the
 				// table order in the file.
-				names = names.OrderBy(x => (string) x).ToList();
+				names = names.OrderBy(x => x).ToList();
 				
 				dataTView = dataSSI.Ds.Tables[dataSSI.DefaultTableName].DefaultView;
 
@@ -1016,7 +1016,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 				names.Add(dt.TableName);
 			}
 
-			names = names.OrderBy(x => (string) x).ToList();
+			names = names.OrderBy(x => x).ToList();
 
 			dimensionPresetComboBox.DataSource = 
 				names;
@@ -1459,7 +1459,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 						names.Add(dt.TableName);
 					}
 
-					names = names.OrderBy(x => (string) x).ToList();
+					names = names.OrderBy(x => x).ToList();
 				
 					dataTView = dataSSI_New.Ds.Tables[dataSSI_New.DefaultTableName].DefaultView;
 
@@ -1795,7 +1795,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 					names.Add(dt.TableName);
 				}
 
-				names = names.OrderBy(x => (string) x).ToList();
+				names = names.OrderBy(x => x).ToList();
 
 
 				dimensionPresetComboBox.DataSource = 
