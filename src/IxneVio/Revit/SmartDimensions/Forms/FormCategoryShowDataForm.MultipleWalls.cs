@@ -147,7 +147,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 // line.
                 if (!toAddDimLine.grids && !toAddDimLine.intersectingWalls && !toAddDimLine.openings && !toAddDimLine.walls)
                 {
-                    ApdorotiWallaXMLDELETE(multipleWallList[0], dimInfo,
+                    CollectWallDimensionedElements(multipleWallList[0], dimInfo,
                         getGrids: getGrids,
                         mode: 1,
                         getWallAllParts: getWallCenterLines,
@@ -164,7 +164,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                     List<DimensionedElement> returnedDimensionedElementListPart = new List<DimensionedElement>();
                     if (toAddDimLine.walls)
                     {
-                        returnedDimensionedElementListPart = ApdorotiWallaXMLDELETE(multipleWallList[0], dimInfo,
+                        returnedDimensionedElementListPart = CollectWallDimensionedElements(multipleWallList[0], dimInfo,
                         getGrids: getGrids,
                         mode: 1,
                         getWallAllParts: getWallCenterLines,
@@ -177,15 +177,15 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                     }
                     if (toAddDimLine.openings)
                     {
-                        // Opening settings are read from the winning settings object. Line 175
-                        // requires _uiApp to be set; the static fallback is not used for the
+                        // Opening settings are read from the winning settings object. The openings
+                        // call requires _uiApp to be set; the static fallback is not used for the
                         // active view.
                         bool isMeasureOpeningCenter = WallDimensioningConfigurationForm.GetMeasureOpeningCenter(dataSetSerializationFile.DefaultTableName, dataSetSerializationFile);
                         bool isMeasureOpeningSides = WallDimensioningConfigurationForm.GetMeasureOpeningSides(dataSetSerializationFile.DefaultTableName, dataSetSerializationFile);
                         // Openings are measured with wall joins included. The opening references
                         // are then merged into that wall result by
                         // SyncDimensionedElementByOpenings.
-                        List<DimensionedElement> elements = ApdorotiWallaXMLDELETE(multipleWallList[0], dimInfo,
+                        List<DimensionedElement> elements = CollectWallDimensionedElements(multipleWallList[0], dimInfo,
                          getGrids: getGrids,
                          mode: 2,
                          getWallAllParts: getWallCenterLines,
@@ -201,7 +201,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                     }
                     if (toAddDimLine.intersectingWalls)
                     {
-                        returnedDimensionedElementListPart = ApdorotiWallaXMLDELETE(multipleWallList[0], dimInfo,
+                        returnedDimensionedElementListPart = CollectWallDimensionedElements(multipleWallList[0], dimInfo,
                           getGrids: getGrids,
                           mode: 3,
                           getWallAllParts: getWallCenterLines,
@@ -214,7 +214,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                     }
                     if (toAddDimLine.grids)
                     {
-                        returnedDimensionedElementListPart = ApdorotiWallaXMLDELETE(multipleWallList[0], dimInfo,
+                        returnedDimensionedElementListPart = CollectWallDimensionedElements(multipleWallList[0], dimInfo,
                           getGrids: getGrids,
                           mode: 5,
                           getWallAllParts: getWallCenterLines,
@@ -247,7 +247,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                         returnedDimensionedElementList.Clear();
                         if (toAddDimLine.walls)
                         {
-                            returnedDimensionedElementListPart = ApdorotiWallaXMLDELETE(multipleWallList[i], dimInfo,
+                            returnedDimensionedElementListPart = CollectWallDimensionedElements(multipleWallList[i], dimInfo,
                                                       getGrids: getGrids,
                                                       mode: 1,
                                                       getWallAllParts: getWallCenterLines,
@@ -262,7 +262,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                         {
                             bool isMeasureOpeningCenter = WallDimensioningConfigurationForm.GetMeasureOpeningCenter(dataSetSerializationFile.DefaultTableName, dataSetSerializationFile);
                             bool isMeasureOpeningSides = WallDimensioningConfigurationForm.GetMeasureOpeningSides(dataSetSerializationFile.DefaultTableName, dataSetSerializationFile);
-                            List<DimensionedElement> elements = ApdorotiWallaXMLDELETE(multipleWallList[i], dimInfo,
+                            List<DimensionedElement> elements = CollectWallDimensionedElements(multipleWallList[i], dimInfo,
                           getGrids: getGrids,
                           mode: 2,
                           getWallAllParts: getWallCenterLines,
@@ -278,7 +278,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                         }
                         if (toAddDimLine.intersectingWalls)
                         {
-                            returnedDimensionedElementListPart = ApdorotiWallaXMLDELETE(multipleWallList[i], dimInfo,
+                            returnedDimensionedElementListPart = CollectWallDimensionedElements(multipleWallList[i], dimInfo,
                                  getGrids: getGrids,
                                  mode: 3,
                                  getWallAllParts: getWallCenterLines,
@@ -291,7 +291,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                         }
                         if (toAddDimLine.grids)
                         {
-                            returnedDimensionedElementListPart = ApdorotiWallaXMLDELETE(multipleWallList[i], dimInfo,
+                            returnedDimensionedElementListPart = CollectWallDimensionedElements(multipleWallList[i], dimInfo,
                                  getGrids: getGrids,
                                  mode: 5,
                                  getWallAllParts: getWallCenterLines,
@@ -599,7 +599,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 
             // lastMasterWall must be set and must have a straight location line; otherwise these
             // casts yield null and GetEndPoint throws.
-            Autodesk.Revit.DB.Line lastWallCenterLocationLine = ((lastMasterWall as Element).
+            Autodesk.Revit.DB.Line lastWallCenterLocationLine = (lastMasterWall.
                 Location as Autodesk.Revit.DB.LocationCurve).Curve as Autodesk.Revit.DB.Line;
             XYZ lastWallStart = lastWallCenterLocationLine.GetEndPoint(0);
             XYZ lastWallEnd = lastWallCenterLocationLine.GetEndPoint(1);
@@ -753,7 +753,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             gridReferences = CollectAllReferencesFromDimensionListNoFilter(gridDimensionedElements);
             wallEndsArray = CollectAllReferencesFromDimensionListNoFilter(wallEndDimensionedElements);
 
-            Autodesk.Revit.DB.Line lastWallCenterLocationLine = ((lastMasterWall as Element).
+            Autodesk.Revit.DB.Line lastWallCenterLocationLine = (lastMasterWall.
                 Location as Autodesk.Revit.DB.LocationCurve).Curve as Autodesk.Revit.DB.Line;
             XYZ lastWallStart = lastWallCenterLocationLine.GetEndPoint(0);
             XYZ lastWallEnd = lastWallCenterLocationLine.GetEndPoint(1);

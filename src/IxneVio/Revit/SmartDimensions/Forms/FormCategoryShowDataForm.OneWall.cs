@@ -27,7 +27,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
         /// handed to the insert call. Mode 4 runs as mode 3 with an extra pass that adds the wall's
         /// inner face references, and mode 5 runs as mode 1 with an extra grid pass.
         /// </summary>
-        private List<DimensionedElement> ApdorotiWalla(Wall oneOfMultipleWall, Dictionary<ElementId, DimensionCreationMode> dimInfo, bool getGrids, int mode, bool getWallCenterLines, bool separateDimensionLines, bool removeGridDuplicates, bool onlyOneWall, List<Wall> masterWalls)
+        private List<DimensionedElement> DimensionWall(Wall oneOfMultipleWall, Dictionary<ElementId, DimensionCreationMode> dimInfo, bool getGrids, int mode, bool getWallCenterLines, bool separateDimensionLines, bool removeGridDuplicates, bool onlyOneWall, List<Wall> masterWalls)
         {
             wallCenterLines = getWallCenterLines;
             int modeOver = 0;
@@ -53,7 +53,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             GetWallThickness(firstMasterWallNotUsedOneOfMultipleWall);
             Wall master_Wall = firstMasterWallNotUsedOneOfMultipleWall;
             XYZ master_WallOrientation = master_Wall.Orientation;
-            Line locationLine_Master_Wall = (((Element)master_Wall).Location as LocationCurve).Curve as Line;
+            Line locationLine_Master_Wall = (master_Wall.Location as LocationCurve).Curve as Line;
             // _startPoint and _endPoint stay at the wall's true ends. The sort-axis tests further
             // down compare these, not the extended copies made later.
             _startPoint = CurveUtils.GetEndPoint(locationLine_Master_Wall, 0);
@@ -167,8 +167,8 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 XYZ center = null;
                 if (oneWall.Location is LocationCurve)
                 {
-                    XYZ xxxx = CurveUtils.GetEndPoint(((oneWall).Location as LocationCurve).Curve as Line, 0);
-                    center = new XYZ(xxxx.X, xxxx.Y, levelElevation);
+                    XYZ wallStart = CurveUtils.GetEndPoint(((oneWall).Location as LocationCurve).Curve as Line, 0);
+                    center = new XYZ(wallStart.X, wallStart.Y, levelElevation);
                 }
                 wallFaces.Clear();
                 // In non-3D views the line is rebuilt through offsetStart. Because isXorYorZ is
@@ -196,8 +196,8 @@ namespace IxneVio.Revit.SmartDimensions.Forms
 
                 if (oneWall.Id == oneOfMultipleWall.Id)
                 {
-                    List<XYZ> yyy = intersectPoints.ToList();
-                    List<Face> xxx = wallFaces.ToList();
+                    List<XYZ> masterWallPoints = intersectPoints.ToList();
+                    List<Face> masterWallFaces = wallFaces.ToList();
                 }
 
                 // A wall must be crossed on at least two faces to be dimensioned. A single touch
@@ -476,32 +476,32 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             }
 
             // This sort is done before mode 3 adds the master wall. It is only used for the empty
-            // check at line 442. kitas is sorted again once dimElem is final.
-            List<DimensionedElement> kitas = null;
+            // check below. sortedDimElem is sorted again once dimElem is final.
+            List<DimensionedElement> sortedDimElem = null;
             if (sortByX)
             {
                 // Elements are ordered by their first point only, so an element's later points do
                 // not change its position.
-                kitas = dimElem.OrderBy(x => x.PointAndReference.First().Point.X).ToList();
+                sortedDimElem = dimElem.OrderBy(x => x.PointAndReference.First().Point.X).ToList();
             }
             else
             {
-                kitas = dimElem.OrderBy(x => x.PointAndReference.First().Point.Y).ToList();
+                sortedDimElem = dimElem.OrderBy(x => x.PointAndReference.First().Point.Y).ToList();
             }
             if (IsXAndYEqual(_startPoint, _endPoint) || (yIsSame && (!sortByX)) || (xIsSame && sortByX))
             {
-                kitas = dimElem.OrderBy(x => x.PointAndReference.First().Point.Z).ToList();
+                sortedDimElem = dimElem.OrderBy(x => x.PointAndReference.First().Point.Z).ToList();
             }
             if (IsZEqual(_startPoint, _endPoint))
             {
                 if (xIsSame && sortByX)
                 {
-                    kitas = dimElem.OrderBy(x => x.PointAndReference.First().Point.Y).ToList();
+                    sortedDimElem = dimElem.OrderBy(x => x.PointAndReference.First().Point.Y).ToList();
                 }
             }
 
             // Mode 3 adds the master wall's overall thickness as its first and last faces, and
-            // TryDoSomething works with it against the connected walls.
+            // AddWallEndsOrConnectingWallsOuterFaces works with it against the connected walls.
             if (mode == 3)
             {
                 List<XYZ> firstInterPoints = IntersectionUtils.FindIntersectionsMethod(dimOutLine, oneOfMultipleWall, ref wallFaces, _uiApp);
@@ -526,10 +526,10 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 XYZ _endPointX = CurveUtils.GetEndPoint(locLineW, 1);
                 _startPointX = new XYZ(_startPointX.X, _startPointX.Y, levelElevation);
                 _endPointX = new XYZ(_endPointX.X, _endPointX.Y, levelElevation);
-                TryDoSomething(oneOfMultipleWall, outerWallsFound, dimElement, _startPointX, dimElem, dimOutLine, _endPointX, masterWalls);
+                AddWallEndsOrConnectingWallsOuterFaces(oneOfMultipleWall, outerWallsFound, dimElement, _startPointX, dimElem, dimOutLine, _endPointX, masterWalls);
                 // A lone master wall with nothing else found falls back to its own thickness, so
                 // at least something is dimensioned.
-                if (kitas.Count == 0)
+                if (sortedDimElem.Count == 0)
                 { 
                     if (wallsTakenFromBoundingBox.Count == 1 && dimElem.Count < 2 && dimElement != null)
                     {
@@ -572,27 +572,27 @@ namespace IxneVio.Revit.SmartDimensions.Forms
             // and returned.
             if (sortByX)
             {
-                kitas = dimElem.OrderBy(x => x.PointAndReference.First().Point.X).ToList();
+                sortedDimElem = dimElem.OrderBy(x => x.PointAndReference.First().Point.X).ToList();
             }
             else
             {
-                kitas = dimElem.OrderBy(x => x.PointAndReference.First().Point.Y).ToList();
+                sortedDimElem = dimElem.OrderBy(x => x.PointAndReference.First().Point.Y).ToList();
             }
             if (IsXAndYEqual(_startPoint, _endPoint) || (yIsSame && (!sortByX)) || (xIsSame && sortByX))
             {
-                kitas = dimElem.OrderBy(x => x.PointAndReference.First().Point.Z).ToList();
+                sortedDimElem = dimElem.OrderBy(x => x.PointAndReference.First().Point.Z).ToList();
             }
             if (IsZEqual(_startPoint, _endPoint))
             {
                 if (xIsSame && sortByX)
                 {
-                    kitas = dimElem.OrderBy(x => x.PointAndReference.First().Point.Y).ToList();
+                    sortedDimElem = dimElem.OrderBy(x => x.PointAndReference.First().Point.Y).ToList();
                 }
             }
 
             // The separate-lines path rebuilds dimElem as the end and connecting-wall references.
             // The inner references go in dimElementK and are passed separately. Both are inserted
-            // alongside kitas.
+            // alongside sortedDimElem.
             if (separateDimensionLines)
             {
                 Line locLine = ((oneOfMultipleWall).Location as LocationCurve).Curve as Line;
@@ -600,7 +600,7 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 XYZ _endPoint1 = CurveUtils.GetEndPoint(locLine, 1);
                 _startPoint1 = new XYZ(_startPoint1.X, _startPoint1.Y, levelElevation);
                 _endPoint1 = new XYZ(_endPoint1.X, _endPoint1.Y, levelElevation);
-                // dimElem is cleared after kitas has been taken, so the returned list still holds
+                // dimElem is cleared after sortedDimElem has been taken, so the returned list still holds
                 // the combined references.
                 dimElem.Clear();
                 List<XYZ> intersectionsPoints = IntersectionUtils.FindIntersectionsMethod(dimOutLine, oneOfMultipleWall, ref wallFaces, _uiApp);
@@ -624,18 +624,18 @@ namespace IxneVio.Revit.SmartDimensions.Forms
                 }
                 dimElementK = mySecondDimElementK;
 
-                InsertDimensionAsOneLineForWallElementsSeparated(kitas, pickedSideOrientation, orientation, oneOfMultipleWall, dimElem, dimElementK, true);
+                InsertDimensionAsOneLineForWallElementsSeparated(sortedDimElem, pickedSideOrientation, orientation, oneOfMultipleWall, dimElem, dimElementK, true);
             }
             else
             {
-                InsertDimensionAsOneLineForWallElements(kitas, pickedSideOrientation, orientation, oneOfMultipleWall, removeGridDuplicates, true);
+                InsertDimensionAsOneLineForWallElements(sortedDimElem, pickedSideOrientation, orientation, oneOfMultipleWall, removeGridDuplicates, true);
             }
 
             // Commit comes after the insert so that the inserted dimensions are part of this same
             // transaction.
             tr.Commit();
 
-            return kitas;
+            return sortedDimElem;
         }
     }
 }
