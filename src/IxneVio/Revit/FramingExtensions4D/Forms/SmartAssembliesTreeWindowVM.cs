@@ -100,9 +100,9 @@ namespace IxneVio.Revit.FramingExtensions4D.Forms
             _sas.DimesnionPrioritys.Priority.ForEach(x => { x.PropertyChanged += SettingsChangeed; });
             _sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += SettingsChangeed;
 
-            TestInit();
+            InitTreeNodes();
         }
-        private void TestInit()
+        private void InitTreeNodes()
         {
             CommonDimensioningInViewTabProvider commonDimensioningInViewTabProvider = new CommonDimensioningInViewTabProvider();
             DimensioningRulesTabProvider dimensioningRulesTabProvider = new DimensioningRulesTabProvider();
@@ -245,9 +245,9 @@ namespace IxneVio.Revit.FramingExtensions4D.Forms
                     // The first selected item decides the suffix. With none selected, or an item
                     // type not listed below, the plain DimensionPrioritySide.png is used. For
                     // example, OpeningsOuterCorners gives DimensionPrioritySideOO.png.
-                    PriorityItemOnOff<DimensionableItemType> a = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected);
-                    if(a!=null)
-                    switch (a.Item)
+                    PriorityItemOnOff<DimensionableItemType> firstSelected = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected);
+                    if(firstSelected!=null)
+                    switch (firstSelected.Item)
                     {
                         // Both horizontal element types share the HE picture.
                         case DimensionableItemType.HorizontalElement:
@@ -558,7 +558,7 @@ namespace IxneVio.Revit.FramingExtensions4D.Forms
             // Unlike the other providers, the display name comes from the localization table.
             DisplayName =Ac.Mui.Localization.GetString("globalCaptionSmartDimensions");
             TabOutterImage = @"pack://application:,,,/IxneVio.Revit.FramingExtensions4D;component" + @"\Forms\Resources\Images\SM\TabSide\SmartDimensionsSide.png";
-            TabInnerImage = @"pack://application:,,,/IxneVio.Revit.FramingExtensions4D;component" + @"\Forms\Resources\Images\SM\Tabs\SmartDimensionsBottom.png"; ;
+            TabInnerImage = @"pack://application:,,,/IxneVio.Revit.FramingExtensions4D;component" + @"\Forms\Resources\Images\SM\Tabs\SmartDimensionsBottom.png";
         }
 
         /// <summary>
