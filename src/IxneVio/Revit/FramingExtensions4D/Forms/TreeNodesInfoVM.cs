@@ -285,19 +285,19 @@ namespace IxneVio.Revit.FramingExtensions4D.Forms
             // Example: Nogging "Nogging" becomes "FloorNogging", and Nogging2 "Bridging" becomes
             // "FloorBridging". CommonSettings is not prefixed because it was given the full name
             // "FloorWallFrame" above.
-            string prNamePostfix = "Floor";
-            o.WallFraming.PreviewResourceImage = prNamePostfix + o.WallFraming.PreviewResourceImage;
-            o.WindowFraming.PreviewResourceImage = prNamePostfix + o.WindowFraming.PreviewResourceImage;
-            o.DoorFraming.PreviewResourceImage = prNamePostfix + o.DoorFraming.PreviewResourceImage;
-            o.OpeningFraming.PreviewResourceImage = prNamePostfix + o.OpeningFraming.PreviewResourceImage;
-            o.LConnection.PreviewResourceImage = prNamePostfix + o.LConnection.PreviewResourceImage;
-            o.TConnection.PreviewResourceImage = prNamePostfix + o.TConnection.PreviewResourceImage;
-            o.FConnection.PreviewResourceImage = prNamePostfix + o.FConnection.PreviewResourceImage;
-            o.VConnection.PreviewResourceImage = prNamePostfix + o.VConnection.PreviewResourceImage;
-            o.Ridge.PreviewResourceImage = prNamePostfix + o.Ridge.PreviewResourceImage;
-            o.Nogging.PreviewResourceImage = prNamePostfix + o.Nogging.PreviewResourceImage;
-            o.Nogging2.PreviewResourceImage = prNamePostfix + o.Nogging2.PreviewResourceImage;
-            o.VerticalNogging.PreviewResourceImage = prNamePostfix + o.VerticalNogging.PreviewResourceImage;
+            string prNamePrefix = "Floor";
+            o.WallFraming.PreviewResourceImage = prNamePrefix + o.WallFraming.PreviewResourceImage;
+            o.WindowFraming.PreviewResourceImage = prNamePrefix + o.WindowFraming.PreviewResourceImage;
+            o.DoorFraming.PreviewResourceImage = prNamePrefix + o.DoorFraming.PreviewResourceImage;
+            o.OpeningFraming.PreviewResourceImage = prNamePrefix + o.OpeningFraming.PreviewResourceImage;
+            o.LConnection.PreviewResourceImage = prNamePrefix + o.LConnection.PreviewResourceImage;
+            o.TConnection.PreviewResourceImage = prNamePrefix + o.TConnection.PreviewResourceImage;
+            o.FConnection.PreviewResourceImage = prNamePrefix + o.FConnection.PreviewResourceImage;
+            o.VConnection.PreviewResourceImage = prNamePrefix + o.VConnection.PreviewResourceImage;
+            o.Ridge.PreviewResourceImage = prNamePrefix + o.Ridge.PreviewResourceImage;
+            o.Nogging.PreviewResourceImage = prNamePrefix + o.Nogging.PreviewResourceImage;
+            o.Nogging2.PreviewResourceImage = prNamePrefix + o.Nogging2.PreviewResourceImage;
+            o.VerticalNogging.PreviewResourceImage = prNamePrefix + o.VerticalNogging.PreviewResourceImage;
             o.Brace.PreviewResourceImage = o.Brace.PreviewResourceImage;
             return o;
         }
@@ -345,19 +345,19 @@ namespace IxneVio.Revit.FramingExtensions4D.Forms
             o.VConnection.IsVisible = false;
             o.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor", "");
             // Example: Ridge "OpeningFrame" becomes "RoofOpeningFrame".
-            string prNamePostfix = "Roof";
-            o.WallFraming.PreviewResourceImage = prNamePostfix + o.WallFraming.PreviewResourceImage;
-            o.WindowFraming.PreviewResourceImage = prNamePostfix + o.WindowFraming.PreviewResourceImage;
-            o.DoorFraming.PreviewResourceImage = prNamePostfix + o.DoorFraming.PreviewResourceImage;
-            o.OpeningFraming.PreviewResourceImage = prNamePostfix + o.OpeningFraming.PreviewResourceImage;
-            o.LConnection.PreviewResourceImage = prNamePostfix + o.LConnection.PreviewResourceImage;
-            o.TConnection.PreviewResourceImage = prNamePostfix + o.TConnection.PreviewResourceImage;
-            o.FConnection.PreviewResourceImage = prNamePostfix + o.FConnection.PreviewResourceImage;
-            o.VConnection.PreviewResourceImage = prNamePostfix + o.VConnection.PreviewResourceImage;
-            o.Ridge.PreviewResourceImage = prNamePostfix + o.Ridge.PreviewResourceImage;
-            o.Nogging.PreviewResourceImage = prNamePostfix + o.Nogging.PreviewResourceImage;
-            o.Nogging2.PreviewResourceImage = prNamePostfix + o.Nogging2.PreviewResourceImage;
-            o.VerticalNogging.PreviewResourceImage = prNamePostfix + o.VerticalNogging.PreviewResourceImage;
+            string prNamePrefix = "Roof";
+            o.WallFraming.PreviewResourceImage = prNamePrefix + o.WallFraming.PreviewResourceImage;
+            o.WindowFraming.PreviewResourceImage = prNamePrefix + o.WindowFraming.PreviewResourceImage;
+            o.DoorFraming.PreviewResourceImage = prNamePrefix + o.DoorFraming.PreviewResourceImage;
+            o.OpeningFraming.PreviewResourceImage = prNamePrefix + o.OpeningFraming.PreviewResourceImage;
+            o.LConnection.PreviewResourceImage = prNamePrefix + o.LConnection.PreviewResourceImage;
+            o.TConnection.PreviewResourceImage = prNamePrefix + o.TConnection.PreviewResourceImage;
+            o.FConnection.PreviewResourceImage = prNamePrefix + o.FConnection.PreviewResourceImage;
+            o.VConnection.PreviewResourceImage = prNamePrefix + o.VConnection.PreviewResourceImage;
+            o.Ridge.PreviewResourceImage = prNamePrefix + o.Ridge.PreviewResourceImage;
+            o.Nogging.PreviewResourceImage = prNamePrefix + o.Nogging.PreviewResourceImage;
+            o.Nogging2.PreviewResourceImage = prNamePrefix + o.Nogging2.PreviewResourceImage;
+            o.VerticalNogging.PreviewResourceImage = prNamePrefix + o.VerticalNogging.PreviewResourceImage;
             o.Brace.PreviewResourceImage = o.Brace.PreviewResourceImage;
             return o;
         }
@@ -873,11 +873,10 @@ namespace IxneVio.Revit.FramingExtensions4D.Forms
         {
            
             string prName="";
-            var ct = this.Ct;
             // Siding and WoodLog share the "Log" pictures. Wood gives "Floor" for every non-wall
             // host, roofs included. Any Ct not listed keeps an empty prefix and gets the wall
             // names.
-            switch (ct)
+            switch (Ct)
             {
                 case ConfigurationType.Siding:
                 case ConfigurationType.WoodLog:
@@ -1018,11 +1017,11 @@ namespace IxneVio.Revit.FramingExtensions4D.Forms
                                         // Nogging providers get an index suffix so that several of
                                         // them in one tab stay distinct. NoggingBlockVm uses its
                                         // own index string.
-                                        if (ruleProv is Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM noggingInfo2)
+                                        if (ruleProv is Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM noggingInfo)
                                             ruleProv.DisplayName = displayName  +
-                                                Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo2.Index);
-                                        else if (ruleProv is Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm noggingInfo)
-                                            ruleProv.DisplayName = displayName + noggingInfo.GetIndexString();
+                                                Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo.Index);
+                                        else if (ruleProv is Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm noggingBlock)
+                                            ruleProv.DisplayName = displayName + noggingBlock.GetIndexString();
                                         else
                                             ruleProv.DisplayName = displayName;
                                     }
@@ -1046,11 +1045,11 @@ namespace IxneVio.Revit.FramingExtensions4D.Forms
                                                         if(item != null && item.TAG != "CustomHeaderSill" && item.TAG != "CustomDisplayName")
                                                         {
                                                             string displayName = GetTabName(Ct, item.TAG, item.GroupName , item.StudsType, mt);
-                                                            if (item is Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM noggingInfo2)
+                                                            if (item is Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM noggingInfo)
                                                                 item.DisplayName = displayName +
-                                                                    Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo2.Index);
-                                                            else if (item is Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm noggingInfo)
-                                                                item.DisplayName = displayName + noggingInfo.GetIndexString();
+                                                                    Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo.Index);
+                                                            else if (item is Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm noggingBlock)
+                                                                item.DisplayName = displayName + noggingBlock.GetIndexString();
                                                             else
                                                                 item.DisplayName = displayName;
                                                         }
